@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Velneto.LorsaTix.OS.XmlTaskInterface;
 using Velneto.LorsaTix.UI.DriverForms;
 using Velneto.LorsaTix.OS.Logging;
-using Velneto.LorsaTix.OS.XmlTaskInterface.Tasks.ScanTasks;
 
 using Velneto.LorsaTix.TwainGuiGartedor.Properties;
 using System.Drawing;

@@ -5,11 +5,7 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using Velneto.LorsaTix.OS;
-using Velneto.LorsaTix.OS.Api;
-using Velneto.LorsaTix.OS.Display;
-using Velneto.LorsaTix.OS.Extensions;
 using Velneto.LorsaTix.OS.Logging;
-using Velneto.LorsaTix.OS.Peripherals;
 using Velneto.LorsaTix.OS.XmlTaskInterface;
 using Velneto.LorsaTix.UI.DriverForms;
 

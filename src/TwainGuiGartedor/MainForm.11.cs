@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 
 using Velneto.LorsaTix.UI.DriverForms;
-using Velneto.LorsaTix.UI.Win32Controls;
 using Velneto.LorsaTix.TwainGuiGartedor.Properties;
 
 //---------------------------------------------------------------------------

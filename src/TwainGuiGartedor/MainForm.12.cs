@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Security;
 using Velneto.LorsaTix.UI.DriverForms;
-using VelnetoDevDependentGui;
-using TWAIN32Interfaces;
 
 namespace Velneto.LorsaTix.TwainGuiGartedor
 {

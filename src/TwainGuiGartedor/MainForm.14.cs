@@ -3,7 +3,6 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 	using System;
 	using System.Drawing;
 	using System.Windows.Forms;
-	using Velneto.LorsaTix.ImageControlLib;
 	using Velneto.LorsaTix.TwainGuiGartedor.Properties;
 	using Velneto.LorsaTix.UI.DriverForms;
 	public partial class MainForm :

@@ -6,13 +6,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Windows.Forms;
 
 using Velneto.LorsaTix.OS.XmlTaskInterface;
-using Velneto.LorsaTix.OS.Interfaces;
-using Velneto.LorsaTix.OS.IniFile;
-using Velneto.LorsaTix.OS.TaskInterface;
-using Velneto.LorsaTix.OS.TaskInterface.Messages;
-using Velneto.LorsaTix.OS.TaskInterface.Tasks;
 using Velneto.LorsaTix.OS.Logging;
-using Velneto.LorsaTix.OS.ErrorManager;
 using Velneto.LorsaTix.UI.DriverForms;
 using Velneto.LorsaTix.TwainGuiGartedor.Properties;
 

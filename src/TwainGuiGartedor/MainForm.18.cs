@@ -8,7 +8,6 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
     using System.Reflection;
     using System.Windows.Forms;
     using Velneto.LorsaTix.OS.Logging;
-    using Velneto.LorsaTix.OS.Settings;
     using Unit = Velneto.LorsaTix.OS.Units.Unit;
     using Velneto.LorsaTix.OS.XmlTaskInterface;
     using Velneto.LorsaTix.UI.DriverForms;

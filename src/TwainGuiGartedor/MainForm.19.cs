@@ -4,12 +4,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
 using Velneto.LorsaTix.UI.DriverForms;
-using Velneto.LorsaTix.UI.DriverControls;
 using Velneto.LorsaTix.OS;
 using Velneto.LorsaTix.OS.Logging;
 using Velneto.LorsaTix.OS.XmlTaskInterface;
-using Velneto.LorsaTix.OS.TwainGARTEDOR;
-using Velneto.LorsaTix.OS.TwainGARTEDOR.GARTEDORGeneric;
 
 namespace Velneto.LorsaTix.TwainGuiGartedor
 {

@@ -2,12 +2,9 @@ using System;
 using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
-using Velneto.LorsaTix.Constants;
 using Velneto.LorsaTix.OS;
-using Velneto.LorsaTix.OS.Exceptions;
 using Velneto.LorsaTix.OS.Logging;
 using Velneto.LorsaTix.OS.XmlTaskInterface;
-using Velneto.LorsaTix.TwainInterface;
 using Velneto.LorsaTix.UI.DriverForms;
 
 

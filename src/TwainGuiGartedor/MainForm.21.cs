@@ -8,14 +8,9 @@ using System.Resources;
 using System.Xml.XPath;
 using System.Drawing;
 using Velneto.LorsaTix.OS;
-using Velneto.LorsaTix.OS.DriverUtility;
-using Velneto.LorsaTix.OS.EventInterface;
 using Velneto.LorsaTix.OS.Logging;
 using Velneto.LorsaTix.OS.XmlTaskInterface;
-using Velneto.LorsaTix.OS.XmlTaskInterface.Resource;
 using Velneto.LorsaTix.UI.DriverForms;
-using Velneto.LorsaTix.TwainGui.Handlers;
-using Velneto.LorsaTix.TwainGui.TwainDevice;
 using Velneto.LorsaTix.TwainGuiGartedor.Properties;
 using System.Drawing.Imaging;
 

@@ -7,7 +7,6 @@ using Velneto.LorsaTix.UI.DriverForms;
 using Velneto.LorsaTix.OS;
 using Velneto.LorsaTix.OS.Logging;
 using Velneto.LorsaTix.OS.XmlTaskInterface;
-using Velneto.LorsaTix.OS.ControlSupport;
 
 namespace Velneto.LorsaTix.TwainGuiGartedor
 {

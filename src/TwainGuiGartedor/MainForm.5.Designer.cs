@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.ComponentModel;
 using Velneto.LorsaTix.UI.DriverForms;
-using Velneto.LorsaTix.OS.Shapes;
 
 namespace Velneto.LorsaTix.TwainGuiGartedor
 {

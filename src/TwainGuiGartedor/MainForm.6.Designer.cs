@@ -1,9 +1,6 @@
 namespace Velneto.LorsaTix.TwainGuiGartedor
 {
-    using Velneto.LorsaTix.UI.TechAccess;
-    using Velneto.LorsaTix.UI.TwainGui;
     using Velneto.LorsaTix.UI.DriverForms;     // DriverFormMain
-    using Velneto.LorsaTix.UI.Common;
     using Velneto.LorsaTix.TwainGuiGartedor.Properties;
 
     using System;       // Array

@@ -1,9 +1,7 @@
 using Velneto.LorsaTix.OS;
-using Velneto.LorsaTix.OS.Headers;
 using Velneto.LorsaTix.UI.DriverForms;
 using Velneto.LorsaTix.OS.Logging;
 using Velneto.LorsaTix.OS.XmlTaskInterface;
-using Velneto.LorsaTix.UI.DriverForms.Controls;
 using System;
 using System.Drawing;
 using System.Drawing.Text;

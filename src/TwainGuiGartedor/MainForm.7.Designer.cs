@@ -2,7 +2,6 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 {
 	using System.ComponentModel;
 	using System.Windows.Forms;
-	using Velneto.LorsaTix.UI.DriverControls;
 	
 
 	/// <summary>

@@ -4,24 +4,10 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 
-using Velneto.LorsaTix.DataObjects.Device;
-using Velneto.LorsaTix.GartedorCommonObjects.XmlInfoFileObjects;
 using Velneto.LorsaTix.OS;
-using Velneto.LorsaTix.OS.Configuration;
 using Velneto.LorsaTix.OS.Logging;
-using Velneto.LorsaTix.OS.Media;
-using Velneto.LorsaTix.OS.MessageBoxWithIcon;
-using Velneto.LorsaTix.OS.Prompt;
 using Velneto.LorsaTix.OS.XmlTaskInterface;
-using Velneto.LorsaTix.ScripterLib.Security;
-using Velneto.LorsaTix.ServiceFramework;
-using Velneto.LorsaTix.TwainGui;
-using Velneto.LorsaTix.TwainGui.Printer;
-using Velneto.LorsaTix.TwainGui.TwainAccess;
-using Velneto.LorsaTix.TwainGui.TwainGuiLib;
-using Velneto.LorsaTix.UI.DriverControls;
 using Velneto.LorsaTix.UI.DriverForms;
-using Velneto.LorsaTix.Utilities;
 
 namespace Velneto.LorsaTix.TwainGuiGartedor
 {

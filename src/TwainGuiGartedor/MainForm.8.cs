@@ -10,9 +10,7 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 
     using Velneto.LorsaTix.OS;
     using Velneto.LorsaTix.OS.Logging;
-    using Velneto.LorsaTix.OS.TwainLib;
     using Velneto.LorsaTix.OS.XmlTaskInterface;
-    using Velneto.LorsaTix.OS.ModelLib;
 
     using Velneto.LorsaTix.UI;
     using Velneto.LorsaTix.UI.DriverForms;

@@ -1,5 +1,5 @@
 using Velneto.LorsaTix.OS.Logging;
-using Velneto.LorsaTix.OS.Units;
+using Unit = Velneto.LorsaTix.OS.Units.Unit;
 using Velneto.LorsaTix.OS.XmlTaskInterface;
 using Velneto.LorsaTix.UI.DriverForms;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using Velneto.LorsaTix.OS;
-using Velneto.LorsaTix.OS.Utility;
 using Velneto.LorsaTix.OS.XmlTaskInterface;
 using DriverForms = Velneto.LorsaTix.UI.DriverForms;
 

@@ -225,7 +225,7 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 							Image new_image = Image.FromFile(file);
 							if(new_image == null)
 							{
-								Logging.Log.WriteMessage("Could not load image file: " + file);
+								Log.WriteMessage("Could not load image file: " + file);
 							}
 							else
 							{
@@ -250,7 +250,7 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 							Image new_image = Image.FromFile(file);
 							if(new_image == null)
 							{
-								Logging.Log.WriteMessage("Could not load image file: " + file);
+								Log.WriteMessage("Could not load image file: " + file);
 							}
 							else
 							{

@@ -4,14 +4,8 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Resources;
 
-using Velneto.LorsaTix.Common;
-using Velneto.LorsaTix.Common.RTOD.Interop;
-using Velneto.LorsaTix.Common.ImageObjects;
 using Velneto.LorsaTix.OS.XmlTaskInterface;
-using Velneto.LorsaTix.UDL;
-using Velneto.LorsaTix.UDL.Interop;
 using Velneto.LorsaTix.UI.DriverForms;
-using Velneto.LorsaTix.UI.DriverForms.UserControls;
 using MessageBox = Velneto.LorsaTix.UI.DriverForms.MessageBox;
 
 namespace Velneto.LorsaTix.TwainGuiGartedor
