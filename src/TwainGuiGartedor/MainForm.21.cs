@@ -110,6 +110,21 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
       Count
     }
 
+    // Values of the driver's "camera" setting, one per camera and window.
+    private const string STR_CAMERA_COLOR_FRONT = "colorfront";
+    private const string STR_CAMERA_COLOR_REAR = "colorrear";
+    private const string STR_CAMERA_BITONAL_FRONT = "bitonalfront";
+    private const string STR_CAMERA_BITONAL_REAR = "bitonalrear";
+
+    // Value of the "inputdocument" setting for scanning the rear side only.
+    private const string STR_INPUT_ONESIDED_REAR = "onesidedrear";
+
+    // Image indexes of the images-to-configure tree views, in the order MainFormPanelAdvanced
+    // adds the Color, Grayscale and Bitonal bitmaps to their image lists.
+    private const int TreeViewIcon_Color = 0;
+    private const int TreeViewIcon_Grayscale = 1;
+    private const int TreeViewIcon_Bitonal = 2;
+
 
     public class EcdoCustomSingleComparer : IComparer
     {
