@@ -5,8 +5,7 @@ using Velneto.LorsaTix.OS.Logging;
 namespace Velneto.LorsaTix.OS.XmlTaskInterface
 {
 	/// <summary>
-	/// Parser for the arguments of messageshow. It exposes none of them: they are checked and not
-	/// kept.
+	/// Parser for the arguments of messageshow: the message the driver asks the UI to show.
 	/// </summary>
 	public class MessageShowArgs
 	{
@@ -51,6 +50,7 @@ namespace Velneto.LorsaTix.OS.XmlTaskInterface
 							Log.WriteMessage("Missing argument value: " + arg.Name);
 							throw new ArgumentException();
 						}
+						m_strMessageType = arg.Value;
 						blnMessageType = true;
 						break;
 					case "text":
@@ -59,6 +59,7 @@ namespace Velneto.LorsaTix.OS.XmlTaskInterface
 							Log.WriteMessage("Argument repeated: " + arg.Name);
 							throw new ArgumentException();
 						}
+						m_strText = arg.Value;
 						blnText = true;
 						break;
 					case "buttons":
@@ -67,6 +68,7 @@ namespace Velneto.LorsaTix.OS.XmlTaskInterface
 							Log.WriteMessage("Argument repeated: " + arg.Name);
 							throw new ArgumentException();
 						}
+						m_strButtons = arg.Value;
 						blnButtons = true;
 						break;
 					case "messagetimeout":
@@ -88,5 +90,36 @@ namespace Velneto.LorsaTix.OS.XmlTaskInterface
 				throw new ArgumentException();
 			}
 		}
+
+		/// <summary>
+		/// The value of argument "messagetype": the kind of message, the key of its messageclear
+		/// </summary>
+		public String MessageType
+		{
+			get { return m_strMessageType; }
+		}
+
+		/// <summary>
+		/// The value of argument "text": the message
+		/// </summary>
+		public String Text
+		{
+			get { return m_strText; }
+		}
+
+		/// <summary>
+		/// The value of argument "buttons": ok, okcancel, yesno, yesnocancel, retrycancel or
+		/// abortretryignore
+		/// </summary>
+		public String Buttons
+		{
+			get { return m_strButtons; }
+		}
+
+		#region Private Variables
+		private String m_strMessageType;
+		private String m_strText;
+		private String m_strButtons;
+		#endregion
 	}
 }

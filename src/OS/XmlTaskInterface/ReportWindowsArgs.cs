@@ -5,8 +5,7 @@ using Velneto.LorsaTix.OS.Logging;
 namespace Velneto.LorsaTix.OS.XmlTaskInterface
 {
 	/// <summary>
-	/// Parser for the arguments of reportwindows: the frames of the preview. It exposes none of them:
-	/// they are checked and not kept.
+	/// Parser for the arguments of reportwindows: the frames of the preview, kept as Windows.
 	/// </summary>
 	public class ReportWindowsArgs
 	{
@@ -24,7 +23,8 @@ namespace Velneto.LorsaTix.OS.XmlTaskInterface
 		/// "imageoffsety", "imagewidth" and "imageheight" once; "imageskewangle" is optional,
 		/// at most once. Every argument needs a value. A second "window" closes the current group,
 		/// the last one is closed after the loop, and an incomplete group throws. No group is
-		/// required. Other names are logged and ignored.
+		/// required. Other names are logged and ignored. The angle is checked but not kept: Window
+		/// has none.
 		/// </summary>
 		private void Parse(ArrayList a_arraylistArgs)
 		{
@@ -40,6 +40,8 @@ namespace Velneto.LorsaTix.OS.XmlTaskInterface
 			bool blnWidth = false;
 			bool blnHeight = false;
 			bool blnSkewAngle = false;
+			// Values given before the first "window" land on this unlisted Window and are lost.
+			Window window = new Window();
 			foreach (Argument arg in a_arraylistArgs)
 			{
 				switch (arg.Name)
@@ -58,23 +60,25 @@ namespace Velneto.LorsaTix.OS.XmlTaskInterface
 							blnHeight = false;
 							blnSkewAngle = false;
 						}
-						CheckedValue(arg, false);
+						window = new Window();
+						window.Id = CheckedValue(arg, false);
+						m_arraylistWindows.Add(window);
 						blnWindow = true;
 						break;
 					case "imageoffsetx":
-						CheckedValue(arg, blnOffsetX);
+						window.OffsetX = Convert.ToInt32(CheckedValue(arg, blnOffsetX));
 						blnOffsetX = true;
 						break;
 					case "imageoffsety":
-						CheckedValue(arg, blnOffsetY);
+						window.OffsetY = Convert.ToInt32(CheckedValue(arg, blnOffsetY));
 						blnOffsetY = true;
 						break;
 					case "imagewidth":
-						CheckedValue(arg, blnWidth);
+						window.Width = Convert.ToInt32(CheckedValue(arg, blnWidth));
 						blnWidth = true;
 						break;
 					case "imageheight":
-						CheckedValue(arg, blnHeight);
+						window.Height = Convert.ToInt32(CheckedValue(arg, blnHeight));
 						blnHeight = true;
 						break;
 					case "imageskewangle":
@@ -112,5 +116,17 @@ namespace Velneto.LorsaTix.OS.XmlTaskInterface
 			}
 			return a_argument.Value;
 		}
+
+		/// <summary>
+		/// The reported windows, in their order (an ArrayList of Window)
+		/// </summary>
+		public ArrayList Windows
+		{
+			get { return m_arraylistWindows; }
+		}
+
+		#region Private Variables
+		private ArrayList m_arraylistWindows = new ArrayList();
+		#endregion
 	}
 }

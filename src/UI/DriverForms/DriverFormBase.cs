@@ -122,22 +122,60 @@ namespace Velneto.LorsaTix.UI.DriverForms
 		}
 
 		/// <summary>
-		/// The driver shows a message. MessageShowArgs keeps none of its arguments, so there is
-		/// nothing to show: the request is logged.
+		/// The driver shows a message: its text, with its buttons (none given: OK), in a MessageBox
+		/// captioned with this form's text. A message type named like a MessageBoxIcon (error,
+		/// warning, information, question) picks the icon. The box is modal; the button the user
+		/// picks goes back as dialogcleared, with the message type as dialogtype and the button
+		/// in lower case (ok, cancel, yes, no, retry, abort, ignore), unless the driver cleared
+		/// the message first.
 		/// </summary>
 		/// <param name="a_messageshowargs">the message</param>
 		public void MessageShow(MessageShowArgs a_messageshowargs)
 		{
-			Log.WriteMessage("Message from the driver not shown by " + Name);
+			MessageBoxButtons messageboxbuttons = MessageBoxButtons.OK;
+			if (!string.IsNullOrEmpty(a_messageshowargs.Buttons))
+			{
+				messageboxbuttons = (MessageBoxButtons)Enum.Parse(typeof(MessageBoxButtons), a_messageshowargs.Buttons, true);
+			}
+			MessageBoxIcon messageboxicon;
+			Enum.TryParse(a_messageshowargs.MessageType, true, out messageboxicon);
+			string strMessageType = a_messageshowargs.MessageType;
+			ms_strMessageType = strMessageType;
+			DialogResult dialogresult = MessageBox.Show(a_messageshowargs.Text, Text, messageboxbuttons, messageboxicon);
+			if (ms_strMessageType == strMessageType)
+			{
+				ms_strMessageType = null;
+				DialogCleared(strMessageType, dialogresult.ToString().ToLowerInvariant());
+			}
 		}
 
 		/// <summary>
-		/// The driver clears its message. MessageShow shows none, so the clear is only logged.
+		/// The driver takes back the message of this type that MessageShow shows: the box is
+		/// closed and no answer is sent.
 		/// </summary>
 		/// <param name="a_messageclearargs">the message</param>
 		public void MessageClear(MessageClearArgs a_messageclearargs)
 		{
-			Log.WriteDebugMessage("Message cleared: " + a_messageclearargs.MessageType);
+			if (a_messageclearargs.MessageType != ms_strMessageType)
+			{
+				Log.WriteDebugMessage("No message shown to clear: " + a_messageclearargs.MessageType);
+				return;
+			}
+			ms_strMessageType = null;
+			// The MessageBoxForm opened last is taken. Any result but Cancel ends it, since
+			// MessageBoxForm refuses Cancel when it has no close box.
+			Form formMessage = null;
+			foreach (Form form in Application.OpenForms)
+			{
+				if (form is MessageBoxForm)
+				{
+					formMessage = form;
+				}
+			}
+			if (formMessage != null)
+			{
+				formMessage.DialogResult = DialogResult.Ignore;
+			}
 		}
 		#endregion public methods
 
@@ -1310,10 +1348,12 @@ namespace Velneto.LorsaTix.UI.DriverForms
 		}
 
 		/// <summary>
-		/// Passes the scan windows on to the child forms.
+		/// Gives the scan windows to the preview controls of this form, then passes them on to
+		/// the child forms.
 		/// </summary>
 		protected virtual void ReportWindows(ReportWindowsArgs a_reportwindowsargs)
 		{
+			InitPreviews(Controls, a_reportwindowsargs.Windows);
 			foreach (DriverFormBase driverformbase in m_arraylistChildForms)
 			{
 				driverformbase.ReportWindows(a_reportwindowsargs);
@@ -1536,6 +1576,24 @@ namespace Velneto.LorsaTix.UI.DriverForms
 				a_hashtable[a_strName] = arraylistControls;
 			}
 			arraylistControls.Add(a_objectControl);
+		}
+
+		/// <summary>
+		/// Gives the windows to every preview control among a_controlcollection and inside them.
+		/// </summary>
+		private static void InitPreviews(Control.ControlCollection a_controlcollection, ArrayList a_arraylistWindows)
+		{
+			foreach (Control control in a_controlcollection)
+			{
+				if (control is DriverPreviewControl)
+				{
+					((DriverPreviewControl)control).Init(a_arraylistWindows);
+				}
+				else
+				{
+					InitPreviews(control.Controls, a_arraylistWindows);
+				}
+			}
 		}
 
 		private static void AddNew(ArrayList a_arraylist, ICollection a_icollectionNames)
@@ -1843,6 +1901,7 @@ namespace Velneto.LorsaTix.UI.DriverForms
 		private static int ms_iUpdateSuspendCount;
 		private static bool ms_blUpdatingFromDriver;
 		private static string ms_strLanguage;
+		private static string ms_strMessageType;
 		private static DriverFormBase ms_driverformMain;
 		private static DriverFormBase ms_driverformCurrent;
 		private static DriverFormBase ms_driverformParent;
