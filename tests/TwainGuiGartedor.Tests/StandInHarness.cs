@@ -1,0 +1,214 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Velneto.LorsaTix.OS;
+using Velneto.LorsaTix.OS.XmlTaskInterface;
+using Velneto.LorsaTix.TwainGuiGartedor;
+using Velneto.LorsaTix.UI.DriverForms;
+using Task = Velneto.LorsaTix.OS.XmlTaskInterface.Task;
+
+namespace Velneto.LorsaTix.Tests
+{
+	/// <summary>
+	/// Runs the real MainForm in the test process against the stand-in driver, started as a separate
+	/// process with a fresh work directory: the UI is set up as Program.Main sets it up, on an STA
+	/// thread with its own message loop. The constructor returns once the main window is shown;
+	/// Dispose ends the UI thread and the stand-in, so that harnesses can run one after another.
+	/// </summary>
+	public sealed class StandInHarness : IDisposable
+	{
+		/// <summary>The options block Program.Main passes to OsCfg.OsServicesStart</summary>
+		public const string DefaultArguments = "<arguments>\n\t<uniquename>ui</uniquename>\n\t<entity>apputility</entity>\n\t<loglevel>0</loglevel>\n</arguments>";
+
+		/// <summary>Starts the stand-in (uicreate with a_strUiMode), then MainForm; waits until the main window is shown</summary>
+		public StandInHarness(string a_strUiMode = "setup")
+		{
+			WorkDirectory = Path.Combine(Path.GetTempPath(), "standin-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(WorkDirectory);
+			m_process = new Process { StartInfo = new ProcessStartInfo("mono", "\"" + StandInExe() + "\" --noui --port 0 --work \"" + WorkDirectory + "\" --uimode " + a_strUiMode)
+				{ UseShellExecute = false, RedirectStandardOutput = true } };
+			ManualResetEvent manualreseteventPort = new ManualResetEvent(false);
+			string strPort = null;
+			m_process.OutputDataReceived += (sender, args) =>
+			{
+				const string strListening = "stand-in: listening on 127.0.0.1:";
+				if (args.Data != null && args.Data.StartsWith(strListening) && strPort == null)
+				{
+					strPort = new string(args.Data.Substring(strListening.Length).TakeWhile(char.IsDigit).ToArray());
+					manualreseteventPort.Set();
+				}
+			};
+			try
+			{
+				m_process.Start();
+				m_process.BeginOutputReadLine();
+				if (!manualreseteventPort.WaitOne(20000)) throw new TimeoutException("the stand-in reported no port");
+				StartServices(strPort, WorkDirectory);
+				ManualResetEvent manualreseteventRun = new ManualResetEvent(false);
+				m_thread = new Thread(() =>
+				{
+					try
+					{
+						// Mono posts the quit of Application.Exit/ExitThread to the context's main form, or
+						// else to a window of the first UI thread of the process: a hidden form of this
+						// thread, made the context's main form once the loop runs, takes it here.
+						Form formQuit = new Form();
+						IntPtr intptr = formQuit.Handle;
+						Form = new MainForm();
+						Form.Run();
+						manualreseteventRun.Set();
+						Form.BeginInvoke((MethodInvoker)delegate { m_applicationcontext.MainForm = formQuit; });
+						Application.Run(m_applicationcontext);
+					}
+					catch (Exception exception) { m_exceptionRun = exception; }
+					finally { Unhook(); manualreseteventRun.Set(); }
+				}) { IsBackground = true };
+				m_thread.SetApartmentState(ApartmentState.STA);
+				m_thread.Start();
+				manualreseteventRun.WaitOne(20000);
+				if (m_exceptionRun != null) throw new Exception("MainForm.Run failed", m_exceptionRun);
+				WaitFor(() => Form.Visible, 20000, "main window shown");
+			}
+			catch
+			{
+				Dispose();
+				throw;
+			}
+		}
+
+		/// <summary>Points OsCfg at the driver on 127.0.0.1:a_strPort, logging to a_strWork/logs/twaingui.log, as the stand-in does for the program</summary>
+		public static void StartServices(string a_strPort, string a_strWork)
+		{
+			Environment.SetEnvironmentVariable("GARTEDOR_OSSERVICESARGUMENTS", "<arguments><taskaddress>127.0.0.1</taskaddress><taskport>" + a_strPort +
+				"</taskport><logpath>" + Path.Combine(a_strWork, "logs", "twaingui.log") + "</logpath><loglevel>1</loglevel></arguments>");
+			Environment.SetEnvironmentVariable("GARTEDOR_USERDIRECTORY", Path.Combine(a_strWork, "user"));
+			OsCfg.OsServicesStart(DefaultArguments);
+		}
+
+		/// <summary>The stand-in's work directory (logs/, user/, profiles/)</summary>
+		public string WorkDirectory { get; private set; }
+
+		/// <summary>The running main form (touch it only through Invoke)</summary>
+		public MainForm Form { get; private set; }
+
+		/// <summary>Runs a_func on the UI thread and returns its result</summary>
+		public T Invoke<T>(Func<T> a_func) { return (T)Form.Invoke(a_func); }
+
+		/// <summary>Runs a_action on the UI thread</summary>
+		public void Invoke(Action a_action) { Form.Invoke(a_action); }
+
+		/// <summary>Waits until a_func, run on the UI thread, is true; throws TimeoutException naming a_strWhat</summary>
+		public void WaitFor(Func<bool> a_func, int a_iTimeoutMs = 10000, string a_strWhat = "condition")
+		{
+			for (Stopwatch stopwatch = Stopwatch.StartNew(); !Invoke(a_func); Thread.Sleep(50))
+			{
+				if (stopwatch.ElapsedMilliseconds > a_iTimeoutMs) throw new TimeoutException("waited in vain for " + a_strWhat);
+			}
+		}
+
+		/// <summary>A private field of MainForm (or of its bases) by name</summary>
+		public T Field<T>(string a_strName)
+		{
+			for (Type type = typeof(MainForm); type != null; type = type.BaseType)
+			{
+				FieldInfo fieldinfo = type.GetField(a_strName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+				if (fieldinfo != null) return (T)fieldinfo.GetValue(Form);
+			}
+			throw new MissingFieldException(typeof(MainForm).Name, a_strName);
+		}
+
+		/// <summary>
+		/// Clicks the button in field a_strName as the user does: PerformClick, posted to the UI
+		/// thread; returns once the click has been handled or a modal window it opened is running
+		/// </summary>
+		public void Click(string a_strName)
+		{
+			Button button = Field<Button>(a_strName);
+			Form.BeginInvoke((MethodInvoker)button.PerformClick);
+			Invoke(() => { });
+		}
+
+		/// <summary>The tasks that reached the stand-in so far, in order (from its logs/trace.log)</summary>
+		public List<Task> Requests()
+		{
+			const string strIn = "Connections+Reader: in: ";
+			return ReadShared(Path.Combine(WorkDirectory, "logs", "trace.log")).Split('\n').Where(str => str.Contains(strIn))
+				.Select(str => XmlInterface.ParseXmlTask(str.Substring(str.IndexOf(strIn) + strIn.Length).Trim())).ToList();
+		}
+
+		/// <summary>The commands named a_strName that reached the stand-in so far</summary>
+		public List<Command> Sent(string a_strName) { return Requests().SelectMany(task => task.Commands.Cast<Command>()).Where(command => command.Name == a_strName).ToList(); }
+
+		/// <summary>The UI's log (logs/twaingui.log) so far</summary>
+		public string UiLog() { return ReadShared(Path.Combine(WorkDirectory, "logs", "twaingui.log")); }
+
+		/// <summary>Ends the UI thread (closing the driver connections) and the stand-in</summary>
+		public void Dispose()
+		{
+			if (m_thread != null && m_thread.IsAlive)
+			{
+				try
+				{
+					Form.BeginInvoke((MethodInvoker)delegate
+					{
+						typeof(DriverFormBase).GetMethod("DisconnectFromDriver", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Form, null);
+						Form.Close();
+						Form.Dispose();
+						Application.ExitThread();
+					});
+				}
+				catch (InvalidOperationException) { }
+				m_thread.Join(10000);
+			}
+			if (!m_process.WaitForExit(10000)) m_process.Kill();
+			m_process.Dispose();
+			Environment.SetEnvironmentVariable("GARTEDOR_OSSERVICESARGUMENTS", null);
+			Environment.SetEnvironmentVariable("GARTEDOR_USERDIRECTORY", null);
+		}
+
+		/// <summary>
+		/// UIExit leaves a worker whose completion calls Environment.Exit(-33) after 5 s; once the
+		/// UI thread's loop has ended, its completion handler is taken off so that the test process lives on
+		/// </summary>
+		private void Unhook()
+		{
+			BackgroundWorker backgroundworker = (Form == null) ? null : Field<BackgroundWorker>("m_backgroundworker");
+			if (backgroundworker == null) return;
+			MethodInfo methodinfo = typeof(DriverFormMain).GetMethod("RunWorkerCompleted", BindingFlags.Instance | BindingFlags.NonPublic);
+			backgroundworker.RunWorkerCompleted -= (RunWorkerCompletedEventHandler)Delegate.CreateDelegate(typeof(RunWorkerCompletedEventHandler), Form, methodinfo);
+		}
+
+		/// <summary>DriverStandIn.exe of this configuration, in the first parent directory of the test assembly holding stubs/</summary>
+		private static string StandInExe()
+		{
+			DirectoryInfo directoryinfoBase = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
+			string strConfiguration = directoryinfoBase.Parent.Name;
+			for (DirectoryInfo directoryinfo = directoryinfoBase; directoryinfo != null; directoryinfo = directoryinfo.Parent)
+			{
+				string str = Path.Combine(directoryinfo.FullName, "stubs", "DriverStandIn", "bin", strConfiguration, "net48", "DriverStandIn.exe");
+				if (File.Exists(str)) return str;
+			}
+			throw new FileNotFoundException("DriverStandIn.exe not found above " + directoryinfoBase.FullName);
+		}
+
+		private static string ReadShared(string a_strPath)
+		{
+			if (!File.Exists(a_strPath)) return "";
+			using (StreamReader streamreader = new StreamReader(new FileStream(a_strPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete)))
+			{
+				return streamreader.ReadToEnd();
+			}
+		}
+
+		private readonly Process m_process;
+		private Thread m_thread;
+		private readonly ApplicationContext m_applicationcontext = new ApplicationContext();
+		private Exception m_exceptionRun;
+	}
+}
