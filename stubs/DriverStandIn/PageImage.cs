@@ -11,6 +11,27 @@ namespace DriverStandIn
 	/// </summary>
 	internal static class PageImage
 	{
+		/// <summary>Draws a shortcut picture (a small sheet of a_color) and encodes it as PNG</summary>
+		public static byte[] Shortcut(Color a_color)
+		{
+			using (Bitmap bitmap = new Bitmap(32, 32, PixelFormat.Format32bppArgb))
+			{
+				using (Graphics graphics = Graphics.FromImage(bitmap))
+				using (Brush brush = new SolidBrush(a_color))
+				{
+					graphics.FillRectangle(brush, 5, 2, 22, 28);
+					graphics.FillRectangle(Brushes.White, 9, 8, 14, 3);
+					graphics.FillRectangle(Brushes.White, 9, 15, 14, 3);
+					graphics.FillRectangle(Brushes.White, 9, 22, 9, 3);
+				}
+				using (MemoryStream memorystream = new MemoryStream())
+				{
+					bitmap.Save(memorystream, ImageFormat.Png);
+					return memorystream.ToArray();
+				}
+			}
+		}
+
 		/// <summary>Draws and encodes the page as PNG</summary>
 		/// <param name="a_aiPage">page width and height in 1/1200 inch</param>
 		/// <param name="a_aiArea">scan area offset x, offset y, width, height in 1/1200 inch</param>

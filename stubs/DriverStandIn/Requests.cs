@@ -33,8 +33,22 @@ namespace DriverStandIn
 			Directory.CreateDirectory(m_strLogDirectory);
 			foreach (string[] astr in m_table.StartProfiles)
 			{
-				if (!File.Exists(ProfileFile(astr[0]))) WriteProfile(astr[0], astr[1]);
+				Dictionary<string, string> dictionary = m_table.Snapshot();
+				foreach (string[] astrValue in m_table.StartProfileValues.Where(astrValue => astrValue[0] == astr[0])) dictionary[astrValue[1]] = astrValue[2];
+				if (!File.Exists(ProfileFile(astr[0]))) WriteProfile(astr[0], astr[1], dictionary);
 			}
+			// Shortcut pictures in the profiles directory, as a driver ships them; the settings file
+			// of the "unknown" profile in the UI's user directory names the first, so the shortcuts
+			// the UI lists for the first time take that picture.
+			string strFirstPicture = null;
+			foreach (string str in new[] { "SteelBlue", "DarkOrange", "SeaGreen" })
+			{
+				string strPicture = Path.Combine(m_strProfilesDirectory, "shortcut" + str.ToLowerInvariant() + ".png");
+				if (!File.Exists(strPicture)) File.WriteAllBytes(strPicture, PageImage.Shortcut(System.Drawing.Color.FromName(str)));
+				strFirstPicture = strFirstPicture ?? strPicture;
+			}
+			string strUnknown = Path.Combine(a_strWorkDirectory, "user", "profiles", "unknown.xml");
+			if (!File.Exists(strUnknown)) File.WriteAllText(strUnknown, "<profileid>\n\t<image>" + System.Security.SecurityElement.Escape(strFirstPicture) + "</image>\n</profileid>\n");
 			// The current profile's file, kept from an earlier run, sets the starting values.
 			if (File.Exists(ProfileFile(m_table.Get("profile")))) m_table.Restore(ReadProfile(m_table.Get("profile")));
 			File.WriteAllText(LogFile("info"), "Stand-in driver started " + DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss") + "\n" +

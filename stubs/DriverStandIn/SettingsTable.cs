@@ -31,7 +31,7 @@ namespace DriverStandIn
 					continue;
 				}
 				string strKind = strLine.Split(' ', '\t')[0];
-				string[] astr = Fields(strLine, strKind == "range" ? 7 : strKind == "camerawindow" ? 5 : strKind == "pagesize" || strKind == "value" ? 4 : 3);
+				string[] astr = Fields(strLine, strKind == "range" ? 7 : strKind == "camerawindow" ? 5 : strKind == "pagesize" || strKind == "value" || strKind == "profilevalue" ? 4 : 3);
 				switch (strKind)
 				{
 				case "inquiry": Inquiry.Add(new[] { astr[1], astr[2] }); break;
@@ -48,6 +48,7 @@ namespace DriverStandIn
 					break;
 				case "pagesize": PageSizes[astr[1]] = new[] { int.Parse(astr[2]), int.Parse(astr[3]) }; break;
 				case "profile": StartProfiles.Add(new[] { astr[1], astr[2] }); break;
+				case "profilevalue": StartProfileValues.Add(new[] { astr[1], astr[2], astr[3] }); break;
 				case "context": Context.UnionWith(strLine.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries).Skip(1)); break;
 				case "siminquiry": SimulationInquiry.Add(new[] { astr[1], astr[2] }); break;
 				case "simmodel": SimulationModels.Add(astr[1]); break;
@@ -157,6 +158,7 @@ namespace DriverStandIn
 		public readonly HashSet<string> Context = new HashSet<string>();
 		public readonly Dictionary<string, int[]> PageSizes = new Dictionary<string, int[]>();
 		public readonly List<string[]> StartProfiles = new List<string[]>();
+		public readonly List<string[]> StartProfileValues = new List<string[]>();
 		public readonly List<string[]> SimulationInquiry = new List<string[]>();
 		public readonly List<string> SimulationModels = new List<string>();
 		public readonly List<string> SimulationFlatbeds = new List<string>();

@@ -63,5 +63,35 @@ namespace Velneto.LorsaTix.UI.DriverForms
         }
 
         #endregion
+
+        #region Overrides
+
+        /// <summary>
+        /// Raises Click before the button's DialogResult goes to its form. Mono closes a modal form
+        /// as soon as its DialogResult is set, so a Click handler that keeps the form open (by
+        /// cancelling its closing) runs first here, as on .NET, where the form closes after it.
+        /// A handler that sets the form's DialogResult itself keeps that result. The form's result
+        /// is cleared first, because Mono keeps a form's last result into its next ShowDialog.
+        /// </summary>
+        protected override void OnClick(System.EventArgs a_eventargs)
+        {
+            DialogResult dialogresult = DialogResult;
+            Form form = FindForm();
+            if ((dialogresult == DialogResult.None) || (form == null))
+            {
+                base.OnClick(a_eventargs);
+                return;
+            }
+            DialogResult = DialogResult.None;
+            form.DialogResult = DialogResult.None;
+            base.OnClick(a_eventargs);
+            DialogResult = dialogresult;
+            if (form.DialogResult == DialogResult.None)
+            {
+                form.DialogResult = dialogresult;
+            }
+        }
+
+        #endregion
     }
 }

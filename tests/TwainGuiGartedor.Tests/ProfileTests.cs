@@ -1,0 +1,304 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Velneto.LorsaTix.OS.XmlTaskInterface;
+using Velneto.LorsaTix.TwainGuiGartedor;
+using Velneto.LorsaTix.UI.DriverForms;
+using Xunit;
+
+namespace Velneto.LorsaTix.Tests
+{
+	/// <summary>
+	/// The setting shortcuts (profiles) of the Main panel, used through MainForm against the
+	/// stand-in driver (its shortcuts: Default, Black and white text)
+	/// as the user uses them; modal dialogs are answered from the test thread.
+	/// </summary>
+	public class ProfileTests
+	{
+		[Fact]
+		public void StartUpShowsTheShortcutsWithPicturesAndTheMainPanelTexts()
+		{
+			using (StandInHarness standinharness = new StandInHarness())
+			{
+				Assert.Equal(new[] { "Default", "Black and white text" }, Tree(standinharness));
+				TreeView treeview = standinharness.Field<TreeView>("m_treeviewProfiles");
+				Assert.True(standinharness.Invoke(() => treeview.Nodes.Cast<TreeNode>().All(treenode => treenode.ImageIndex < treeview.ImageList.Images.Count)));
+				Assert.Equal("Place documents face up", standinharness.Invoke(() => standinharness.Field<Control>("m_labelMainFrontSide").Text));
+				Assert.Equal(new[] { "Save Setting Shortcut As", "Rename Setting Shortcut", "Setting Shortcuts" },
+					standinharness.Invoke(() => new[] { "m_profileformsave", "m_profileformrename", "m_profileformmodify" }.Select(str => standinharness.Field<Form>(str).Text).ToArray()));
+				Assert.Equal("twosided", standinharness.Invoke(() => standinharness.Field<ComboBox>("m_driverdroplistInputDocumentMain").SelectedValue.ToString()));
+				Assert.Equal(300, standinharness.Invoke(() => standinharness.Field<TrackBar>("m_drivertrackbarAdfTimeout").Maximum));
+				Assert.False(standinharness.Invoke(() => standinharness.Field<Control>("m_driverbuttonSave").Enabled || standinharness.Field<Control>("m_driverbuttonProfileMoveUp").Enabled));
+			}
+		}
+
+		[Fact]
+		public void PickingAShortcutLoadsItsValuesAndAChangeMarksItModified()
+		{
+			using (StandInHarness standinharness = new StandInHarness())
+			{
+				Pick(standinharness, "Black and white text");
+				standinharness.WaitFor(() => Value(standinharness, "m_driverdroplistPixelType") == "bw", 10000, "the shortcut's pixel type");
+				Assert.Contains(standinharness.Sent("setvalue"), command => Text(command) == "id=profile value=text");
+				Assert.True(standinharness.Invoke(() => standinharness.Field<Control>("m_driverbuttonDelete").Enabled));
+
+				Choose(standinharness, "m_driverdroplistDocumentType", "photo");
+				standinharness.WaitFor(() => Selected(standinharness).Text == "*Black and white text Modified", 10000, "the modified mark");
+				Assert.True(standinharness.Invoke(() => Selected(standinharness).NodeFont.Italic && standinharness.Field<Control>("m_driverbuttonSave").Enabled &&
+					standinharness.Field<Control>("m_driverbuttonProfileReset").Enabled && !standinharness.Field<Control>("m_driverbuttonDelete").Enabled));
+			}
+		}
+
+		[Fact]
+		public void LeavingAModifiedShortcutAsksToSave_CancelStaysNoDropsYesSaves()
+		{
+			using (StandInHarness standinharness = new StandInHarness())
+			{
+				Modify(standinharness, "*Default Modified");
+				Pick(standinharness, "Black and white text");
+				Answer(standinharness, Open<ProfileFormModify>(standinharness), DialogResult.Cancel);
+				standinharness.WaitFor(() => Open<ProfileFormModify>(standinharness, false) == null && Selected(standinharness).Text == "*Default Modified", 10000, "the old selection");
+				Assert.DoesNotContain(standinharness.Sent("setvalue"), command => Text(command) == "id=profile value=text");
+
+				Pick(standinharness, "Black and white text");
+				Answer(standinharness, Open<ProfileFormModify>(standinharness), DialogResult.No);
+				standinharness.WaitFor(() => Value(standinharness, "m_driverdroplistPixelType") == "bw", 10000, "the picked shortcut");
+				Assert.Contains("documenttype=textwithgraphics", File.ReadAllLines(ProfileFile(standinharness, "default.profile")));
+
+				Modify(standinharness, "*Black and white text Modified");
+				Pick(standinharness, "Default");
+				Answer(standinharness, Open<ProfileFormModify>(standinharness), DialogResult.Yes);
+				standinharness.WaitFor(() => Selected(standinharness).Text == "Default" && Value(standinharness, "m_driverdroplistPixelType") == "rgb", 10000, "the picked shortcut");
+				Assert.Contains(standinharness.Sent("profilesave"), command => Text(command) == "text=Black and white text");
+				Assert.Contains("documenttype=photo", File.ReadAllLines(ProfileFile(standinharness, "text.profile")));
+			}
+		}
+
+		[Fact]
+		public void SaveWritesTheChangesIntoTheCurrentShortcut()
+		{
+			using (StandInHarness standinharness = new StandInHarness())
+			{
+				Modify(standinharness, "*Default Modified");
+				standinharness.Click("m_driverbuttonSave");
+				standinharness.WaitFor(() => Selected(standinharness).Text == "Default" && !Selected(standinharness).NodeFont.Italic, 10000, "the saved shortcut");
+				Assert.Equal("text=Default", Text(standinharness.Sent("profilesave").Single()));
+				Assert.Contains("documenttype=photo", File.ReadAllLines(ProfileFile(standinharness, "default.profile")));
+				Assert.False(standinharness.Invoke(() => standinharness.Field<Control>("m_driverbuttonSave").Enabled || standinharness.Field<Control>("m_driverbuttonProfileReset").Enabled));
+			}
+		}
+
+		[Fact]
+		public void SaveAsMakesANewShortcutWithTheChosenPicture()
+		{
+			using (StandInHarness standinharness = new StandInHarness())
+			{
+				standinharness.Click("m_driverbuttonSaveAs");
+				ProfileFormSave profileformsave = Open<ProfileFormSave>(standinharness);
+				string strPicture = ProfileFile(standinharness, "shortcutseagreen.png");
+				standinharness.Invoke(() =>
+				{
+					Field<TextBox>(profileformsave, "m_textboxProfileName").Text = "My scans";
+					Field<ComboBox>(profileformsave, "m_imagedroplist").SelectedIndex = Field<ArrayList>(profileformsave, "m_arraylistImageFiles").IndexOf(strPicture);
+				});
+				Answer(standinharness, profileformsave, DialogResult.OK);
+				standinharness.WaitFor(() => Selected(standinharness).Text == "My scans", 10000, "the new shortcut");
+				Assert.Equal(new[] { "Default", "Black and white text", "My scans" }, Tree(standinharness));
+				Assert.Contains("<image>" + strPicture + "</image>", File.ReadAllText(ProfileFile(standinharness, "myscans.xml")));
+				Assert.Contains("<id>myscans</id>", File.ReadAllText(ProfileFile(standinharness, "profileorder.xml")));
+			}
+		}
+
+		[Fact]
+		public void SaveAsAndRenameCheckTheName()
+		{
+			using (StandInHarness standinharness = new StandInHarness())
+			{
+				standinharness.Click("m_driverbuttonSaveAs");
+				ProfileFormSave profileformsave = Open<ProfileFormSave>(standinharness);
+				Assert.False(SetName(standinharness, profileformsave, "   "));
+				Assert.True(SetName(standinharness, profileformsave, "black AND white TEXT"), "save enabled");
+				Answer(standinharness, profileformsave, DialogResult.OK);
+				Assert.Equal("A setting shortcut named \"black AND white TEXT\" already exists. Replace it?", Answer(standinharness, Open<MessageBoxForm>(standinharness), DialogResult.No));
+				Assert.True(standinharness.Invoke(() => profileformsave.Visible), "save dialog stays");
+				Answer(standinharness, profileformsave, DialogResult.Cancel);
+
+				standinharness.Click("m_driverbuttonRename");
+				ProfileFormRename profileformrename = Open<ProfileFormRename>(standinharness);
+				Assert.False(SetName(standinharness, profileformrename, ""));
+				SetName(standinharness, profileformrename, "DEFAULT");
+				Answer(standinharness, profileformrename, DialogResult.OK);
+				Assert.Equal("A setting shortcut named \"DEFAULT\" already exists. Choose another name.", Answer(standinharness, Open<MessageBoxForm>(standinharness), DialogResult.OK));
+				Assert.True(standinharness.Invoke(() => profileformrename.Visible), "rename dialog stays");
+				Answer(standinharness, profileformrename, DialogResult.Cancel);
+				Assert.Empty(standinharness.Sent("profilesave").Concat(standinharness.Sent("profilerename")));
+			}
+		}
+
+		[Fact]
+		public void RenameChangesTheNameAndThenThePictureAlone()
+		{
+			using (StandInHarness standinharness = new StandInHarness())
+			{
+				standinharness.Click("m_driverbuttonRename");
+				ProfileFormRename profileformrename = Open<ProfileFormRename>(standinharness);
+				SetName(standinharness, profileformrename, "Everyday");
+				Answer(standinharness, profileformrename, DialogResult.OK);
+				standinharness.WaitFor(() => Selected(standinharness).Text == "Everyday", 10000, "the renamed shortcut");
+				Assert.Equal("text=Everyday", Text(standinharness.Sent("profilerename").Single()));
+
+				// The dialog notes the picture it shows once it is shown; the new one is picked after that.
+				bool blShown = false;
+				standinharness.Invoke(() => profileformrename.Shown += (sender, args) => blShown = true);
+				standinharness.Click("m_driverbuttonRename");
+				standinharness.WaitFor(() => blShown, 10000, "the dialog shown");
+				string strPicture = ProfileFile(standinharness, "shortcutdarkorange.png");
+				standinharness.Invoke(() => Field<ComboBox>(profileformrename, "m_imagedroplist").SelectedIndex = Field<ArrayList>(profileformrename, "m_arraylistImageFiles").IndexOf(strPicture));
+				Answer(standinharness, profileformrename, DialogResult.OK);
+				standinharness.WaitFor(() => File.ReadAllText(ProfileFile(standinharness, "default.xml")).Contains("<image>" + strPicture + "</image>"), 10000, "the new picture");
+				Assert.Single(standinharness.Sent("profilerename"));
+				Assert.Equal(new[] { "Everyday", "Black and white text" }, Tree(standinharness));
+			}
+		}
+
+		[Fact]
+		public void DeleteAsksThenRemovesTheShortcutAndSelectsItsNeighbour()
+		{
+			using (StandInHarness standinharness = new StandInHarness())
+			{
+				Pick(standinharness, "Black and white text");
+				standinharness.WaitFor(() => Value(standinharness, "m_driverdroplistPixelType") == "bw", 10000, "the picked shortcut");
+				standinharness.Click("m_driverbuttonDelete");
+				Assert.Equal("Delete the setting shortcut \"Black and white text\"?", Answer(standinharness, Open<MessageBoxForm>(standinharness), DialogResult.No));
+				standinharness.Click("m_driverbuttonDelete");
+				Answer(standinharness, Open<MessageBoxForm>(standinharness), DialogResult.Yes);
+				standinharness.WaitFor(() => Tree(standinharness).Length == 1 && Selected(standinharness).Text == "Default", 10000, "the shortcut gone");
+				Assert.Equal("text=Black and white text select=Default", Text(standinharness.Sent("profiledelete").Single()));
+				Assert.False(File.Exists(ProfileFile(standinharness, "text.xml")));
+				Assert.DoesNotContain("<id>text</id>", File.ReadAllText(ProfileFile(standinharness, "profileorder.xml")));
+			}
+		}
+
+		[Fact]
+		public void MoveDownAndUpReorderTheShortcutsLocally()
+		{
+			using (StandInHarness standinharness = new StandInHarness())
+			{
+				int iRequests = standinharness.Requests().Count;
+				standinharness.Click("m_driverbuttonProfileMoveDown");
+				Assert.Equal(new[] { "Black and white text", "Default" }, Tree(standinharness));
+				Assert.Equal("Default", standinharness.Invoke(() => Selected(standinharness).Text));
+				Assert.Matches("text.*default", File.ReadAllText(ProfileFile(standinharness, "profileorder.xml")).Replace("\n", ""));
+				Assert.False(standinharness.Invoke(() => standinharness.Field<Control>("m_driverbuttonProfileMoveDown").Enabled));
+				standinharness.Click("m_driverbuttonProfileMoveUp");
+				Assert.Equal(new[] { "Default", "Black and white text" }, Tree(standinharness));
+				Assert.Matches("default.*text", File.ReadAllText(ProfileFile(standinharness, "profileorder.xml")).Replace("\n", ""));
+				Assert.Equal(iRequests, standinharness.Requests().Count);
+			}
+		}
+
+		[Fact]
+		public void ResetGoesBackToTheShortcutsValues()
+		{
+			using (StandInHarness standinharness = new StandInHarness())
+			{
+				Modify(standinharness, "*Default Modified");
+				standinharness.Click("m_driverbuttonProfileReset");
+				standinharness.WaitFor(() => Selected(standinharness).Text == "Default" && Value(standinharness, "m_driverdroplistDocumentType") == "textwithgraphics", 10000, "the reset");
+				Assert.Equal("id=profile value=default", Text(standinharness.Sent("setvalue").Last()));
+			}
+		}
+
+		[Fact]
+		public void InputDocumentSendsTheSidesAndChangesThePicture()
+		{
+			using (StandInHarness standinharness = new StandInHarness())
+			{
+				PictureBox picturebox = standinharness.Field<PictureBox>("m_pictureboxMainInputDocument");
+				object objectPicture = standinharness.Invoke(() => picturebox.Image);
+				Choose(standinharness, "m_driverdroplistInputDocumentMain", "onesidedfront");
+				standinharness.WaitFor(() => Value(standinharness, "m_driverdroplistInputDocument") == "onesidedfront" && picturebox.Image != objectPicture, 10000, "the new sides");
+				Assert.Contains(standinharness.Sent("setvalue"), command => Text(command) == "id=inputdocument value=onesidedfront");
+				Assert.Equal("Place documents face up", standinharness.Invoke(() => standinharness.Field<Control>("m_labelMainFrontSide").Text));
+				Assert.False(standinharness.Invoke(() => standinharness.Field<Control>("m_drivercheckboxSidesDifferent").Enabled));
+			}
+		}
+
+		#region helpers
+		private static string[] Tree(StandInHarness a_standinharness)
+		{
+			return a_standinharness.Invoke(() => a_standinharness.Field<TreeView>("m_treeviewProfiles").Nodes.Cast<TreeNode>().Select(treenode => treenode.Text).ToArray());
+		}
+
+		private static TreeNode Selected(StandInHarness a_standinharness) { return a_standinharness.Field<TreeView>("m_treeviewProfiles").SelectedNode; }
+
+		/// <summary>Selects the node a_strText as a click in the tree does (posted: a prompt may open)</summary>
+		private static void Pick(StandInHarness a_standinharness, string a_strText)
+		{
+			TreeView treeview = a_standinharness.Field<TreeView>("m_treeviewProfiles");
+			a_standinharness.Form.BeginInvoke((MethodInvoker)delegate { treeview.SelectedNode = treeview.Nodes.Cast<TreeNode>().First(treenode => treenode.Text == a_strText); });
+		}
+
+		private static string Value(StandInHarness a_standinharness, string a_strField) { return a_standinharness.Field<ComboBox>(a_strField).SelectedValue?.ToString(); }
+
+		/// <summary>Picks a_strValue in the drop list a_strField as the user does</summary>
+		private static void Choose(StandInHarness a_standinharness, string a_strField, string a_strValue)
+		{
+			ComboBox combobox = a_standinharness.Field<ComboBox>(a_strField);
+			a_standinharness.Invoke(() =>
+			{
+				combobox.SelectedValue = a_strValue;
+				typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(combobox, new object[] { EventArgs.Empty });
+			});
+		}
+
+		/// <summary>Changes the document type of the selected shortcut; waits for the node text a_strModified</summary>
+		private static void Modify(StandInHarness a_standinharness, string a_strModified)
+		{
+			Choose(a_standinharness, "m_driverdroplistDocumentType", Value(a_standinharness, "m_driverdroplistDocumentType") == "photo" ? "text" : "photo");
+			a_standinharness.WaitFor(() => Selected(a_standinharness).Text == a_strModified, 10000, a_strModified);
+		}
+
+		/// <summary>The open dialog of type T (waited for when a_blWait)</summary>
+		private static T Open<T>(StandInHarness a_standinharness, bool a_blWait = true) where T : Form
+		{
+			T form = null;
+			Func<bool> func = () => (form = Application.OpenForms.OfType<T>().FirstOrDefault(formOpen => formOpen.Visible)) != null;
+			if (a_blWait) a_standinharness.WaitFor(func, 10000, typeof(T).Name);
+			else a_standinharness.Invoke(func);
+			return form;
+		}
+
+		/// <summary>Clicks the visible button of a_form that answers a_dialogresult; returns the form's message text</summary>
+		private static string Answer(StandInHarness a_standinharness, Form a_form, DialogResult a_dialogresult)
+		{
+			string strText = a_standinharness.Invoke(() => (a_form is MessageBoxForm) ? All(a_form).OfType<Label>().Select(label => label.Text).FirstOrDefault(str => str.Length > 3) : a_form.Text);
+			Button button = a_standinharness.Invoke(() => All(a_form).OfType<Button>().First(buttonEach => buttonEach.Visible && buttonEach.DialogResult == a_dialogresult));
+			a_standinharness.Form.BeginInvoke((MethodInvoker)button.PerformClick);
+			a_standinharness.WaitFor(() => !a_form.Visible || a_form is ProfileFormSave || a_form is ProfileFormRename, 10000, "the answer");
+			return strText;
+		}
+
+		/// <summary>Types a_strName into the name box of a save or rename dialog; returns whether its OK button is enabled</summary>
+		private static bool SetName(StandInHarness a_standinharness, Form a_form, string a_strName)
+		{
+			return a_standinharness.Invoke(() =>
+			{
+				Field<TextBox>(a_form, "m_textboxProfileName").Text = a_strName;
+				return All(a_form).OfType<Button>().First(button => button.DialogResult == DialogResult.OK).Enabled;
+			});
+		}
+
+		private static System.Collections.Generic.IEnumerable<Control> All(Control a_control) { return a_control.Controls.Cast<Control>().SelectMany(control => new[] { control }.Concat(All(control))); }
+
+		private static T Field<T>(object a_object, string a_strName) { return (T)a_object.GetType().GetField(a_strName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(a_object); }
+
+		private static string ProfileFile(StandInHarness a_standinharness, string a_strName) { return Path.Combine(a_standinharness.WorkDirectory, "profiles", a_strName); }
+
+		private static string Text(Command a_command) { return string.Join(" ", a_command.Arguments.Cast<Argument>().Select(argument => argument.Name + "=" + argument.Value)); }
+		#endregion helpers
+	}
+}
