@@ -29,6 +29,8 @@ namespace Velneto.LorsaTix.Tests
 		/// <summary>Starts the stand-in (uicreate with a_strUiMode), then MainForm; waits until the main window is shown</summary>
 		public StandInHarness(string a_strUiMode = "setup")
 		{
+			m_afieldinfoLabels = typeof(MessageBoxForm).GetFields(BindingFlags.Static | BindingFlags.NonPublic).Where(fieldinfo => fieldinfo.FieldType == typeof(string)).ToArray();
+			m_aobjectLabels = m_afieldinfoLabels.Select(fieldinfo => fieldinfo.GetValue(null)).ToArray();
 			WorkDirectory = Path.Combine(Path.GetTempPath(), "standin-" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(WorkDirectory);
 			m_process = new Process { StartInfo = new ProcessStartInfo("mono", "\"" + StandInExe() + "\" --noui --port 0 --work \"" + WorkDirectory + "\" --uimode " + a_strUiMode)
@@ -170,6 +172,8 @@ namespace Velneto.LorsaTix.Tests
 			m_process.Dispose();
 			Environment.SetEnvironmentVariable("GARTEDOR_OSSERVICESARGUMENTS", null);
 			Environment.SetEnvironmentVariable("GARTEDOR_USERDIRECTORY", null);
+			// The driver's texts of the message box buttons are static: the next test starts without them.
+			for (int ii = 0; ii < m_afieldinfoLabels.Length; ii++) m_afieldinfoLabels[ii].SetValue(null, m_aobjectLabels[ii]);
 		}
 
 		/// <summary>
@@ -210,5 +214,7 @@ namespace Velneto.LorsaTix.Tests
 		private Thread m_thread;
 		private readonly ApplicationContext m_applicationcontext = new ApplicationContext();
 		private Exception m_exceptionRun;
+		private readonly FieldInfo[] m_afieldinfoLabels;
+		private readonly object[] m_aobjectLabels;
 	}
 }
