@@ -212,12 +212,13 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
             // DataSource is cleared first so that binding a new list with the same reference type
             // always rebinds, and the old SelectedValue does not carry over.
             m_comboboxSideToConfigure.DataSource = null;
-            m_comboboxSideToConfigure.DataSource = sidelabel;
-            // DisplayMember and ValueMember are set after DataSource, and every SelectedValue
-            // assigned below must match an ID of a label added above. A value with no match leaves
+            // DisplayMember and ValueMember are set before DataSource, so the SelectedValueChanged
+            // of the binding already carries an ID (Mono raises none when ValueMember changes), and
+            // every SelectedValue assigned below must match an ID of a label added above. A value with no match leaves
             // SelectedValue null, and the fallback after the switch then picks index 0.
             m_comboboxSideToConfigure.DisplayMember = "Text";
             m_comboboxSideToConfigure.ValueMember = "ID";
+            m_comboboxSideToConfigure.DataSource = sidelabel;
 
             // Collects, per camera, whether a "color" window entry holds "true". For a colour
             // camera this flag makes the selection below go to grayscale ("gray") instead of

@@ -14,8 +14,9 @@ namespace Velneto.LorsaTix.UI.DriverForms
         #region Events
 
         /// <summary>
-        /// Raised when the user picks an item, with the item's driver value. Selecting in code
-        /// does not raise it.
+        /// Raised when the selection changes (the user's pick, or the form setting a hidden list
+        /// in code), with the item's driver value. Showing the driver's choices and value does
+        /// not raise it.
         /// </summary>
         public event SettingChangedEventHandler SettingChanged;
 
@@ -24,6 +25,7 @@ namespace Velneto.LorsaTix.UI.DriverForms
         #region Driver mapping
 
         private string m_strSettingName = null;
+        private bool m_blFromDriver = false;
 
         /// <summary>
         /// Implements IDriverControl::SettingName: the driver setting this control is mapped to
@@ -64,10 +66,12 @@ namespace Velneto.LorsaTix.UI.DriverForms
         /// <param name="a_arraylistValueItems">the choices the driver reported</param>
         public void SetEnum(ArrayList a_arraylistValueItems)
         {
+            m_blFromDriver = true;
             DataSource = null;
             DisplayMember = "Text";
             ValueMember = "Value";
             DataSource = a_arraylistValueItems;
+            m_blFromDriver = false;
         }
 
         /// <summary>
@@ -81,19 +85,23 @@ namespace Velneto.LorsaTix.UI.DriverForms
                 ValueItem valueitem = Items[ii] as ValueItem;
                 if ((valueitem != null) && (valueitem.Value == a_valueitem.Value))
                 {
+                    m_blFromDriver = true;
                     SelectedIndex = ii;
+                    m_blFromDriver = false;
                     return;
                 }
             }
         }
 
         /// <summary>
-        /// SelectionChangeCommitted is only raised for the user's choice.
+        /// Any new selection but the driver's own is raised as a change.
         /// </summary>
         /// <param name="a_eventargs">the event arguments</param>
-        protected override void OnSelectionChangeCommitted(EventArgs a_eventargs)
+        protected override void OnSelectedIndexChanged(EventArgs a_eventargs)
         {
-            base.OnSelectionChangeCommitted(a_eventargs);
+            base.OnSelectedIndexChanged(a_eventargs);
+            if (m_blFromDriver)
+                return;
             ValueItem valueitem = SelectedItem as ValueItem;
             if ((m_strSettingName != null) && (valueitem != null) && (SettingChanged != null))
                 SettingChanged(this, new SettingChangedEventArgs(m_strSettingName, valueitem.Value));
