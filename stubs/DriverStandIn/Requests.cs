@@ -222,6 +222,8 @@ namespace DriverStandIn
 			a_list.Add(Reports.Values("reportvalues", listReport.Select(Item)));
 			if (blModified) a_list.Add(Reports.Values("reportpreviousvalues", new[] { astrProfileBefore, astrPrevious }));
 			if (a_strId == "logtype") a_list.Add(LogReport(a_strValue));
+			// The blank-image mode decides which of its fields apply: their accesses are reported again.
+			if (a_strId == "blankimagemode") a_list.Add(Reports.Accesses(new[] { "blankimagecontent", "blankpagecompsizebw", "blankpagecompsizegray", "blankpagecompsizergb" }.Select(str => new[] { str, m_table[str].Access })));
 		}
 
 		/// <summary>

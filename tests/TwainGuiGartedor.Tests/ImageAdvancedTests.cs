@@ -142,5 +142,100 @@ namespace Velneto.LorsaTix.Tests
 				Assert.Equal("unknown", h.Field<Hashtable>("m_hashtableValues")["profile"]);
 			}
 		}
+
+		/// <summary>The commands of the last task that reached the driver holding a_strSetValue, as "name" or "id=value"</summary>
+		private static string[] Batch(StandInHarness a_h, string a_strSetValue)
+		{
+			return a_h.Requests().Select(task => task.Commands.Cast<Command>().Select(command => command.Name == "setvalue"
+				? string.Join("=", command.Arguments.Cast<Argument>().Select(argument => argument.Value)) : command.Name).ToArray())
+				.LastOrDefault(astr => astr.Contains(a_strSetValue));
+		}
+
+		private static string[] Offered(StandInHarness a_h, string a_strField)
+		{
+			ComboBox combobox = a_h.Field<ComboBox>(a_strField);
+			return a_h.Invoke(() => combobox.Items.Cast<object>().Select(Value).ToArray());
+		}
+
+		/// <summary>J18: the format goes out as one batch that moves the window to the other camera; the Adjustments tab follows</summary>
+		[Fact]
+		public void ScanAsFormatSwitchesCameraInOneBatchAndAdjustmentsFollow()
+		{
+			using (StandInHarness h = ImagePanel())
+			{
+				Assert.Equal(new[] { "bw", "gray", "rgb" }, Offered(h, "m_comboboxFormat"));
+				Pick(h, "m_comboboxFormat", "bw");
+				h.WaitFor(() => Batch(h, "camera=bitonalfront") != null && h.Field<Hashtable>("m_hashtableValues")["camera"] as string == "bitonalfront", 10000, "bw batch");
+				Assert.Equal(new[] { "updatesuspend", "camera=bitonalfront", "windowenabled=true", "camera=colorfront", "windowenabled=false", "camera=bitonalfront", "updateresume" }, Batch(h, "camera=bitonalfront"));
+				Tab(h, "m_tabcontrolImage", "m_drivertabpageImageAdjustments");
+				h.WaitFor(() => Visible(h, "m_panelImageAdjustmentsBitonal") && !Visible(h, "m_panelImageAdjustmentsColor"), 10000, "bitonal adjustments");
+
+				Pick(h, "m_comboboxFormat", "gray");
+				h.WaitFor(() => Batch(h, "grayscale=true") != null, 10000, "gray batch");
+				Assert.Equal(new[] { "updatesuspend", "camera=colorfront", "windowenabled=true", "camera=bitonalfront", "windowenabled=false", "camera=colorfront", "grayscale=true", "updateresume" }, Batch(h, "grayscale=true"));
+				Tab(h, "m_tabcontrolImage", "m_drivertabpageImageAdjustments");
+				h.WaitFor(() => Visible(h, "m_panelImageAdjustmentsColor") && (string)h.Invoke(() => h.Field<ComboBox>("m_comboboxFormat").SelectedValue) == "gray", 10000, "colour adjustments for gray");
+			}
+		}
+
+		/// <summary>J19: compression through the hidden lists, the forced entry offered once and shown back as the current choice</summary>
+		[Fact]
+		public void CompressionGoesThroughTheHiddenListsWithTheForcedEntry()
+		{
+			using (StandInHarness h = ImagePanel())
+			{
+				Pick(h, "m_comboboxCompression", "group4");
+				WaitRoundTrip(h, "compressionmode=group4");
+				Assert.Equal(new[] { "none", "group4", "jpeg", "enum_compressionmode_forcecompression" }, Offered(h, "m_comboboxCompression"));
+				Pick(h, "m_comboboxCompression", "enum_compressionmode_forcecompression");
+				WaitRoundTrip(h, "forcecompression=group4");
+				WaitRoundTrip(h, "compressionmode=none");
+				Assert.Equal(new[] { "none", "group4", "jpeg", "enum_compressionmode_forcecompression" }, Offered(h, "m_comboboxCompression"));
+				h.WaitFor(() => (string)h.Field<ComboBox>("m_comboboxCompression").SelectedValue == "enum_compressionmode_forcecompression", 10000, "forced entry shown");
+			}
+		}
+
+		/// <summary>J22: only the panel of the mode shows; "use preview content" needs a preview in content mode; size mode takes the minimum for the format</summary>
+		[Fact]
+		public void BlankPageDetectionShowsTheModesPanelAndUsesThePreviewContent()
+		{
+			using (StandInHarness h = ImagePanel())
+			{
+				Tab(h, "m_tabcontrolImage", "m_drivertabpageImageEnhancements");
+				Change(h, "m_driverdroplistBlankImageMode", "content");
+				WaitRoundTrip(h, "blankimagemode=content");
+				h.WaitFor(() => Visible(h, "m_panelBlankImageContent") && !Visible(h, "m_panelBlankImageCompSize"), 10000, "content panel");
+				Assert.False(h.Invoke(() => h.Field<Button>("m_driverbuttonBlankImageContent").Enabled));
+				h.Click("m_driverbuttonPreview");
+				h.WaitFor(() => h.Field<Button>("m_driverbuttonBlankImageContent").Enabled, 20000, "content button after the preview");
+				h.Click("m_driverbuttonBlankImageContent");
+				WaitRoundTrip(h, "blankimagecontent=" + h.Field<int>("m_iBlankImageContent"));
+
+				Tab(h, "m_tabcontrolImage", "m_drivertabpageImageEnhancements");
+				Change(h, "m_driverdroplistBlankImageMode", "size");
+				WaitRoundTrip(h, "blankimagemode=size");
+				WaitRoundTrip(h, "blankpagecompsizergb=1024");
+				h.WaitFor(() => Visible(h, "m_panelBlankImageCompSize") && !Visible(h, "m_panelBlankImageContent"), 10000, "size panel");
+				Assert.True(Visible(h, "m_drivernumericupdownBlankPageCompSizeRgb") && !Visible(h, "m_drivernumericupdownBlankPageCompSizeBw"));
+				Assert.Equal(1m, h.Invoke(() => h.Field<NumericUpDown>("m_drivernumericupdownBlankPageCompSizeRgb").Value));
+			}
+		}
+
+		/// <summary>J24: only inches, centimeters and pixels; a new unit relabels the fields and changes their display factor</summary>
+		[Fact]
+		public void UnitsRelabelTheFieldsAndTheirDisplayFactor()
+		{
+			using (StandInHarness h = ImagePanel())
+			{
+				Change(h, "m_drivertoolstripdropdownbuttonPreviewUnits", "centimeters");
+				WaitRoundTrip(h, "units=centimeters");
+				h.WaitFor(() => h.Field<Label>("m_driverlabelImageEdgeFillUnits").Text == "cm" && h.Field<Label>("m_driverlabelFrameUnits").Text == "cm", 10000, "cm labels");
+				Assert.Equal(2.54 / 1200, h.Invoke(() => h.Field<DriverNumericUpDown>("m_drivernumericupdownEdgeFillTop").DisplayFactor), 6);
+				Change(h, "m_drivertoolstripdropdownbuttonPreviewUnits", "pixels");
+				WaitRoundTrip(h, "units=pixels");
+				h.WaitFor(() => h.Field<Label>("m_driverlabelImageEdgeFillUnits").Text == "pixels", 10000, "pixel labels");
+				Assert.Equal(200.0 / 1200, h.Invoke(() => h.Field<DriverNumericUpDown>("m_drivernumericupdownEdgeFillTop").DisplayFactor), 6);
+			}
+		}
 	}
 }
