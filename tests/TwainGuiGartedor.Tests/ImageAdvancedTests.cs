@@ -128,12 +128,28 @@ namespace Velneto.LorsaTix.Tests
 				{ "", "m_drivernumericupdownEcdoBackground", "ecdobackground", "129" },
 				{ "", "m_drivertoolstripdropdownbuttonPreviewQuality", "previewquality", "high" },
 				{ "", "m_drivertoolstripdropdownbuttonPreviewUpdate", "previewupdate", "false" },
+				// the bitonal adjustments, after "Scan as" black and white
+				{ "bw", "m_driverdroplistBinarizationMode", "binarizationmode", "fixed" },
+				{ "", "m_drivertrackbarContrast", "contrast", "5" },
+				{ "", "m_drivernumericupdownBitonalContrast", "contrast", "6" },
+				{ "", "m_drivertrackbarBinarizationThreshold", "binarizationthreshold", "100" },
+				{ "", "m_drivernumericupdownBinarizationThreshold", "binarizationthreshold", "101" },
+				{ "", "m_drivercheckboxInvertColor", "invertcolor", "true" },
+				{ "", "m_driverdroplistFilterImage", "filterimage", "halftone" },
+				{ "", "m_driverdroplistFilterNoise", "filternoise", "lonepixel" },
 			};
 			using (StandInHarness h = ImagePanel())
 			{
 				for (int ii = 0; ii < astrTable.GetLength(0); ii++)
 				{
-					if (astrTable[ii, 0] != "") Tab(h, "m_tabcontrolImage", astrTable[ii, 0]);
+					if (astrTable[ii, 0] == "bw")
+					{
+						Pick(h, "m_comboboxFormat", "bw");
+						WaitRoundTrip(h, "camera=bitonalfront");
+						Tab(h, "m_tabcontrolImage", "m_drivertabpageImageAdjustments");
+						h.WaitFor(() => Visible(h, "m_panelImageAdjustmentsBitonal"), 10000, "bitonal adjustments");
+					}
+					else if (astrTable[ii, 0] != "") Tab(h, "m_tabcontrolImage", astrTable[ii, 0]);
 					Change(h, astrTable[ii, 1], astrTable[ii, 3]);
 					WaitRoundTrip(h, astrTable[ii, 2] + "=" + astrTable[ii, 3]);
 					Assert.Equal(astrTable[ii, 3], Shown(h, astrTable[ii, 1]));
@@ -235,6 +251,138 @@ namespace Velneto.LorsaTix.Tests
 				WaitRoundTrip(h, "units=pixels");
 				h.WaitFor(() => h.Field<Label>("m_driverlabelImageEdgeFillUnits").Text == "pixels", 10000, "pixel labels");
 				Assert.Equal(200.0 / 1200, h.Invoke(() => h.Field<DriverNumericUpDown>("m_drivernumericupdownEdgeFillTop").DisplayFactor), 6);
+			}
+		}
+
+		private static StandInHarness AdvancedPanel()
+		{
+			StandInHarness standinharness = ImagePanel();
+			standinharness.Click("m_driverbuttonAdvanced");
+			standinharness.WaitFor(() => standinharness.Field<Control>("m_tabcontrolAdvanced").Visible, 10000, "Advanced panel");
+			return standinharness;
+		}
+
+		/// <summary>The front or back tree's nodes, as their icon index (0 colour, 1 grey, 2 black and white)</summary>
+		private static int[] Tree(StandInHarness a_h, string a_strSide)
+		{
+			TreeView treeview = a_h.Field<TreeView>("m_treeviewImage" + a_strSide);
+			return a_h.Invoke(() => treeview.Nodes.Cast<TreeNode>().Select(node => node.ImageIndex).ToArray());
+		}
+
+		/// <summary>Selects node a_i of a side's tree; returns which of Add, Modify, Delete, Move up, Move down are enabled</summary>
+		private static string Buttons(StandInHarness a_h, string a_strSide, int a_i)
+		{
+			TreeView treeview = a_h.Field<TreeView>("m_treeviewImage" + a_strSide);
+			return a_h.Invoke(() =>
+			{
+				treeview.SelectedNode = treeview.Nodes[a_i];
+				return string.Concat(new[] { "dropdownbuttonAdd", "dropdownbuttonModify", "buttonDelete", "buttonMoveUp", "buttonMoveDown" }
+					.Select((str, ii) => a_h.Field<ToolStripItem>("m_drivertoolstrip" + str + a_strSide).Enabled ? "AMDUN"[ii] : '-'));
+			});
+		}
+
+		/// <summary>J25: images per side goes out as one batch; the trees show the streams; the toolbar's enable rules</summary>
+		[Fact]
+		public void ImagesPerSideFillTheTreesAndTheToolbarFollowsItsRules()
+		{
+			using (StandInHarness h = AdvancedPanel())
+			{
+				Pick(h, "m_comboboxImagesPerSide", "enum_images_multiple");
+				h.WaitFor(() => Tree(h, "Front").Length == 2, 10000, "two front images");
+				Assert.Equal(new[] { 0, 2 }, Tree(h, "Front"));
+				Assert.False(Visible(h, "m_groupboxImageConfigBack"));
+				// Sides equal: nothing can be added (two already) or deleted; a B&W node cannot be modified.
+				Assert.Equal("-M--N", Buttons(h, "Front", 0));
+				Assert.Equal("---U-", Buttons(h, "Front", 1));
+
+				// Sides different: the back tree shows; with 2 + 2 images either side may delete one.
+				h.Invoke(() => h.Field<CheckBox>("m_drivercheckboxSidesDifferent").Checked = true);
+				WaitRoundTrip(h, "sidesdifferent=true");
+				h.WaitFor(() => Visible(h, "m_groupboxImageConfigBack") && Tree(h, "Back").Length == 2, 10000, "back tree");
+				Assert.Equal("--DU-", Buttons(h, "Back", 1));
+				h.Invoke(() => h.Field<ToolStripItem>("m_drivertoolstripbuttonDeleteBack").PerformClick());
+				h.WaitFor(() => Tree(h, "Back").Length == 1, 10000, "back image deleted");
+				// 2 + 1 images: nothing more may be deleted; the back side may add again.
+				Assert.Equal("AM---", Buttons(h, "Back", 0));
+				Assert.Equal("-M--N", Buttons(h, "Front", 0));
+			}
+		}
+
+		/// <summary>J17: with different sides the Side combo offers front and back; back selects the rear camera</summary>
+		[Fact]
+		public void SideToConfigureSelectsTheCamera()
+		{
+			using (StandInHarness h = AdvancedPanel())
+			{
+				h.Invoke(() => h.Field<CheckBox>("m_drivercheckboxSidesDifferent").Checked = true);
+				WaitRoundTrip(h, "sidesdifferent=true");
+				h.Click("m_driverbuttonImage");
+				h.WaitFor(() => h.Field<ComboBox>("m_comboboxSideToConfigure").Enabled, 10000, "Side combo enabled");
+				Assert.Equal(new[] { "images_front", "images_back" }, Offered(h, "m_comboboxSideToConfigure"));
+				Pick(h, "m_comboboxSideToConfigure", "images_back");
+				WaitRoundTrip(h, "camera=colorrear");
+				h.WaitFor(() => h.Field<string>("m_strCurrentSelectedCamera") == "colorrear", 10000, "rear camera current");
+				Assert.True(h.Invoke(() => h.Field<ComboBox>("m_comboboxFormat").Enabled));
+			}
+		}
+
+		/// <summary>J26: sides different on and off (off batched with the front camera); the merge choice and its picture</summary>
+		[Fact]
+		public void SidesDifferentAndMergeReachTheDriver()
+		{
+			using (StandInHarness h = AdvancedPanel())
+			{
+				CheckBox checkbox = h.Field<CheckBox>("m_drivercheckboxSidesDifferent");
+				h.Invoke(() => checkbox.Checked = true);
+				WaitRoundTrip(h, "sidesdifferent=true");
+				h.Invoke(() => checkbox.Checked = false);
+				WaitRoundTrip(h, "sidesdifferent=false");
+				Assert.Equal(new[] { "updatesuspend", "sidesdifferent=false", "camera=colorfront", "updateresume" }, Batch(h, "sidesdifferent=false"));
+				Assert.True(Visible(h, "m_driverdroplistImageMerge"));
+				PictureBox picturebox = h.Field<PictureBox>("m_pictureboxImageMerge");
+				Pick(h, "m_driverdroplistImageMerge", "frontontop");
+				WaitRoundTrip(h, "imagemerge=frontontop");
+				Assert.Single(SetValues(h), "imagemerge=frontontop");
+				h.WaitFor(() => picturebox.Visible && picturebox.Image != null, 10000, "merge picture");
+			}
+		}
+
+		/// <summary>J27: the auto-colour modes bring the Content Settings tab; sensitivity, amount, threshold and Learn reach the driver</summary>
+		[Fact]
+		public void AutoColorContentSettingsReachTheDriver()
+		{
+			using (StandInHarness h = AdvancedPanel())
+			{
+				TabPage tabpage = h.Field<TabPage>("m_drivertabpageAdvancedContent");
+				Assert.False(h.Invoke(() => h.Field<TabControl>("m_tabcontrolAdvanced").TabPages.Contains(tabpage)));
+				Pick(h, "m_comboboxImagesPerSide", "enum_images_oneautocolor");
+				h.WaitFor(() => h.Field<TabControl>("m_tabcontrolAdvanced").TabPages.Contains(tabpage), 10000, "Content Settings tab");
+				Assert.Equal(new[] { "updatesuspend", "patchtogglemode=none", "camera=colorfront", "autocolorcontent=low", "camera=colorrear", "autocolorcontent=low" }, Batch(h, "autocolorcontent=low").Take(6));
+				Tab(h, "m_tabcontrolAdvanced", "m_drivertabpageAdvancedContent");
+				// Sides equal: "none" is not offered.
+				h.WaitFor(() => Offered(h, "m_comboboxAutoColorContent").SequenceEqual(new[] { "low", "medium", "high", "custom" }), 10000, "sensitivities");
+				Assert.False(Visible(h, "m_groupboxAutoColorLearn"));
+				Pick(h, "m_comboboxAutoColorContent", "custom");
+				WaitRoundTrip(h, "autocolorcontent=custom");
+				h.WaitFor(() => h.Field<Control>("m_groupboxAutoColorLearn").Visible, 10000, "Learn group");
+				Change(h, "m_drivernumericupdownAutoColorAmount", "51");
+				WaitRoundTrip(h, "autocoloramount=51");
+				Change(h, "m_drivertrackbarAutoColorThreshold", "60");
+				WaitRoundTrip(h, "autocolorthreshold=60");
+				h.Click("m_driverbuttonACDLearn");
+				h.WaitFor(() => h.Sent("autocolorlearn").Count == 1, 10000, "autocolorlearn");
+			}
+		}
+
+		/// <summary>J23: Configure... shows exactly when the driver offers "form data is color" (ecdotreatascolor)</summary>
+		[Fact]
+		public void ColorDropoutConfigureFollowsTreatAsColor()
+		{
+			using (StandInHarness h = ImagePanel())
+			{
+				Tab(h, "m_tabcontrolImage", "m_drivertabpageImageEnhancements");
+				Assert.True(Visible(h, "m_drivergroupboxColorDropout"));
+				Assert.Equal(Visible(h, "m_drivercheckboxEcdoTreatAsColor"), Visible(h, "m_driverbuttonEcdoConfigure"));
 			}
 		}
 	}
