@@ -176,9 +176,9 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 				}
 			}
 
-			a_combobox.DataSource = AL;
 			a_combobox.ValueMember = "Value";
 			a_combobox.DisplayMember = "Text";
+			a_combobox.DataSource = AL;
 
             // A null current value falls to the default branch without logging, so the selection
             // then falls back to level 1.

@@ -193,10 +193,21 @@ namespace DriverStandIn
 				return;
 			}
 			string strOld = m_table.Get(a_strId);
+			if (strOld == a_strValue && !m_table.Context.Contains(a_strId))
+			{
+				// A scan setting set to the value it has changes nothing and is not reported.
+				return;
+			}
 			string[] astrPrevious = new[] { a_strId, strOld, m_table.TextOf(a_strId) };
 			string[] astrProfileBefore = ProfileItem();
 			m_table.Set(a_strId, a_strValue);
 			List<string> listReport = new List<string> { a_strId };
+			if (a_strId.Length == 11 && a_strId.StartsWith("iatemplate") && strOld != a_strValue && m_table.Get("iatemplate") != "custom")
+			{
+				// A changed image-address field (iatemplatea..d) makes the template a custom one.
+				m_table.Set("iatemplate", "custom");
+				listReport.Add("iatemplate");
+			}
 			if (a_strId == "camera")
 			{
 				listReport.AddRange(m_table.CameraWindowIds);

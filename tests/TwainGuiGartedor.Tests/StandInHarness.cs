@@ -29,6 +29,7 @@ namespace Velneto.LorsaTix.Tests
 		/// <summary>Starts the stand-in (uicreate with a_strUiMode), then MainForm; waits until the main window is shown</summary>
 		public StandInHarness(string a_strUiMode = "setup")
 		{
+			m_aobjectMessageBoxLabels = ms_afieldinfoMessageBoxLabels.Select(fieldinfo => fieldinfo.GetValue(null)).ToArray();
 			WorkDirectory = Path.Combine(Path.GetTempPath(), "standin-" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(WorkDirectory);
 			m_process = new Process { StartInfo = new ProcessStartInfo("mono", "\"" + StandInExe() + "\" --noui --port 0 --work \"" + WorkDirectory + "\" --uimode " + a_strUiMode)
@@ -170,6 +171,8 @@ namespace Velneto.LorsaTix.Tests
 			m_process.Dispose();
 			Environment.SetEnvironmentVariable("GARTEDOR_OSSERVICESARGUMENTS", null);
 			Environment.SetEnvironmentVariable("GARTEDOR_USERDIRECTORY", null);
+			// The driver's labels went into the message box's process-wide button texts: later tests get the ones from before.
+			for (int ii = 0; ii < ms_afieldinfoMessageBoxLabels.Length; ii++) ms_afieldinfoMessageBoxLabels[ii].SetValue(null, m_aobjectMessageBoxLabels[ii]);
 		}
 
 		/// <summary>
@@ -210,5 +213,7 @@ namespace Velneto.LorsaTix.Tests
 		private Thread m_thread;
 		private readonly ApplicationContext m_applicationcontext = new ApplicationContext();
 		private Exception m_exceptionRun;
+		private readonly object[] m_aobjectMessageBoxLabels;
+		private static readonly FieldInfo[] ms_afieldinfoMessageBoxLabels = typeof(MessageBoxForm).GetFields(BindingFlags.Static | BindingFlags.NonPublic).Where(fieldinfo => fieldinfo.FieldType == typeof(string)).ToArray();
 	}
 }

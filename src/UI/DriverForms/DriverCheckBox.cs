@@ -13,8 +13,9 @@ namespace Velneto.LorsaTix.UI.DriverForms
         #region Events
 
         /// <summary>
-        /// Raised when the user clicks the box of a mapped setting, with the value for the new
-        /// state. Setting Checked or CheckState in code does not raise it.
+        /// Raised when the state of a mapped setting changes, by the user's click or by the form
+        /// setting Checked or CheckState (a hidden box standing for a setting), with the value
+        /// for the new state. SetValue (the driver's value) does not raise it.
         /// </summary>
         public event SettingChangedEventHandler SettingChanged;
 
@@ -110,23 +111,47 @@ namespace Velneto.LorsaTix.UI.DriverForms
         {
             if (a_valueitem.Value == null)
                 return;
+            m_blSettingFromDriver = true;
             if (a_valueitem.Value == m_strValueForChecked)
                 CheckState = CheckState.Checked;
             else if (a_valueitem.Value == m_strValueForUnchecked)
                 CheckState = CheckState.Unchecked;
             else if (a_valueitem.Value == m_strValueForIndeterminate)
                 CheckState = CheckState.Indeterminate;
+            m_blSettingFromDriver = false;
+        }
+
+        private bool m_blSettingFromDriver = false;
+        private CheckState m_checkstateLast = CheckState.Unchecked;
+
+        /// <summary>
+        /// A change of state that is not the driver's value raises the driver value for the new
+        /// state. The runtimes differ in which of CheckedChanged and CheckStateChanged a change
+        /// raises, so both lead here and a state is reported once.
+        /// </summary>
+        /// <param name="a_eventargs">the event arguments</param>
+        protected override void OnCheckedChanged(EventArgs a_eventargs)
+        {
+            base.OnCheckedChanged(a_eventargs);
+            RaiseSettingChanged();
         }
 
         /// <summary>
-        /// A click (mouse or space bar) is the user's change: the base toggles the state, then
-        /// the driver value for the new state is raised.
+        /// See OnCheckedChanged.
         /// </summary>
-        /// <param name="a_eventargs">the click arguments</param>
-        protected override void OnClick(EventArgs a_eventargs)
+        /// <param name="a_eventargs">the event arguments</param>
+        protected override void OnCheckStateChanged(EventArgs a_eventargs)
         {
-            base.OnClick(a_eventargs);
-            if ((m_strSettingName == null) || (SettingChanged == null))
+            base.OnCheckStateChanged(a_eventargs);
+            RaiseSettingChanged();
+        }
+
+        private void RaiseSettingChanged()
+        {
+            if (CheckState == m_checkstateLast)
+                return;
+            m_checkstateLast = CheckState;
+            if ((m_strSettingName == null) || (SettingChanged == null) || m_blSettingFromDriver)
                 return;
 
             string strValue;

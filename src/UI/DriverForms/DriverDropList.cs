@@ -14,8 +14,9 @@ namespace Velneto.LorsaTix.UI.DriverForms
         #region Events
 
         /// <summary>
-        /// Raised when the user picks an item, with the item's driver value. Selecting in code
-        /// does not raise it.
+        /// Raised when another item is selected, by the user or by the form (a hidden list
+        /// standing for a setting), with the item's driver value. SetEnum and SetValue (the
+        /// driver's choices and value) do not raise it.
         /// </summary>
         public event SettingChangedEventHandler SettingChanged;
 
@@ -37,15 +38,16 @@ namespace Velneto.LorsaTix.UI.DriverForms
         private string m_strAccess = null;
 
         /// <summary>
-        /// Implements IDriverControl::Access. A new access string is mapped to Enabled and
-        /// Visible through DriverControlManager.
+        /// Implements IDriverControl::Access. Each access the driver reports (not null) is mapped
+        /// to Enabled and Visible through DriverControlManager, even when unchanged, so rules the
+        /// form applies after the report (a list with one choice stays disabled) start afresh.
         /// </summary>
         public string Access
         {
             get { return m_strAccess; }
             set
             {
-                if (m_strAccess != value)
+                if ((m_strAccess != value) || (value != null))
                 {
                     m_strAccess = value;
                     Enabled = DriverControlManager.GetEnabled(m_strAccess);
@@ -64,10 +66,12 @@ namespace Velneto.LorsaTix.UI.DriverForms
         /// <param name="a_arraylistValueItems">the choices the driver reported</param>
         public void SetEnum(ArrayList a_arraylistValueItems)
         {
+            m_blSettingFromDriver = true;
             DataSource = null;
             DisplayMember = "Text";
             ValueMember = "Value";
             DataSource = a_arraylistValueItems;
+            m_blSettingFromDriver = false;
         }
 
         /// <summary>
@@ -81,21 +85,25 @@ namespace Velneto.LorsaTix.UI.DriverForms
                 ValueItem valueitem = Items[ii] as ValueItem;
                 if ((valueitem != null) && (valueitem.Value == a_valueitem.Value))
                 {
+                    m_blSettingFromDriver = true;
                     SelectedIndex = ii;
+                    m_blSettingFromDriver = false;
                     return;
                 }
             }
         }
 
+        private bool m_blSettingFromDriver = false;
+
         /// <summary>
-        /// SelectionChangeCommitted is only raised for the user's choice.
+        /// A selection that is not the driver's raises the selected item's value.
         /// </summary>
         /// <param name="a_eventargs">the event arguments</param>
-        protected override void OnSelectionChangeCommitted(EventArgs a_eventargs)
+        protected override void OnSelectedIndexChanged(EventArgs a_eventargs)
         {
-            base.OnSelectionChangeCommitted(a_eventargs);
+            base.OnSelectedIndexChanged(a_eventargs);
             ValueItem valueitem = SelectedItem as ValueItem;
-            if ((m_strSettingName != null) && (valueitem != null) && (SettingChanged != null))
+            if ((m_strSettingName != null) && (valueitem != null) && (SettingChanged != null) && !m_blSettingFromDriver)
                 SettingChanged(this, new SettingChangedEventArgs(m_strSettingName, valueitem.Value));
         }
 
