@@ -525,7 +525,7 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 			// Round down to a multiple of the increment, counted in driver units. Example: a value
 			// of 1001 with a step of 10 becomes 1000. The division above converts display units
 			// back to driver units.
-			lValue -= lValue % (long)((Convert.ToDouble(m_drivernumericupdownFrameOffsetX.Increment) / m_drivernumericupdownFrameOffsetX.DisplayFactor));
+			lValue -= lValue % (long)System.Math.Round(Convert.ToDouble(m_drivernumericupdownFrameOffsetX.Increment) / m_drivernumericupdownFrameOffsetX.DisplayFactor);
 			SetValue(m_drivernumericupdownFrameOffsetX.SettingName, lValue.ToString());
 		}
 

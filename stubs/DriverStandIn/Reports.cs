@@ -88,6 +88,9 @@ namespace DriverStandIn
 				new[] { "sheettransferred", a_iSheets.ToString(), "Sheets: " + a_iSheets } });
 		}
 
+		/// <summary>reportwindows: the one scan area, window "0", then (setting, value) of its frame settings</summary>
+		public static Command Windows(IEnumerable<string[]> a_items) { return new Command("reportwindows", Make(new[] { "window", "0" }.Concat(a_items.SelectMany(astr => astr)).ToArray())); }
+
 		public static Command AllVersions(string a_strDriver, string a_strFirmwareAdf, string a_strFirmwareFlatbed, string a_strHippoAdf, string a_strHippoFlatbed, string a_strAll)
 		{
 			return new Command("reportallversions", Make("driverversion", a_strDriver, "firmwareversionadf", a_strFirmwareAdf, "firmwareversionflatbed", a_strFirmwareFlatbed,

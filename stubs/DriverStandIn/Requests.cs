@@ -99,6 +99,7 @@ namespace DriverStandIn
 				list.Add(Reports.Accesses(m_table.All.Select(setting => new[] { setting.Id, setting.Access })));
 				list.Add(Reports.Ids("reportundefines", Undefines()));
 				list.Add(Reports.Values("reportvalues", m_table.All.Select(setting => Item(setting.Id))));
+				list.Add(WindowsReport());
 				break;
 			case "getregisteredvalues":
 				list.Add(Reports.Values("reportvalues", m_hashsetRegistered.Where(IsValue).Select(Item)));
@@ -152,6 +153,9 @@ namespace DriverStandIn
 				break;
 			case "requestscancancel":
 				m_eventCancel.Set();
+				break;
+			case "dialogcleared":
+				m_eventCleared.Set();
 				break;
 			case "requestok":
 			case "requestcancel":
@@ -209,6 +213,10 @@ namespace DriverStandIn
 				for (int ii = 0; ii < 4; ii++) m_table.Set(astrFrame[ii], (ii < 2) ? "0" : aiPage[ii - 2].ToString());
 				listReport.AddRange(astrFrame);
 			}
+			if (a_strId.StartsWith("imageoffset") || a_strId == "imagewidth" || a_strId == "imageheight" || a_strId == "windowsize")
+			{
+				a_list.Add(WindowsReport());
+			}
 			if (m_table.CameraWindowIds.Contains(a_strId))
 			{
 				a_list.Add(Reports.CameraWindowValues(a_strId, m_table.CameraWindowItems(a_strId)));
@@ -223,6 +231,9 @@ namespace DriverStandIn
 			if (blModified) a_list.Add(Reports.Values("reportpreviousvalues", new[] { astrProfileBefore, astrPrevious }));
 			if (a_strId == "logtype") a_list.Add(LogReport(a_strValue));
 		}
+
+		/// <summary>The scan area as reportwindows: sent at start and when its offsets or size change (the angle stays with the UI's frame)</summary>
+		private Command WindowsReport() { return Reports.Windows(new[] { "imageoffsetx", "imageoffsety", "imagewidth", "imageheight", "imageskewangle" }.Select(str => new[] { str, Value(str) })); }
 
 		/// <summary>
 		/// reportlog of one log type: the "trace" log (the stand-in's own task log, still being
@@ -267,7 +278,7 @@ namespace DriverStandIn
 
 		/// <summary>
 		/// The scan: a scanning dialog over three sheets (two pages each when two-sided), ended
-		/// early by requestscancancel
+		/// early by requestscancancel, else ended by a success update the user closes with OK
 		/// </summary>
 		private void WalkScan()
 		{
@@ -287,6 +298,13 @@ namespace DriverStandIn
 			{
 				SendOwn(Reports.Dialog("dialogupdate", "scanning", "canceling", "Canceling...", ""));
 				Thread.Sleep(500);
+			}
+			else
+			{
+				// The dialog counts down from 5 ({0}); it is cleared when the user presses OK or the countdown is over.
+				m_eventCleared.Reset();
+				SendOwn(Reports.Dialog("dialogupdate", "scanning", "success", iPages + " pages scanned ({0})", "ok"));
+				m_eventCleared.WaitOne(6000);
 			}
 			SendOwn(Reports.DialogClear("scanning"));
 			File.AppendAllText(LogFile("activity"), DateTime.Now.ToString("HH:mm:ss.fff") + " scan " + (blCancelled ? "cancelled" : "done") + ", " + iPages + " pages\n");
@@ -425,6 +443,7 @@ namespace DriverStandIn
 		private readonly string m_strLogDirectory;
 		private readonly HashSet<string> m_hashsetRegistered = new HashSet<string>();
 		private readonly ManualResetEvent m_eventCancel = new ManualResetEvent(false);
+		private readonly ManualResetEvent m_eventCleared = new ManualResetEvent(false);
 		private bool m_blUiCreated;
 		private string m_strUiVersion = "";
 		private byte[] m_abData;

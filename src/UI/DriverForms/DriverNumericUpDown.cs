@@ -287,13 +287,16 @@ namespace Velneto.LorsaTix.UI.DriverForms
         }
 
         /// <summary>
-        /// Typed text becomes the Value here (on Enter or when the box loses the focus).
+        /// Typed text becomes the Value here (on Enter or when the box loses the focus). Reading
+        /// Value in a ValueChanged handler comes back here while the edit is still open (Mono),
+        /// so the flag is restored rather than cleared.
         /// </summary>
         protected override void ValidateEditText()
         {
+            bool blUserChanging = m_blUserChanging;
             m_blUserChanging = true;
             base.ValidateEditText();
-            m_blUserChanging = false;
+            m_blUserChanging = blUserChanging;
         }
 
         /// <summary>

@@ -1,0 +1,386 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Velneto.LorsaTix.OS;
+using Velneto.LorsaTix.OS.XmlTaskInterface;
+using Velneto.LorsaTix.TwainGuiGartedor;
+using Velneto.LorsaTix.UI.DriverForms;
+using Xunit;
+using Task = Velneto.LorsaTix.OS.XmlTaskInterface.Task;
+
+namespace Velneto.LorsaTix.Tests
+{
+	/// <summary>
+	/// Jobs J11-J16 and the driver's prompts, through MainForm against the stand-in driver: preview,
+	/// the crop frame, the cropping combos, scan with its progress dialog, OK and Cancel.
+	/// </summary>
+	public class PreviewScanTests
+	{
+		[Fact]
+		public void PreviewShowsTheDrawnPageAtTheStoredZoomAndZoomStopsAtItsLimits()
+		{
+			using (StandInHarness harness = new StandInHarness())
+			{
+				DriverPreviewControl preview = Preview(harness);
+				Assert.Equal(new Size(1700, 2200), harness.Invoke(() => preview.Image.Size));
+				Assert.Equal(harness.Field<double>("m_dZoomLevel"), harness.Invoke(() => preview.ZoomLevel));
+				Assert.Equal("Preview", harness.Field<object>("m_stageCurrent").ToString());
+				Assert.True(harness.Invoke(() => harness.Field<Panel>("m_panelImage").Visible && !preview.OutlinePhysicalArea));
+				foreach (string str in new[] { "ZoomIn", "ZoomOut" })
+				{
+					ToolStripButton toolstripbutton = harness.Field<ToolStripButton>("m_drivertoolstripbuttonPreview" + str);
+					for (int ii = 0; ii < 10 && harness.Invoke(() => toolstripbutton.Enabled); ii++) harness.Invoke(toolstripbutton.PerformClick);
+					Assert.False(harness.Invoke(() => toolstripbutton.Enabled));
+					double d = harness.Invoke(() => preview.ZoomLevel);
+					Assert.True((str == "ZoomIn") ? d <= 8.0 && d * 2 > 8.0 : d >= 0.125 && d / 2 < 0.125, str + " stopped at " + d);
+				}
+			}
+		}
+
+		[Fact]
+		public void CropFrameFollowsTheCroppingModeAndItsEditsReachTheDriver()
+		{
+			using (StandInHarness harness = new StandInHarness())
+			{
+				DriverPreviewControl preview = Preview(harness);
+				// Automatic cropping: no frame editing, no centring.
+				Assert.False(harness.Invoke(() => preview.AllowUserInput || harness.Field<ToolStripButton>("m_drivertoolstripbuttonPreviewWindowCenter").Enabled));
+				Document(harness, CroppingMap.ManuallySelect);
+				harness.WaitFor(() => preview.AllowUserInput && preview.CurrentSelectionFrame != null, 10000, "an editable frame");
+
+				Type(harness, "m_drivernumericupdownFrameWidth", 3m);
+				Type(harness, "m_drivernumericupdownFrameHeight", 4m);
+				WaitSent(harness, "imagewidth", "3600");
+				WaitSent(harness, "imageheight", "4800");
+				harness.Invoke(harness.Field<ToolStripButton>("m_drivertoolstripbuttonPreviewWindowRotate").PerformClick);
+				WaitSent(harness, "imagewidth", "4800");
+				WaitSent(harness, "imageheight", "3600");
+				harness.Invoke(harness.Field<ToolStripButton>("m_drivertoolstripbuttonPreviewWindowCenter").PerformClick);
+				WaitSent(harness, "imageoffsetx", "2700");
+				harness.WaitFor(() => preview.CurrentSelectionFrame.Rectangle.X > 0, 10000, "the frame centred by the driver's reportwindows");
+
+				// A drag of the frame's inside by 20 screen pixels moves it; the offsets go to the driver.
+				Rectangle rectangle = harness.Invoke(() => preview.CurrentSelectionFrame.Rectangle);
+				double dZoom = harness.Invoke(() => preview.ZoomLevel);
+				Point point = new Point((int)((rectangle.X + rectangle.Width / 2) * dZoom), (int)((rectangle.Y + rectangle.Height / 2) * dZoom));
+				Mouse(harness, preview, "OnMouseMove", MouseButtons.None, point);
+				Mouse(harness, preview, "OnMouseDown", MouseButtons.Left, point);
+				Mouse(harness, preview, "OnMouseMove", MouseButtons.Left, new Point(point.X + 20, point.Y + 20));
+				Mouse(harness, preview, "OnMouseUp", MouseButtons.Left, new Point(point.X + 20, point.Y + 20));
+				Point pointMoved = harness.Invoke(() => preview.CurrentSelectionFrame.Rectangle.Location);
+				Assert.True(pointMoved.X > rectangle.X && pointMoved.Y > rectangle.Y, rectangle + " moved to " + pointMoved);
+				harness.WaitFor(() => harness.Sent("setvalue").Any(command => Arg(command, "id") == "imageoffsety" && Arg(command, "value") != "0"), 10000, "the dragged offset sent");
+
+				// The angle typed in turns the frame and goes to the driver in 1/10000 degree.
+				Type(harness, "m_drivernumericupdownFrameAngle", 5m);
+				Assert.Equal(5f, harness.Invoke(() => preview.CurrentSelectionFrame.Angle));
+				WaitSent(harness, "imageskewangle", "50000");
+			}
+		}
+
+		[Fact]
+		public void TypedFrameValuesAreClampedToThePage()
+		{
+			using (StandInHarness harness = new StandInHarness())
+			{
+				DriverPreviewControl preview = Preview(harness);
+				Document(harness, CroppingMap.ManuallySelect);
+				harness.WaitFor(() => preview.AllowUserInput && preview.CurrentSelectionFrame != null, 10000, "an editable frame");
+				// Letter page, 8.5 x 11 inches: a frame 6 inches wide cannot start beyond 2.5 inches, nor one starting at 2.5 be wider than 6.
+				Type(harness, "m_drivernumericupdownFrameWidth", 6m);
+				Type(harness, "m_drivernumericupdownFrameOffsetX", 8m);
+				Assert.Equal(2.5m, Value(harness, "m_drivernumericupdownFrameOffsetX"));
+				WaitSent(harness, "imageoffsetx", "3000");
+				Type(harness, "m_drivernumericupdownFrameWidth", 8m);
+				Assert.Equal(6m, Value(harness, "m_drivernumericupdownFrameWidth"));
+				Type(harness, "m_drivernumericupdownFrameHeight", 4m);
+				Type(harness, "m_drivernumericupdownFrameOffsetY", 20m);
+				// The physical area is 14.75 inches high (PhysicalHeight 17700).
+				Assert.Equal(10.75m, Value(harness, "m_drivernumericupdownFrameOffsetY"));
+				WaitSent(harness, "imageoffsety", "12900");
+				Type(harness, "m_drivernumericupdownFrameHeight", 20m);
+				Assert.Equal(4m, Value(harness, "m_drivernumericupdownFrameHeight"));
+			}
+		}
+
+		[Fact]
+		public void CroppingChoicesGoToTheDriverThroughTheMapAndComeBackLimitedToItsOptions()
+		{
+			using (StandInHarness harness = new StandInHarness())
+			{
+				harness.Click("m_driverbuttonSettings");
+				ComboBox comboboxImage = harness.Field<ComboBox>("m_comboboxCroppingImage"), comboboxBorder = harness.Field<ComboBox>("m_comboboxCroppingBorder");
+				// Document choice -> (imagecroppingmode, imagedeskew, addborder) sent, and the image and border shown after the driver's answer.
+				string[][] aastr = new[]
+				{
+					new[] { CroppingMap.Continuous, "longpaper", "false", "false", CroppingMap.PartialDocument },
+					new[] { CroppingMap.AutoDetect, "automatic", "false", "false", CroppingMap.EntireDocument },
+					new[] { CroppingMap.ManuallySelect, "fixed", "false", "false", CroppingMap.EntireDocument },
+					new[] { CroppingMap.AutoDetectStraighten, "automatic", "true", "false", CroppingMap.EntireDocument },
+					new[] { CroppingMap.Photograph, "photo", "true", "false", CroppingMap.EntireDocument },
+					new[] { CroppingMap.AutoDetectPhotos, "multipleaggressive", "false", "false", CroppingMap.EntireDocument },
+				};
+				foreach (string[] astr in aastr)
+				{
+					Document(harness, astr[0]);
+					harness.WaitFor(() => (string)harness.Field<ComboBox>("m_comboboxCroppingDocument").SelectedValue == astr[0]
+						&& (string)comboboxImage.SelectedValue == astr[4] && (string)comboboxBorder.SelectedValue == CroppingMap.NoBorder
+						&& harness.Field<DriverDropList>("m_driverdroplistImageCroppingMode").SelectedValue as string == astr[1], 10000, astr[0] + " shown");
+					Assert.Equal(new[] { "imagecroppingmode=" + astr[1], "imagedeskew=" + astr[2], "addborder=" + astr[3] },
+						harness.Sent("setvalue").Where(command => new[] { "imagecroppingmode", "imagedeskew", "addborder" }.Contains(Arg(command, "id")))
+						.Select(command => Arg(command, "id") + "=" + Arg(command, "value")).Reverse().Take(3).Reverse().ToArray());
+				}
+				// Image and border choices with Straighten: partial document is "relative", add border turns addborder on.
+				Document(harness, CroppingMap.AutoDetectStraighten);
+				harness.WaitFor(() => comboboxBorder.Enabled, 10000, "border choice enabled");
+				harness.Invoke(() => comboboxBorder.SelectedValue = CroppingMap.AddBorder);
+				WaitSent(harness, "addborder", "true");
+				harness.Invoke(() => comboboxBorder.SelectedValue = CroppingMap.RemoveBorder);
+				WaitSent(harness, "imagecroppingmode", "aggressive");
+
+				// A device reporting only automatic cropping without deskew offers one document choice, so the combos are off.
+				Execute(harness, Report("reportenum", "id", "imagecroppingmode", "value", "automatic", "text", "Automatic"),
+					Report("reportenum", "id", "imagedeskew", "value", "false", "text", "Off"),
+					Report("reportvalues", "id", "imagecroppingmode", "value", "automatic", "text", "Automatic", "id", "imagedeskew", "value", "false", "text", "Off"));
+				harness.WaitFor(() => ((IList)harness.Field<ComboBox>("m_comboboxCroppingDocument").DataSource).Count == 1, 10000, "one document choice");
+				Assert.False(harness.Invoke(() => harness.Field<ComboBox>("m_comboboxCroppingDocument").Enabled || comboboxImage.Enabled));
+				Assert.Equal(CroppingMap.AutoDetect, harness.Invoke(() => harness.Field<ComboBox>("m_comboboxCroppingDocument").SelectedValue));
+			}
+		}
+
+		[Fact]
+		public void ScanShowsProgressWithCountersAndClosesOrIsCancelled()
+		{
+			using (StandInHarness harness = new StandInHarness("scan"))
+			{
+				harness.Click("m_driverbuttonSettings");
+				Assert.True(harness.Invoke(() => harness.Field<Button>("m_driverbuttonScan").Visible && !harness.Field<Button>("m_driverbuttonOk").Visible));
+				harness.Click("m_driverbuttonScan");
+				harness.WaitFor(() => harness.Field<ScanningForm>("m_scanningform").Visible, 10000, "scanning dialog");
+				ScanningForm scanningform = harness.Field<ScanningForm>("m_scanningform");
+				harness.WaitFor(() => Get<Label>(scanningform, "m_labelSheetCount").Text == "Sheets: 3", 15000, "three sheets");
+				Assert.Equal("Pages: 6", harness.Invoke(() => Get<Label>(scanningform, "m_labelPageCount").Text));
+				harness.WaitFor(() => Get<Label>(scanningform, "m_labelStatus").Text.StartsWith("6 pages scanned") && Get<Button>(scanningform, "m_driverbuttonOk").Visible, 10000, "success");
+				Assert.Equal("Scanning", harness.Field<object>("m_stageCurrent").ToString());
+				harness.Invoke(Get<Button>(scanningform, "m_driverbuttonOk").PerformClick);
+				harness.WaitFor(() => !scanningform.Visible && harness.Sent("dialogcleared").Count == 1, 10000, "dialog closed");
+				Assert.Equal("scanning/ok", harness.Sent("dialogcleared").Select(command => Arg(command, "dialogtype") + "/" + Arg(command, "button")).Single());
+
+				// Cancel during the next scan: requestscancancel, the stand-in stops before the third sheet.
+				harness.Click("m_driverbuttonScan");
+				harness.WaitFor(() => scanningform.Visible && Get<Button>(scanningform, "m_driverbuttonCancel").Visible, 10000, "second scan");
+				harness.Invoke(Get<Button>(scanningform, "m_driverbuttonCancel").PerformClick);
+				harness.WaitFor(() => !scanningform.Visible, 10000, "dialog cleared after cancel");
+				Assert.Single(harness.Sent("requestscancancel"));
+				Assert.NotEqual("Sheets: 3", harness.Invoke(() => Get<Label>(scanningform, "m_labelSheetCount").Text));
+			}
+		}
+
+		[Fact]
+		public void ScanningFormShowsDeviceErrorsWithTheErrorIconAndOk()
+		{
+			using (StandInHarness harness = new StandInHarness("scan"))
+			{
+				Execute(harness, Report("dialogshow", "dialogtype", "scanning", "messagetype", "none", "text", "", "buttons", "", "messagetimeout", ""));
+				harness.WaitFor(() => harness.Field<ScanningForm>("m_scanningform").Visible, 10000, "scanning dialog");
+				ScanningForm scanningform = harness.Field<ScanningForm>("m_scanningform");
+				Image imageError = (Image)typeof(MainForm).Assembly.GetType("Velneto.LorsaTix.TwainGuiGartedor.Properties.Resources")
+					.GetProperty("StatusError", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null);
+				Assert.False(harness.Invoke(() => scanningform.ControlBox || Get<Button>(scanningform, "m_driverbuttonOk").Visible));
+				foreach (string str in new[] { "jam", "multifeed", "nopaper" })
+				{
+					Execute(harness, Report("dialogupdate", "dialogtype", "scanning", "messagetype", "initializing", "text", "Scanning", "buttons", "cancel", "messagetimeout", ""));
+					harness.WaitFor(() => Get<Label>(scanningform, "m_labelStatus").Text == "Scanning");
+					Execute(harness, Report("dialogupdate", "dialogtype", "scanning", "messagetype", str, "text", "Device: " + str, "buttons", "ok", "messagetimeout", ""));
+					harness.WaitFor(() => Get<Label>(scanningform, "m_labelStatus").Text == "Device: " + str, 10000, str);
+					Assert.True(harness.Invoke(() => ImageEquals(Get<PictureBox>(scanningform, "m_pictureboxIcon").Image, imageError)), str + " icon");
+					Assert.True(harness.Invoke(() => Get<Button>(scanningform, "m_driverbuttonOk").Visible && !Get<Button>(scanningform, "m_driverbuttonCancel").Visible && scanningform.ControlBox), str + " buttons");
+				}
+				harness.Invoke(Get<Button>(scanningform, "m_driverbuttonOk").PerformClick);
+				harness.WaitFor(() => !scanningform.Visible && harness.Sent("dialogcleared").Count == 1, 10000, "OK answered");
+				Assert.Equal("ok", Arg(harness.Sent("dialogcleared")[0], "button"));
+			}
+		}
+
+		[Fact]
+		public void OkAsksAboutUnsavedChangesFirstThenTheDriverEndsTheUi()
+		{
+			using (StandInHarness harness = new StandInHarness())
+			{
+				harness.Click("m_driverbuttonSettings");
+				Document(harness, CroppingMap.ManuallySelect);
+				harness.WaitFor(() => (string)harness.Field<DriverDropList>("m_driverdroplistProfiles").SelectedValue == "unknown", 10000, "profile modified");
+				// Cancel at the prompt keeps the window open and sends nothing.
+				harness.Click("m_driverbuttonOk");
+				Answer(harness, "m_driverbuttonCancel");
+				Thread.Sleep(300);
+				Assert.True(harness.Invoke(() => harness.Form.Visible));
+				Assert.Empty(harness.Sent("requestok"));
+				// No: OK goes to the driver, which hides the UI and lets it exit.
+				harness.Click("m_driverbuttonOk");
+				Answer(harness, "m_driverbuttonNo");
+				WaitEnded(harness);
+				Assert.Single(harness.Sent("requestok"));
+			}
+		}
+
+		[Fact]
+		public void CancelGoesToTheDriverWhichEndsTheUi()
+		{
+			using (StandInHarness harness = new StandInHarness())
+			{
+				harness.Click("m_driverbuttonSettings");
+				harness.Click("m_driverbuttonCancel");
+				WaitEnded(harness);
+				Assert.Single(harness.Sent("requestcancel"));
+				Assert.Empty(harness.Sent("requestok"));
+			}
+		}
+
+		[Fact]
+		public void DriverMessagesOpenTheMessageBoxAndOtherDialogsGoToTheBase()
+		{
+			using (StandInHarness harness = new StandInHarness())
+			{
+				Execute(harness, Report("messageshow", "messagetype", "question", "text", "Feeder is empty. Keep scanning?", "buttons", "yesno", "messagetimeout", ""));
+				Form form = WaitMessageBox(harness);
+				Assert.Equal(harness.Invoke(() => harness.Form.Text), harness.Invoke(() => form.Text));
+				Assert.Equal("Feeder is empty. Keep scanning?", harness.Invoke(() => Get<Label>(form, "labelText").Text));
+				Button button = harness.Invoke(() => new[] { "driverbutton1", "driverbutton2", "driverbutton3" }.Select(str => Get<Button>(form, str)).First(b => b.Visible && b.DialogResult == DialogResult.No));
+				harness.Form.BeginInvoke((MethodInvoker)button.PerformClick);
+				harness.WaitFor(() => harness.Sent("dialogcleared").Count == 1, 10000, "the answer sent");
+				Assert.Equal("question/no", Arg(harness.Sent("dialogcleared")[0], "dialogtype") + "/" + Arg(harness.Sent("dialogcleared")[0], "button"));
+
+				// messageclear closes the box, with no answer sent.
+				Execute(harness, Report("messageshow", "messagetype", "warning", "text", "Lamp warming up", "buttons", "ok", "messagetimeout", ""));
+				WaitMessageBox(harness);
+				Execute(harness, Report("messageclear", "messagetype", "warning"));
+				harness.WaitFor(() => !Application.OpenForms.OfType<MessageBoxForm>().Any(f => f.Visible), 10000, "the box closed");
+				Thread.Sleep(300);
+				Assert.Single(harness.Sent("dialogcleared"));
+
+				Execute(harness, Report("dialogshow", "dialogtype", "ecdolearn", "messagetype", "none", "text", "", "buttons", "", "messagetimeout", ""));
+				harness.WaitFor(() => harness.UiLog().Contains("Dialog not shown by " + harness.Form.Name + ": ecdolearn"), 10000, "base dialog handling");
+			}
+		}
+
+		#region helpers
+		/// <summary>Image panel, Preview, until the image is shown</summary>
+		private static DriverPreviewControl Preview(StandInHarness a_harness)
+		{
+			DriverPreviewControl preview = a_harness.Field<DriverPreviewControl>("m_driverpreviewcontrol");
+			a_harness.Click("m_driverbuttonSettings");
+			a_harness.Click("m_driverbuttonPreview");
+			a_harness.WaitFor(() => preview.Image != null && a_harness.Field<object>("m_stageCurrent").ToString() == "Preview", 15000, "the preview image");
+			return preview;
+		}
+
+		private static void Document(StandInHarness a_harness, string a_strChoice)
+		{
+			ComboBox combobox = a_harness.Field<ComboBox>("m_comboboxCroppingDocument");
+			a_harness.Invoke(() => combobox.SelectedValue = a_strChoice);
+		}
+
+		private static void Type(StandInHarness a_harness, string a_strField, decimal a_d)
+		{
+			NumericUpDown numericupdown = a_harness.Field<NumericUpDown>(a_strField);
+			// What the user types becomes the value as Enter or leaving the box validates it.
+			a_harness.Invoke(() =>
+			{
+				numericupdown.Text = a_d.ToString(System.Globalization.CultureInfo.CurrentCulture);
+				typeof(UpDownBase).GetMethod("ValidateEditText", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(numericupdown, null);
+			});
+			// The driver's answer (values and the frame) is applied before the next step.
+			string strReply = "replyid=\"" + a_harness.Requests().Last().Id + "\"";
+			a_harness.WaitFor(() => a_harness.UiLog().Contains(strReply), 10000, "the answer to " + a_strField);
+			Thread.Sleep(100);
+			a_harness.Invoke(() => { });
+		}
+
+		private static decimal Value(StandInHarness a_harness, string a_strField) { NumericUpDown numericupdown = a_harness.Field<NumericUpDown>(a_strField); return a_harness.Invoke(() => numericupdown.Value); }
+
+		private static void WaitSent(StandInHarness a_harness, string a_strId, string a_strValue)
+		{
+			a_harness.WaitFor(() => a_harness.Sent("setvalue").Any(command => Arg(command, "id") == a_strId && Arg(command, "value") == a_strValue), 10000, "setvalue " + a_strId + "=" + a_strValue);
+		}
+
+		private static void Mouse(StandInHarness a_harness, DriverPreviewControl a_preview, string a_strMethod, MouseButtons a_mousebuttons, Point a_point)
+		{
+			a_harness.Invoke(() =>
+			{
+				PictureBox picturebox = Get<PictureBox>(a_preview, "m_pictureboxPage");
+				typeof(Control).GetMethod(a_strMethod, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(picturebox, new object[] { new MouseEventArgs(a_mousebuttons, 1, a_point.X, a_point.Y, 0) });
+			});
+		}
+
+		/// <summary>Presses a button of the "save changes?" prompt once it is shown</summary>
+		private static void Answer(StandInHarness a_harness, string a_strButton)
+		{
+			Form form = null;
+			a_harness.WaitFor(() => (form = Application.OpenForms.OfType<ProfileFormModify>().FirstOrDefault(f => f.Visible)) != null, 10000, "the save prompt");
+			a_harness.Form.BeginInvoke((MethodInvoker)Get<Button>(form, a_strButton).PerformClick);
+		}
+
+		private static Form WaitMessageBox(StandInHarness a_harness)
+		{
+			Form form = null;
+			a_harness.WaitFor(() => (form = Application.OpenForms.OfType<MessageBoxForm>().FirstOrDefault(f => f.Visible)) != null, 10000, "the message box");
+			return form;
+		}
+
+		/// <summary>Waits until the driver's uidestroy/uiexit have closed the main window and ended its loop</summary>
+		private static void WaitEnded(StandInHarness a_harness)
+		{
+			for (Stopwatch stopwatch = Stopwatch.StartNew(); !a_harness.Form.IsDisposed; Thread.Sleep(50))
+			{
+				if (stopwatch.ElapsedMilliseconds > 10000) throw new TimeoutException("the UI did not end");
+			}
+			string strTrace = System.IO.File.ReadAllText(System.IO.Path.Combine(a_harness.WorkDirectory, "logs", "trace.log"));
+			Assert.True(strTrace.IndexOf("name=\"uidestroy\"") >= 0 && strTrace.IndexOf("name=\"uidestroy\"") < strTrace.IndexOf("name=\"uiexit\""));
+		}
+
+		/// <summary>A driver task of its own (reply id 0) handed to the UI as its TaskIn reader does</summary>
+		private static void Execute(StandInHarness a_harness, params Command[] a_acommand)
+		{
+			Task task = new Task(9000 + Interlocked.Increment(ref ms_iTask), 0);
+			task.Commands.AddRange(a_acommand);
+			((ITaskExecutor)a_harness.Form).ExecuteTask(task);
+		}
+
+		private static Command Report(string a_strName, params string[] a_astr)
+		{
+			ArrayList arraylist = new ArrayList();
+			for (int ii = 0; ii < a_astr.Length; ii += 2) arraylist.Add(new Argument(a_astr[ii], a_astr[ii + 1]));
+			return new Command(a_strName, arraylist);
+		}
+
+		private static string Arg(Command a_command, string a_strName) { return a_command.Arguments.Cast<Argument>().Where(argument => argument.Name == a_strName).Select(argument => argument.Value).FirstOrDefault(); }
+
+		private static T Get<T>(object a_object, string a_strName)
+		{
+			for (Type type = a_object.GetType(); type != null; type = type.BaseType)
+			{
+				FieldInfo fieldinfo = type.GetField(a_strName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+				if (fieldinfo != null) return (T)fieldinfo.GetValue(a_object);
+			}
+			throw new MissingFieldException(a_object.GetType().Name, a_strName);
+		}
+
+		private static bool ImageEquals(Image a_image1, Image a_image2)
+		{
+			Bitmap bitmap1 = new Bitmap(a_image1), bitmap2 = new Bitmap(a_image2);
+			if (bitmap1.Size != bitmap2.Size) return false;
+			for (int x = 0; x < bitmap1.Width; x++) for (int y = 0; y < bitmap1.Height; y++) if (bitmap1.GetPixel(x, y) != bitmap2.GetPixel(x, y)) return false;
+			return true;
+		}
+
+		private static int ms_iTask;
+		#endregion helpers
+	}
+}
