@@ -20,8 +20,20 @@ namespace Velneto.LorsaTix.Tests
 	/// Jobs J11-J16 and the driver's prompts, through MainForm against the stand-in driver: preview,
 	/// the crop frame, the cropping combos, scan with its progress dialog, OK and Cancel.
 	/// </summary>
-	public class PreviewScanTests
+	public class PreviewScanTests : IDisposable
 	{
+		/// <summary>
+		/// The stand-in's labels stay in MessageBoxForm's static button texts; they are set back to
+		/// their defaults (ms_strOk = "ok", ...) for the test classes that run later in the process
+		/// </summary>
+		public void Dispose()
+		{
+			foreach (FieldInfo fieldinfo in typeof(MessageBoxForm).GetFields(BindingFlags.Static | BindingFlags.NonPublic).Where(f => f.Name.StartsWith("ms_str")))
+			{
+				fieldinfo.SetValue(null, fieldinfo.Name.Substring(6).ToLowerInvariant());
+			}
+		}
+
 		[Fact]
 		public void PreviewShowsTheDrawnPageAtTheStoredZoomAndZoomStopsAtItsLimits()
 		{
@@ -129,12 +141,12 @@ namespace Velneto.LorsaTix.Tests
 				foreach (string[] astr in aastr)
 				{
 					Document(harness, astr[0]);
+					string strSent = "imagecroppingmode=" + astr[1] + " imagedeskew=" + astr[2] + " addborder=" + astr[3];
+					harness.WaitFor(() => string.Join(" ", harness.Sent("setvalue").Where(command => new[] { "imagecroppingmode", "imagedeskew", "addborder" }.Contains(Arg(command, "id")))
+						.Select(command => Arg(command, "id") + "=" + Arg(command, "value")).Reverse().Take(3).Reverse()) == strSent, 10000, strSent);
 					harness.WaitFor(() => (string)harness.Field<ComboBox>("m_comboboxCroppingDocument").SelectedValue == astr[0]
 						&& (string)comboboxImage.SelectedValue == astr[4] && (string)comboboxBorder.SelectedValue == CroppingMap.NoBorder
 						&& harness.Field<DriverDropList>("m_driverdroplistImageCroppingMode").SelectedValue as string == astr[1], 10000, astr[0] + " shown");
-					Assert.Equal(new[] { "imagecroppingmode=" + astr[1], "imagedeskew=" + astr[2], "addborder=" + astr[3] },
-						harness.Sent("setvalue").Where(command => new[] { "imagecroppingmode", "imagedeskew", "addborder" }.Contains(Arg(command, "id")))
-						.Select(command => Arg(command, "id") + "=" + Arg(command, "value")).Reverse().Take(3).Reverse().ToArray());
 				}
 				// Image and border choices with Straighten: partial document is "relative", add border turns addborder on.
 				Document(harness, CroppingMap.AutoDetectStraighten);
