@@ -89,9 +89,9 @@ namespace DriverStandIn
 			switch (a_command.Name)
 			{
 			case "querysupport":
+				// Accesses and undefines come with getregistered, after the values: the UI's
+				// refresh after a reply reads values that an access report marks for update.
 				list.Add(Reports.Inquiry(Inquiry()));
-				list.Add(Reports.Accesses(m_table.All.Select(setting => new[] { setting.Id, setting.Access })));
-				list.Add(Reports.Ids("reportundefines", Undefines()));
 				break;
 			case "getvalues":
 				list.Add(Reports.Values("reportvalues", Args(a_command, "id").Where(IsValue).Select(Item)));
