@@ -6,7 +6,7 @@
 // log files. It is not a scanner: previews are drawings, scans are a progress dialog over a few
 // pages, and there is no imaging, firmware or device logic.
 //
-// Usage: mono DriverStandIn.exe [--port N] [--ui PATH] [--uimode MODE] [--settings FILE] [--work DIR] [--noui]
+// Usage: mono DriverStandIn.exe [--port N] [--ui PATH] [--uimode MODE] [--settings FILE] [--work DIR] [--noui] [--fail] [--table LINE]...
 //   --port      port to listen on, 0 (default) = any free port
 //   --ui        TwainGuiGartedor.exe to start (default: src/bin/Debug/net48/TwainGuiGartedor.exe of the
 //               repository the stand-in lies in)
@@ -15,6 +15,9 @@
 //   --work      writable directory for the UI's user directory, profiles and logs
 //               (default <temp>/DriverStandIn)
 //   --noui      start no UI; wait for a client to connect (for tests)
+//   --fail      the next diagnostic run, calibration or firmware download fails
+//   --table     a line read after the settings table's own (e.g. "inquiry modelname i1320",
+//               "undefined metertransport", "access serialnumber disabled"); may repeat
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -41,8 +44,10 @@ namespace DriverStandIn
 				case "--settings": strSettings = Path.GetFullPath(a_astrArgs[++ii]); break;
 				case "--work": strWork = Path.GetFullPath(a_astrArgs[++ii]); break;
 				case "--noui": blNoUi = true; break;
+				case "--fail": Diagnostics.FailNext = true; break;
+				case "--table": SettingsTable.ExtraLines.Add(a_astrArgs[++ii]); break;
 				default:
-					Console.Error.WriteLine("usage: mono DriverStandIn.exe [--port N] [--ui PATH] [--uimode MODE] [--settings FILE] [--work DIR] [--noui]");
+					Console.Error.WriteLine("usage: mono DriverStandIn.exe [--port N] [--ui PATH] [--uimode MODE] [--settings FILE] [--work DIR] [--noui] [--fail] [--table LINE]...");
 					return 2;
 				}
 			}

@@ -29,6 +29,7 @@ namespace DriverStandIn
 			m_strUiMode = a_strUiMode;
 			m_strProfilesDirectory = Path.Combine(a_strWorkDirectory, "profiles");
 			m_strLogDirectory = Path.Combine(a_strWorkDirectory, "logs");
+			m_diagnostics = new Diagnostics(m_table, acommand => SendOwn(acommand), a_strUiMode, m_strLogDirectory);
 			Directory.CreateDirectory(m_strProfilesDirectory);
 			Directory.CreateDirectory(m_strLogDirectory);
 			foreach (string[] astr in m_table.StartProfiles)
@@ -72,7 +73,7 @@ namespace DriverStandIn
 		private void Dispatch(Command a_command, Task a_taskReply)
 		{
 			List<Command> list = new List<Command>();
-			switch (a_command.Name)
+			switch (m_diagnostics.Handle(a_command, list) ? "" : a_command.Name)
 			{
 			case "querysupport":
 				list.Add(Reports.Inquiry(Inquiry()));
@@ -420,6 +421,7 @@ namespace DriverStandIn
 		#region private data
 		private readonly Connections m_connections;
 		private readonly SettingsTable m_table;
+		private readonly Diagnostics m_diagnostics;
 		private readonly string m_strUiMode;
 		private readonly string m_strProfilesDirectory;
 		private readonly string m_strLogDirectory;

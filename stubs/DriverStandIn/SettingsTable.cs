@@ -23,7 +23,7 @@ namespace DriverStandIn
 		public SettingsTable(string a_strPath)
 		{
 			Setting settingEnum = null;
-			foreach (string strRaw in File.ReadAllLines(a_strPath))
+			foreach (string strRaw in File.ReadAllLines(a_strPath).Concat(ExtraLines))
 			{
 				string strLine = strRaw.Trim();
 				if (strLine.Length == 0 || strLine.StartsWith("#"))
@@ -34,7 +34,7 @@ namespace DriverStandIn
 				string[] astr = Fields(strLine, strKind == "range" ? 7 : strKind == "camerawindow" ? 5 : strKind == "pagesize" || strKind == "value" ? 4 : 3);
 				switch (strKind)
 				{
-				case "inquiry": Inquiry.Add(new[] { astr[1], astr[2] }); break;
+				case "inquiry": Inquiry.RemoveAll(astrOld => astrOld[0] == astr[1]); Inquiry.Add(new[] { astr[1], astr[2] }); break;
 				case "enum": settingEnum = Define(astr[1], astr[2]); settingEnum.Options = new List<string[]>(); break;
 				case "option": settingEnum.Options.Add(new[] { astr[1], astr[2] }); break;
 				case "range": Define(astr[1], astr[2]).Range = new[] { long.Parse(astr[3]), long.Parse(astr[4]), long.Parse(astr[5]), long.Parse(astr[6]) }; break;
@@ -151,6 +151,8 @@ namespace DriverStandIn
 		#endregion public methods
 
 		#region public data
+		/// <summary>Lines read after the data file's (option --table)</summary>
+		public static readonly List<string> ExtraLines = new List<string>();
 		public readonly List<string[]> Inquiry = new List<string[]>();
 		public readonly List<string> Undefined = new List<string>();
 		public readonly List<string> CameraWindowIds = new List<string>();

@@ -1,0 +1,334 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Velneto.LorsaTix.OS.XmlTaskInterface;
+using Velneto.LorsaTix.TwainGuiGartedor;
+using Velneto.LorsaTix.UI.DriverForms;
+using Xunit;
+
+namespace Velneto.LorsaTix.Tests
+{
+	/// <summary>
+	/// The service diagnostics (uimode setupservice) and the end-of-line station (setupeol) against
+	/// the stand-in. Stand-in options (--fail, --table LINE) follow the uimode in the harness's
+	/// uimode argument, which ends the stand-in's command line.
+	/// </summary>
+	public class DiagnosticsTests
+	{
+		#region service diagnostics (J44-J53, J56)
+
+		[Fact]
+		public void DiagnosticsOpensFromDeviceAndTheFlatbedShipsTheScanner()
+		{
+			using (StandInHarness h = new StandInHarness("setupservice"))
+			{
+				OpenDiagnostics(h);
+				Assert.Equal(new[] { "General", "Debug", "Logs" }, h.Invoke(() => h.Field<TabControl>("m_tabcontrolDiagnostics").TabPages.Cast<TabPage>().Select(tabpage => tabpage.Text).ToArray()));
+				Assert.False(Visible(h, "m_driverbuttonShipScanner"));
+				Pick(h, h.Field<ComboBox>("m_driverdroplistFirmware"), "flatbed");
+				h.WaitFor(() => h.Field<Button>("m_driverbuttonShipScanner").Visible, 10000, "Ship Scanner shown");
+				Assert.Contains("firmware=flatbed", SetValues(h));
+
+				h.Click("m_driverbuttonShipScanner");
+				Assert.Equal("Lock the flatbed camera for shipping?", Answer(h, DialogResult.Yes));
+				Assert.Equal("The flatbed camera is locked. The scanner can be shipped.", Answer(h, DialogResult.OK));
+				Assert.Equal("diaglockcamera", h.Sent("diagnosticrun").Single().Arguments.Cast<Argument>().First().Value);
+
+				h.Click("m_driverbuttonDone");
+				Assert.True(h.Invoke(() => h.Field<Panel>("m_panelDevice").Visible));
+			}
+		}
+
+		[Fact]
+		public void SerialNumberIsSetFromSevenCharacters()
+		{
+			using (StandInHarness h = new StandInHarness("setupservice"))
+			{
+				OpenDiagnostics(h);
+				Assert.True(Visible(h, "m_drivertextboxSerialNumber"));
+				h.Invoke(() => h.Field<TextBox>("m_drivertextboxSerialNumber").Text = "123456");
+				Assert.False(h.Invoke(() => h.Field<Button>("m_driverbuttonSerialNumber").Enabled));
+				h.Invoke(() => h.Field<TextBox>("m_drivertextboxSerialNumber").Text = "1234567");
+				h.Click("m_driverbuttonSerialNumber");
+				h.WaitFor(() => SetValues(h).Contains("serialnumber=1234567"), 10000, "serialnumber set");
+			}
+		}
+
+		[Fact]
+		public void MetersAreSetClearedAndRefreshedAndTheClockShowsLocalAndGmt()
+		{
+			using (StandInHarness h = new StandInHarness("setupservice"))
+			{
+				OpenDiagnostics(h);
+				h.Invoke(() => h.Field<NumericUpDown>("m_drivernumericupdownMeterPower").Value = 200);
+				h.Click("m_driverbuttonMeterPower");
+				h.WaitFor(() => SetValues(h).Contains("meterpower=2000"), 10000, "meterpower set");
+				h.Click("m_driverbuttonMeterSetAll");
+				h.WaitFor(() => SetValues(h).Contains("meterfirstscan=2024/01/15 09:30:00.000"), 10000, "Set All");
+				Assert.Equal(new[] { "meterpower", "meterpower", "metertransport", "meterlamprear", "meterlampfront", "meterpagecount", "meterfirstscan" }, SetValues(h).Select(str => str.Split('=')[0]).Where(str => str.StartsWith("meter")));
+				Assert.Equal("meterpower=2000", SetValues(h)[1]);
+
+				ToolStripButton(h, "m_drivertoolstripbuttonMeterClear");
+				h.WaitFor(() => SetValues(h).Contains("meterfirstscan="), 10000, "Clear All");
+				h.Invoke(() => h.Field<NumericUpDown>("m_drivernumericupdownMeterPageCount").Value = 99);
+				ToolStripButton(h, "m_drivertoolstripbuttonMeterRefresh");
+				h.WaitFor(() => h.Field<NumericUpDown>("m_drivernumericupdownMeterPageCount").Value == 0, 10000, "page count refreshed to 0");
+
+				ToolStripButton(h, "m_toolstripbuttonRefreshTime");
+				h.WaitFor(() => h.Field<TextBox>("m_drivertextboxTimeDateUtc").Text != "", 10000, "scanner time shown");
+				DateTime datetimeLocal = DateTime.ParseExact(h.Invoke(() => h.Field<TextBox>("m_drivertextboxTimeDate").Text), "M/d/yyyy h:mm:ss tt", CultureInfo.CurrentCulture);
+				DateTime datetimeUtc = DateTime.ParseExact(h.Invoke(() => h.Field<TextBox>("m_drivertextboxTimeDateUtc").Text), "M/d/yyyy h:mm:ss tt", CultureInfo.CurrentCulture);
+				Assert.InRange((DateTime.Now - datetimeLocal).TotalSeconds, -5, 60);
+				Assert.InRange((DateTime.UtcNow - datetimeUtc).TotalSeconds, -5, 60);
+			}
+		}
+
+		[Fact]
+		public void UndefinedMetersAreNotWrittenBySetAllOrClear()
+		{
+			using (StandInHarness h = new StandInHarness("setupservice --table \"undefined metertransport\" --table \"undefined meterlamprear\""))
+			{
+				OpenDiagnostics(h);
+				h.Click("m_driverbuttonMeterSetAll");
+				ToolStripButton(h, "m_drivertoolstripbuttonMeterClear");
+				h.WaitFor(() => SetValues(h).Contains("meterfirstscan="), 10000, "Clear All");
+				Assert.Equal(new[] { "meterlampfront", "meterpagecount", "meterfirstscan", "meterlampfront", "meterpagecount", "meterfirstscan" }, SetValues(h).Select(str => str.Split('=')[0]));
+			}
+		}
+
+		[Fact]
+		public void ScannerTestShowsItsSuccessOrItsFailure()
+		{
+			foreach (string strOptions in new[] { "", " --fail" })
+			{
+				using (StandInHarness h = new StandInHarness("setupservice" + strOptions))
+				{
+					OpenDiagnostics(h);
+					h.Click("m_driverbuttonImageTest");
+					Assert.Equal(strOptions == "" ? "The scanner test passed." : "The scanner test failed.", Answer(h, DialogResult.OK));
+					Assert.Equal("diagimagetest", h.Sent("diagnosticrun").Single().Arguments.Cast<Argument>().First().Value);
+					h.WaitFor(() => h.Form.Cursor == Cursors.Default, 10000, "the wait cursor gone");
+				}
+			}
+		}
+
+		[Fact]
+		public void CalibrationPromptsThenWalksTheProgressDialogAndEnds()
+		{
+			using (StandInHarness h = new StandInHarness("setupservice"))
+			{
+				OpenDiagnostics(h);
+				h.Click("m_driverbuttonCalibrate");
+				CalibrationForm calibrationform = h.Field<CalibrationForm>("m_calibrationform");
+				h.WaitFor(() => calibrationform.Visible, 10000, "calibration form shown");
+				Assert.Equal("Put a white calibration target in the feeder, then click OK.", h.Invoke(() => Get<Label>(calibrationform, "m_labelCalibrationPrompt").Text));
+				Pick(h, Get<ComboBox>(calibrationform, "m_driverdroplistCalibration"), "mechanical");
+				h.WaitFor(() => Get<Label>(calibrationform, "m_labelCalibrationPrompt").Text.StartsWith("Put a sheet of A4"), 10000, "mechanical prompt");
+
+				h.Invoke(() => Get<Button>(calibrationform, "m_driverbuttonOk").PerformClick());
+				ScanningForm scanningform = Get<ScanningForm>(calibrationform, "m_scanningform");
+				h.WaitFor(() => Get<Label>(scanningform, "m_labelStatus").Text.StartsWith("Calibration (mechanical) complete"), 10000, "success countdown");
+				h.WaitFor(() => !calibrationform.Visible && !scanningform.Visible, 15000, "calibration closed after the countdown");
+				Assert.Single(h.Sent("calibrateend"));
+				Assert.Contains("calibrationtype=mechanical", SetValues(h));
+			}
+		}
+
+		[Fact]
+		public void ComponentTabRunsADiagnosticSessionWithItsResults()
+		{
+			using (StandInHarness h = new StandInHarness("setupservice --table \"inquiry modelname i1320\""))
+			{
+				OpenDiagnostics(h);
+				TabControl tabcontrol = h.Field<TabControl>("m_tabcontrolDiagnostics");
+				h.Invoke(() => tabcontrol.SelectedTab = h.Field<TabPage>("m_drivertabpageDiagnosticsComponent"));
+				h.WaitFor(() => h.Field<TextBox>("m_textboxInput").Text.StartsWith("Component diagnostics started"), 10000, "session result");
+				Pick(h, h.Field<ComboBox>("m_driverdroplistFeederMotor"), "on");
+				h.WaitFor(() => h.Field<TextBox>("m_textboxInput").Text.StartsWith("diagadfmotor2 set to On"), 10000, "component result");
+				h.Invoke(() => tabcontrol.SelectedIndex = 0);
+				h.WaitFor(() => h.Sent("diagnosticend").Count == 1, 10000, "diagnosticend");
+				Assert.Single(h.Sent("diagnosticbegin"));
+			}
+		}
+
+		[Fact]
+		public void SimulationSendsModelFlatbedAndFlags()
+		{
+			using (StandInHarness h = new StandInHarness("setupservice"))
+			{
+				OpenDiagnostics(h);
+				h.Invoke(() => h.Field<TabControl>("m_tabcontrolDiagnostics").SelectedTab = h.Field<TabPage>("m_drivertabpageDiagnosticsDebug"));
+				Assert.False(h.Invoke(() => h.Field<ComboBox>("m_comboboxSimulationModel").Enabled));
+				h.Invoke(() => h.Field<CheckBox>("m_drivercheckboxSimulation").Checked = true);
+				h.WaitFor(() => h.Field<ComboBox>("m_comboboxSimulationModel").Enabled, 10000, "simulation on");
+				h.Invoke(() => h.Field<ComboBox>("m_comboboxSimulationModel").SelectedItem = "i1320");
+				h.Invoke(() => h.Field<CheckedListBox>("m_checkedlistboxSimulationFlag").SetItemChecked(0, true));
+				h.Invoke(() => h.Field<ComboBox>("m_comboboxSimulationFlatbed").SelectedItem = "a3");
+				h.WaitFor(() => h.Sent("setsimulation").Count >= 4, 10000, "four simulation changes");
+				Assert.Equal("simulation=true simmodel=i1320 simjam=true simmultifeed=false simflatbed=a3",
+					string.Join(" ", Pairs(h.Sent("setsimulation").Last())));
+				Assert.True(h.Invoke(() => h.Field<ComboBox>("m_comboboxSimulationFlatbed").Visible));
+			}
+		}
+
+		[Fact]
+		public void LicenceLevel0KeepsFirmwareDownloadClearFlashAndComponentsHidden()
+		{
+			using (StandInHarness h = new StandInHarness("setupservice --table \"inquiry modelname i1860\" --table \"access serialnumber disabled\""))
+			{
+				OpenDiagnostics(h);
+				Assert.False(Visible(h, "m_driverbuttonFWDownload"));
+				Assert.False(Visible(h, "m_driverbuttonClearFlash"));
+				Assert.DoesNotContain(h.Field<TabPage>("m_drivertabpageDiagnosticsComponent"), h.Invoke(() => h.Field<TabControl>("m_tabcontrolDiagnostics").TabPages.Cast<TabPage>().ToArray()));
+				Assert.False(Visible(h, "m_drivertextboxSerialNumber"));
+				Assert.Equal("level0", h.Field<string>("m_strLicense"));
+			}
+		}
+		#endregion
+
+		#region end-of-line station (J60-J63)
+
+		[Fact]
+		public void EolChecklistRunsEachStepAndAPassedTestMovesOn()
+		{
+			using (StandInHarness h = new StandInHarness("setupeol"))
+			{
+				ListBox listbox = h.Field<ListBox>("m_listboxEolLog");
+				h.WaitFor(() => listbox.Items.Count == 5, 10000, "the five checklist steps");
+				h.Invoke(() => listbox.SelectedValue = "enum_eol_activitylog");
+				h.Invoke(() => listbox.SelectedValue = "enum_eol_scannerinfo");
+				h.WaitFor(() => h.Field<TextBox>("m_textboxEOL").Text.Contains("modelname: i1420"), 10000, "scanner info");
+				h.Invoke(() => listbox.SelectedValue = "enum_eol_scannertest");
+				h.WaitFor(() => (string)listbox.SelectedValue == "enum_eol_componentinput", 10000, "moved on to component input");
+				h.WaitFor(() => h.Field<TextBox>("m_textboxEOL").Text.StartsWith("Component diagnostics started"), 10000, "component input result");
+				h.Invoke(() => listbox.SelectedValue = "enum_eol_getrasters");
+				h.WaitFor(() => h.Sent("diagnosticrun").Count == 2, 10000, "get rasters");
+				Assert.Equal(new[] { "diagimagetest", "diaggetrasters" }, h.Sent("diagnosticrun").Select(command => command.Arguments.Cast<Argument>().First().Value));
+				Assert.Single(h.Sent("diagnosticend"));
+				Assert.Equal(new[] { "logtype=activity", "logtype=eol" }, SetValues(h).Take(2));
+			}
+		}
+
+		[Fact]
+		public void EolSerialNumberFinishesTheUnitWithOrWithoutFirmware()
+		{
+			string strFirmware = Path.Combine(Path.GetTempPath(), "standin-" + Guid.NewGuid().ToString("N") + ".ekpgfw");
+			File.WriteAllBytes(strFirmware, new byte[1234]);
+			try
+			{
+				foreach (string str in new[] { null, strFirmware })
+				{
+					Environment.SetEnvironmentVariable("GARTEDOR_FIRMWARE", str);
+					using (StandInHarness h = new StandInHarness("setupeol"))
+					{
+						h.Invoke(() => h.Field<TextBox>("m_drivertextboxEolSerialNumber").Text = "7654321");
+						h.Click("m_driverbuttonEolSerialNumber");
+						h.WaitFor(() => h.Sent("requestok").Count == 1, 15000, "requestok");
+						Assert.Contains("serialnumber=7654321", SetValues(h));
+						Assert.Equal(str == null ? 0 : 1, h.Sent("downloadend").Count);
+						Assert.Equal(str ?? "", h.Sent("downloadbegin").Select(command => command.Arguments.Cast<Argument>().First().Value).SingleOrDefault() ?? "");
+					}
+				}
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("GARTEDOR_FIRMWARE", null);
+				File.Delete(strFirmware);
+			}
+		}
+
+		[Fact]
+		public void EolCalibrationsFollowTheEnumAndEndByThemselves()
+		{
+			using (StandInHarness h = new StandInHarness("setupeol"))
+			{
+				Assert.True(new[] { "Udds", "Image", "Mechanical", "Magnification" }.All(str => Visible(h, "m_driverbuttonCalibration" + str)));
+				h.Click("m_driverbuttonCalibrationImage");
+				h.WaitFor(() => h.Sent("calibrateend").Count == 1, 10000, "calibrateend without a countdown");
+				h.WaitFor(() => SetValues(h).Last() == "logtype=activity", 10000, "activity log selected");
+				Assert.Empty(h.Sent("requestok"));
+				h.Click("m_driverbuttonCalibrationUdds");
+				h.WaitFor(() => h.Sent("requestok").Count == 1, 10000, "UDDS closes the UI in eolmode1");
+				Assert.Equal(new[] { "calibrationtype=image", "calibrationtype=udds" }, SetValues(h).Where(str => str.StartsWith("calibrationtype")));
+			}
+		}
+
+		[Fact]
+		public void SaveLogAndResetScannerResetsThenFinishes()
+		{
+			using (StandInHarness h = new StandInHarness("setupeol"))
+			{
+				h.Click("m_driverbuttonResetScanner");
+				h.WaitFor(() => h.Sent("requestok").Count == 1, 10000, "requestok");
+				Assert.Equal(new[] { "resetscanner", "requestok" }, h.Requests().SelectMany(task => task.Commands.Cast<Command>()).Select(command => command.Name)
+					.Where(str => str == "resetscanner" || str == "requestok"));
+			}
+		}
+		#endregion
+
+		#region helpers
+		/// <summary>Settings > , Device > , Diagnostics... as the user goes there</summary>
+		private static void OpenDiagnostics(StandInHarness h)
+		{
+			h.Click("m_driverbuttonSettings");
+			h.Click("m_driverbuttonDevice");
+			h.Click("m_driverbuttonDiagnostics");
+			h.WaitFor(() => h.Field<Panel>("m_panelDiagnostics").Visible, 10000, "Diagnostics panel");
+		}
+
+		/// <summary>Picks a_strValue in a driver drop list as the user does (the selection is committed)</summary>
+		private static void Pick(StandInHarness h, ComboBox a_combobox, string a_strValue)
+		{
+			h.Invoke(() =>
+			{
+				a_combobox.SelectedValue = a_strValue;
+				typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(a_combobox, new object[] { EventArgs.Empty });
+			});
+		}
+
+		private static bool Visible(StandInHarness h, string a_strField) { return h.Invoke(() => h.Field<Control>(a_strField).Visible); }
+
+		private static void ToolStripButton(StandInHarness h, string a_strField) { h.Invoke(() => h.Field<ToolStripItem>(a_strField).PerformClick()); }
+
+		/// <summary>The setvalue requests that reached the stand-in, as id=value</summary>
+		private static string[] SetValues(StandInHarness h)
+		{
+			return h.Sent("setvalue").SelectMany(Pairs).ToArray();
+		}
+
+		/// <summary>The arguments of a_command taken in pairs, as value1=value2</summary>
+		private static string[] Pairs(Command a_command)
+		{
+			Argument[] aargument = a_command.Arguments.Cast<Argument>().ToArray();
+			return Enumerable.Range(0, aargument.Length / 2).Select(ii => aargument[2 * ii].Value + "=" + aargument[2 * ii + 1].Value).ToArray();
+		}
+
+		/// <summary>Waits for the driver's message box, answers it with a_dialogresult and returns its text</summary>
+		private static string Answer(StandInHarness h, DialogResult a_dialogresult)
+		{
+			h.WaitFor(() => Application.OpenForms.OfType<MessageBoxForm>().Any(form => form.Visible), 15000, "a message box");
+			return h.Invoke(() =>
+			{
+				MessageBoxForm messageboxform = Application.OpenForms.OfType<MessageBoxForm>().First(form => form.Visible);
+				string str = Get<Label>(messageboxform, "labelText").Text;
+				Find(messageboxform, a_dialogresult).PerformClick();
+				return str;
+			});
+		}
+
+		private static Button Find(Control a_control, DialogResult a_dialogresult)
+		{
+			return a_control.Controls.OfType<Button>().FirstOrDefault(button => button.Visible && button.DialogResult == a_dialogresult)
+				?? a_control.Controls.Cast<Control>().Select(control => Find(control, a_dialogresult)).FirstOrDefault(button => button != null);
+		}
+
+		private static T Get<T>(object a_object, string a_strName)
+		{
+			return (T)a_object.GetType().GetField(a_strName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(a_object);
+		}
+		#endregion
+	}
+}
