@@ -32,7 +32,7 @@ namespace DriverStandIn
 		/// <summary>
 		/// Answers a_command into a_list if it is one of the requests above (true); a change of a
 		/// component during the session adds its diagnostic result, and logtype "eol" gets the
-		/// scanner's information written first (false: the change itself is the caller's)
+		/// scanner's information written first (false: the change and its report are the caller's)
 		/// </summary>
 		public bool Handle(Command a_command, List<Command> a_list)
 		{
@@ -71,10 +71,14 @@ namespace DriverStandIn
 				a_list.Add(Reports.DialogClear("firmwaredownload"));
 				return true;
 			case "setvalue":
+				// Service settings are not scan settings: set here, they leave the profile as it is.
 				string strSetting = Arg(a_command, "id");
+				if (m_table.IsDefined(strSetting) && (new[] { "diag", "meter", "calibration" }.Any(strSetting.StartsWith) || strSetting == "firmware"))
+				{
+					m_table.Set(strSetting, Arg(a_command, "value") ?? "");
+				}
 				if (m_blSession && strSetting.StartsWith("diag") && m_table.IsDefined(strSetting))
 				{
-					m_table.Set(strSetting, Arg(a_command, "value"));
 					a_list.Add(Result(strSetting + " set to " + m_table.TextOf(strSetting)));
 				}
 				if (strSetting == "logtype" && Arg(a_command, "value") == "eol")

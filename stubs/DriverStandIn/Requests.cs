@@ -51,7 +51,9 @@ namespace DriverStandIn
 			string strStatus = "success";
 			foreach (Command command in a_task.Commands)
 			{
-				File.AppendAllText(LogFile("activity"), DateTime.Now.ToString("HH:mm:ss.fff") + " " + command + "\n");
+				// Lines are cut at 200 characters: the UI's log boxes slow down badly on long lines.
+				string strCommand = command.ToString();
+				File.AppendAllText(LogFile("activity"), DateTime.Now.ToString("HH:mm:ss.fff") + " " + (strCommand.Length > 200 ? strCommand.Substring(0, 200) + "..." : strCommand) + "\n");
 				try
 				{
 					Dispatch(command, taskReply);

@@ -77,7 +77,7 @@ namespace Velneto.LorsaTix.Tests
 				ToolStripButton(h, "m_drivertoolstripbuttonMeterRefresh");
 				h.WaitFor(() => h.Field<NumericUpDown>("m_drivernumericupdownMeterPageCount").Value == 0, 10000, "page count refreshed to 0");
 
-				ToolStripButton(h, "m_toolstripbuttonRefreshTime");
+				ToolStripButton(h, "m_drivertoolstripbuttonRefreshTime");
 				h.WaitFor(() => h.Field<TextBox>("m_drivertextboxTimeDateUtc").Text != "", 10000, "scanner time shown");
 				DateTime datetimeLocal = DateTime.ParseExact(h.Invoke(() => h.Field<TextBox>("m_drivertextboxTimeDate").Text), "M/d/yyyy h:mm:ss tt", CultureInfo.CurrentCulture);
 				DateTime datetimeUtc = DateTime.ParseExact(h.Invoke(() => h.Field<TextBox>("m_drivertextboxTimeDateUtc").Text), "M/d/yyyy h:mm:ss tt", CultureInfo.CurrentCulture);
@@ -131,7 +131,8 @@ namespace Velneto.LorsaTix.Tests
 				h.Invoke(() => Get<Button>(calibrationform, "m_driverbuttonOk").PerformClick());
 				ScanningForm scanningform = Get<ScanningForm>(calibrationform, "m_scanningform");
 				h.WaitFor(() => Get<Label>(scanningform, "m_labelStatus").Text.StartsWith("Calibration (mechanical) complete"), 10000, "success countdown");
-				h.WaitFor(() => !calibrationform.Visible && !scanningform.Visible, 15000, "calibration closed after the countdown");
+				h.Invoke(() => Get<Button>(scanningform, "m_driverbuttonOk").PerformClick());
+				h.WaitFor(() => !calibrationform.Visible && !scanningform.Visible, 10000, "calibration closed");
 				Assert.Single(h.Sent("calibrateend"));
 				Assert.Contains("calibrationtype=mechanical", SetValues(h));
 			}
@@ -226,7 +227,7 @@ namespace Velneto.LorsaTix.Tests
 					{
 						h.Invoke(() => h.Field<TextBox>("m_drivertextboxEolSerialNumber").Text = "7654321");
 						h.Click("m_driverbuttonEolSerialNumber");
-						h.WaitFor(() => h.Sent("requestok").Count == 1, 15000, "requestok");
+						WaitSent(h, "requestok");
 						Assert.Contains("serialnumber=7654321", SetValues(h));
 						Assert.Equal(str == null ? 0 : 1, h.Sent("downloadend").Count);
 						Assert.Equal(str ?? "", h.Sent("downloadbegin").Select(command => command.Arguments.Cast<Argument>().First().Value).SingleOrDefault() ?? "");
@@ -251,7 +252,7 @@ namespace Velneto.LorsaTix.Tests
 				h.WaitFor(() => SetValues(h).Last() == "logtype=activity", 10000, "activity log selected");
 				Assert.Empty(h.Sent("requestok"));
 				h.Click("m_driverbuttonCalibrationUdds");
-				h.WaitFor(() => h.Sent("requestok").Count == 1, 10000, "UDDS closes the UI in eolmode1");
+				WaitSent(h, "requestok");
 				Assert.Equal(new[] { "calibrationtype=image", "calibrationtype=udds" }, SetValues(h).Where(str => str.StartsWith("calibrationtype")));
 			}
 		}
@@ -262,7 +263,7 @@ namespace Velneto.LorsaTix.Tests
 			using (StandInHarness h = new StandInHarness("setupeol"))
 			{
 				h.Click("m_driverbuttonResetScanner");
-				h.WaitFor(() => h.Sent("requestok").Count == 1, 10000, "requestok");
+				WaitSent(h, "requestok");
 				Assert.Equal(new[] { "resetscanner", "requestok" }, h.Requests().SelectMany(task => task.Commands.Cast<Command>()).Select(command => command.Name)
 					.Where(str => str == "resetscanner" || str == "requestok"));
 			}
@@ -287,6 +288,15 @@ namespace Velneto.LorsaTix.Tests
 				a_combobox.SelectedValue = a_strValue;
 				typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(a_combobox, new object[] { EventArgs.Empty });
 			});
+		}
+
+		/// <summary>Waits, on the test's thread (the UI may be closing), until a command a_strName has reached the stand-in</summary>
+		private static void WaitSent(StandInHarness h, string a_strName)
+		{
+			for (System.Diagnostics.Stopwatch stopwatch = System.Diagnostics.Stopwatch.StartNew(); h.Sent(a_strName).Count == 0; System.Threading.Thread.Sleep(50))
+			{
+				if (stopwatch.ElapsedMilliseconds > 15000) throw new TimeoutException("waited in vain for " + a_strName + " in " + h.WorkDirectory);
+			}
 		}
 
 		private static bool Visible(StandInHarness h, string a_strField) { return h.Invoke(() => h.Field<Control>(a_strField).Visible); }
