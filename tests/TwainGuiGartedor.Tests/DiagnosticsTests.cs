@@ -163,12 +163,18 @@ namespace Velneto.LorsaTix.Tests
 				OpenDiagnostics(h);
 				h.Invoke(() => h.Field<TabControl>("m_tabcontrolDiagnostics").SelectedTab = h.Field<TabPage>("m_drivertabpageDiagnosticsDebug"));
 				Assert.False(h.Invoke(() => h.Field<ComboBox>("m_comboboxSimulationModel").Enabled));
-				h.Invoke(() => h.Field<CheckBox>("m_drivercheckboxSimulation").Checked = true);
-				h.WaitFor(() => h.Field<ComboBox>("m_comboboxSimulationModel").Enabled, 10000, "simulation on");
-				h.Invoke(() => h.Field<ComboBox>("m_comboboxSimulationModel").SelectedItem = "i1320");
-				h.Invoke(() => h.Field<CheckedListBox>("m_checkedlistboxSimulationFlag").SetItemChecked(0, true));
-				h.Invoke(() => h.Field<ComboBox>("m_comboboxSimulationFlatbed").SelectedItem = "a3");
-				h.WaitFor(() => h.Sent("setsimulation").Count >= 4, 10000, "four simulation changes");
+				// Each change waits for the driver's reportsimulation, as the user sees it before the next change.
+				Action[] aaction = {
+					() => h.Field<CheckBox>("m_drivercheckboxSimulation").Checked = true,
+					() => h.Field<ComboBox>("m_comboboxSimulationModel").SelectedItem = "i1320",
+					() => h.Field<ComboBox>("m_comboboxSimulationFlatbed").SelectedItem = "a3",
+					() => h.Field<CheckedListBox>("m_checkedlistboxSimulationFlag").SetItemChecked(0, true) };
+				for (int ii = 0; ii < aaction.Length; ii++)
+				{
+					h.Invoke(aaction[ii]);
+					h.WaitFor(() => h.UiLog().Split(new[] { "Processing command: reportsimulation " }, StringSplitOptions.None).Length == ii + 3, 10000, "simulation reported");
+				}
+				Assert.True(h.Invoke(() => h.Field<ComboBox>("m_comboboxSimulationModel").Enabled));
 				Assert.Equal("simulation=true simmodel=i1320 simjam=true simmultifeed=false simflatbed=a3",
 					string.Join(" ", Pairs(h.Sent("setsimulation").Last())));
 				Assert.True(h.Invoke(() => h.Field<ComboBox>("m_comboboxSimulationFlatbed").Visible));
