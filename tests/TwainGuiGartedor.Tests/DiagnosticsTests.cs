@@ -16,8 +16,22 @@ namespace Velneto.LorsaTix.Tests
 	/// the stand-in. Stand-in options (--fail, --table LINE) follow the uimode in the harness's
 	/// uimode argument, which ends the stand-in's command line.
 	/// </summary>
-	public class DiagnosticsTests
+	public class DiagnosticsTests : IDisposable
 	{
+		/// <summary>
+		/// The driver's button labels stay in MessageBoxForm's static fields after a harness run;
+		/// they are put back as found, for the tests that expect the built-in texts
+		/// </summary>
+		public void Dispose()
+		{
+			for (int ii = 0; ii < m_afieldinfoLabels.Length; ii++) m_afieldinfoLabels[ii].SetValue(null, m_aobjectLabels[ii]);
+		}
+
+		private readonly FieldInfo[] m_afieldinfoLabels = typeof(MessageBoxForm).GetFields(BindingFlags.Static | BindingFlags.NonPublic).Where(fieldinfo => fieldinfo.FieldType == typeof(string)).ToArray();
+		private readonly object[] m_aobjectLabels;
+
+		public DiagnosticsTests() { m_aobjectLabels = m_afieldinfoLabels.Select(fieldinfo => fieldinfo.GetValue(null)).ToArray(); }
+
 		#region service diagnostics (J44-J53, J56)
 
 		[Fact]
