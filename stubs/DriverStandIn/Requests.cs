@@ -26,6 +26,7 @@ namespace DriverStandIn
 		{
 			m_connections = a_connections;
 			m_table = a_settingstable;
+			m_ecdo = new Ecdo(a_settingstable);
 			m_strUiMode = a_strUiMode;
 			m_strProfilesDirectory = Path.Combine(a_strWorkDirectory, "profiles");
 			m_strLogDirectory = Path.Combine(a_strWorkDirectory, "logs");
@@ -47,6 +48,7 @@ namespace DriverStandIn
 			Task taskReply = m_connections.NewTask(a_task.Id);
 			m_abData = null;
 			m_actionAfter = null;
+			m_ecdo.Status = null;
 			string strStatus = "success";
 			foreach (Command command in a_task.Commands)
 			{
@@ -62,7 +64,7 @@ namespace DriverStandIn
 					strStatus = "fail";
 				}
 			}
-			taskReply.Commands.Add(Reports.Status(strStatus));
+			taskReply.Commands.Add(Reports.Status(m_ecdo.Status ?? strStatus));
 			m_connections.Send(taskReply, m_abData);
 			if (m_actionAfter != null) m_actionAfter();
 		}
@@ -72,6 +74,11 @@ namespace DriverStandIn
 		private void Dispatch(Command a_command, Task a_taskReply)
 		{
 			List<Command> list = new List<Command>();
+			if (m_ecdo.Handle(a_command, list))
+			{
+				a_taskReply.Commands.AddRange(list);
+				return;
+			}
 			switch (a_command.Name)
 			{
 			case "querysupport":
@@ -144,8 +151,12 @@ namespace DriverStandIn
 				if (Arg(a_command, "logtype") != "trace") File.WriteAllText(LogFile(Arg(a_command, "logtype")), "");
 				break;
 			case "requestpreview":
-				list.Add(Preview());
+				list.Add(Preview(Arg(a_command, "ecdo")));
 				break;
+			case "ecdocustomlearnvariability":
+				// A learning scan: the scan's progress follows the reply.
+				m_ecdo.LearnVariability();
+				goto case "requestscan";
 			case "requestscan":
 				m_eventCancel.Reset();
 				m_actionAfter = () => new Thread(WalkScan) { IsBackground = true, Name = "scan" }.Start();
@@ -251,9 +262,9 @@ namespace DriverStandIn
 		/// <summary>
 		/// reportimage of a drawn page (page size from windowsize, scan area from the frame
 		/// settings, resolution from imageresolutionx, at most 200 dpi); the content measure sent
-		/// is the PNG's size in KB
+		/// is the PNG's size in KB; a_strEcdo names the dropout colour applied (Ecdo.Drop)
 		/// </summary>
-		private Command Preview()
+		private Command Preview(string a_strEcdo)
 		{
 			int[] aiPage;
 			if (!m_table.PageSizes.TryGetValue(Value("windowsize"), out aiPage)) aiPage = new[] { 10200, 13200 };
@@ -261,7 +272,7 @@ namespace DriverStandIn
 			if (aiArea[2] <= 0 || aiArea[3] <= 0) aiArea = new[] { 0, 0, aiPage[0], aiPage[1] };
 			int iDpi = (int)Math.Min(200, m_table.IsDefined("imageresolutionx") ? double.Parse(m_table.TextOf("imageresolutionx"), CultureInfo.InvariantCulture) : 100);
 			string strCaption = "Stand-in preview " + DateTime.Now.ToString("HH:mm:ss") + ", " + Value("pixeltype") + ", " + m_table.TextOf("imageresolutionx") + " dpi";
-			m_abData = PageImage.Draw(aiPage, aiArea, iDpi, Value("pixeltype"), strCaption);
+			m_abData = m_ecdo.Drop(PageImage.Draw(aiPage, aiArea, iDpi, Value("pixeltype"), strCaption), a_strEcdo, iDpi);
 			return Reports.Image(m_abData.Length, m_abData.Length / 1024);
 		}
 
@@ -420,6 +431,7 @@ namespace DriverStandIn
 		#region private data
 		private readonly Connections m_connections;
 		private readonly SettingsTable m_table;
+		private readonly Ecdo m_ecdo;
 		private readonly string m_strUiMode;
 		private readonly string m_strProfilesDirectory;
 		private readonly string m_strLogDirectory;
