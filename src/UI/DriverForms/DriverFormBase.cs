@@ -763,7 +763,9 @@ namespace Velneto.LorsaTix.UI.DriverForms
 		protected long EcdoCustomSettingsSingle(EcdoCustomSingle a_ecdocustomsingle)
 		{
 			ArrayList arraylistArguments = Arguments("ecdo", a_ecdocustomsingle.Ecdo, "text", a_ecdocustomsingle.Text);
-			arraylistArguments.Add(new Argument("containsbackground", a_ecdocustomsingle.ContainsBackground ? "true" : "false"));
+			// On the wire containsbackground is the inverse of ContainsBackground (the "none of the
+			// outlines contain background" box), as ReportEcdoCustomSingleArgs reads it back.
+			arraylistArguments.Add(new Argument("containsbackground", a_ecdocustomsingle.ContainsBackground ? "false" : "true"));
 			foreach (OutlineItem outlineitem in a_ecdocustomsingle.OutlineItemArray)
 			{
 				arraylistArguments.Add(new Argument("imageoffsetx", outlineitem.ImageOffsetX.ToString()));
