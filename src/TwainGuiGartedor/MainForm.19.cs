@@ -225,7 +225,7 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 
                 // autobow options (alarm volume) goes up next to ocp options when softres is disabled
                 // as the function keys are moved to the bottom of the screen
-                if (!m_drivergroupboxOCPFunctionKeys.Visible)
+                if (!DriverControlManager.GetVisible(m_drivergroupboxOCPFunctionKeys.Access))
                 {
                     m_drivergroupboxAlarmVolume.Top = m_drivergroupboxOCPFunctionKeys.Top;
                 }
