@@ -108,24 +108,24 @@ namespace DriverStandIn
 
 		/// <summary>
 		/// The preview page a_abPng drawn at a_iDpi, with the colours of a_strEcdo dropped; while
-		/// ecdocustomlearn names that colour, it is learned first (status fail when its outlines
-		/// hold nothing but white)
+		/// ecdocustomlearn names a single colour, it is learned from the page first (status fail
+		/// when its outlines hold nothing but white)
 		/// </summary>
 		public byte[] Drop(byte[] a_abPng, string a_strEcdo, int a_iDpi)
 		{
-			if (a_strEcdo == null || a_strEcdo == "(none)") return a_abPng;
+			Colour colourLearn = Find(m_strLearn);
+			if ((a_strEcdo == null || a_strEcdo == "(none)") && colourLearn == null) return a_abPng;
 			using (Bitmap bitmap = new Bitmap(new MemoryStream(a_abPng)))
 			{
 				Rectangle rectangle = new Rectangle(0, 0, bitmap.Width, bitmap.Height);
 				BitmapData bitmapdata = bitmap.LockBits(rectangle, ImageLockMode.ReadWrite, PixelFormat.Format24bppRgb);
 				byte[] ab = new byte[bitmapdata.Stride * bitmap.Height];
 				Marshal.Copy(bitmapdata.Scan0, ab, 0, ab.Length);
-				Colour colour = Find(a_strEcdo);
-				if (a_strEcdo == m_strLearn && colour != null && !colour.Multiple)
+				if (colourLearn != null && !colourLearn.Multiple)
 				{
-					colour.Learned = colour.Outlines.SelectMany(ai => Pixels(ai, a_iDpi, bitmapdata, rectangle)).Select(ii => Color.FromArgb(ab[ii + 2], ab[ii + 1], ab[ii]).ToArgb())
+					colourLearn.Learned = colourLearn.Outlines.SelectMany(ai => Pixels(ai, a_iDpi, bitmapdata, rectangle)).Select(ii => Color.FromArgb(ab[ii + 2], ab[ii + 1], ab[ii]).ToArgb())
 						.Where(i => i != Color.White.ToArgb()).GroupBy(i => i).OrderByDescending(group => group.Count()).Select(group => (int?)group.Key).FirstOrDefault();
-					Status = (colour.Learned == null) ? "fail" : null;
+					Status = (colourLearn.Learned == null) ? "fail" : null;
 				}
 				List<int[]> listDrop = Dropped(a_strEcdo).ToList();
 				for (int ii = 0; ii + 2 < ab.Length; ii += 3)
