@@ -666,7 +666,8 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
             m_treeviewEcdoCustomSingleOutline.Nodes.RemoveAt(m_treeviewEcdoCustomSingleOutline.SelectedNode.Index);
             if (m_treeviewEcdoCustomSingleOutline.Nodes.Count > 0)
             {
-                UpdateEcdoCustomSingleOutline(m_ecdocustomsingleCurrent, m_treeviewEcdoCustomSingleOutline.SelectedNode.Index);
+                // Mono's tree view selects no node after the selected one is removed: the last one is then taken.
+                UpdateEcdoCustomSingleOutline(m_ecdocustomsingleCurrent, (m_treeviewEcdoCustomSingleOutline.SelectedNode ?? m_treeviewEcdoCustomSingleOutline.Nodes[m_treeviewEcdoCustomSingleOutline.Nodes.Count - 1]).Index);
             }
             else
             {
