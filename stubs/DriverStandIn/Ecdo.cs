@@ -128,12 +128,16 @@ namespace DriverStandIn
 					Status = (colourLearn.Learned == null) ? "fail" : null;
 				}
 				List<int[]> listDrop = Dropped(a_strEcdo).ToList();
-				for (int ii = 0; ii + 2 < ab.Length; ii += 3)
+				foreach (int[] ai in listDrop)
 				{
-					if (listDrop.Any(ai => Math.Abs(ab[ii + 2] - ai[0]) + Math.Abs(ab[ii + 1] - ai[1]) + Math.Abs(ab[ii] - ai[2]) <= ai[3])) ab[ii] = ab[ii + 1] = ab[ii + 2] = 255;
+					for (int ii = 0; ii + 2 < ab.Length; ii += 3)
+					{
+						if (Math.Abs(ab[ii + 2] - ai[0]) + Math.Abs(ab[ii + 1] - ai[1]) + Math.Abs(ab[ii] - ai[2]) <= ai[3]) ab[ii] = ab[ii + 1] = ab[ii + 2] = 255;
+					}
 				}
 				Marshal.Copy(ab, 0, bitmapdata.Scan0, ab.Length);
 				bitmap.UnlockBits(bitmapdata);
+				if (listDrop.Count == 0) return a_abPng;
 				using (MemoryStream memorystream = new MemoryStream())
 				{
 					bitmap.Save(memorystream, ImageFormat.Png);

@@ -63,5 +63,29 @@ namespace Velneto.LorsaTix.UI.DriverForms
         }
 
         #endregion
+
+        /// <summary>
+        /// Runs the Click handlers before the button's DialogResult reaches its form, and sets it
+        /// there only if they left the form's result unset. Mono closes a modal form as soon as
+        /// its DialogResult is set, which is before the handlers would run, and keeps the result
+        /// of a close that was cancelled; a handler that keeps a dialog open (a name that exists)
+        /// must come first, as it does in .NET.
+        /// </summary>
+        protected override void OnClick(System.EventArgs a_eventargs)
+        {
+            DialogResult dialogresult = DialogResult;
+            Form form = FindForm();
+            if (form != null)
+            {
+                form.DialogResult = DialogResult.None;
+            }
+            DialogResult = DialogResult.None;
+            base.OnClick(a_eventargs);
+            DialogResult = dialogresult;
+            if ((form != null) && (dialogresult != DialogResult.None) && (form.DialogResult == DialogResult.None))
+            {
+                form.DialogResult = dialogresult;
+            }
+        }
     }
 }
