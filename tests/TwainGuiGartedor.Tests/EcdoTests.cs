@@ -29,8 +29,7 @@ namespace Velneto.LorsaTix.Tests
 				h.Invoke(() => { h.Field<TabControl>("m_tabcontrolEcdo").SelectedTab = h.Field<TabPage>("m_drivertabpageEcdoCustomMultiple"); });
 				Assert.Equal(new[] { "Blue", "Green", "Red" }, h.Invoke(() => Menu(h, "m_drivertoolstripdropdownbuttonEcdoCustomMultipleSingleColorAdd")));
 				h.Click("m_driverbuttonDone");
-				h.WaitFor(() => h.Field<Control>("m_panelImage").Visible && !h.Field<Control>("m_panelEcdo").Visible, 10000, "image panel");
-				Assert.Single(h.Sent("ecdocustomend"));
+				h.WaitFor(() => h.Field<Control>("m_panelImage").Visible && !h.Field<Control>("m_panelEcdo").Visible && h.Sent("ecdocustomend").Count == 1, 10000, "image panel, editing ended");
 			}
 		}
 

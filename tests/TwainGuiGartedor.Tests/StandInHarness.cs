@@ -29,6 +29,7 @@ namespace Velneto.LorsaTix.Tests
 		/// <summary>Starts the stand-in (uicreate with a_strUiMode), then MainForm; waits until the main window is shown</summary>
 		public StandInHarness(string a_strUiMode = "setup")
 		{
+			m_aobjectMessageBoxTexts = ms_afieldinfoMessageBoxTexts.Select(fieldinfo => fieldinfo.GetValue(null)).ToArray();
 			WorkDirectory = Path.Combine(Path.GetTempPath(), "standin-" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(WorkDirectory);
 			m_process = new Process { StartInfo = new ProcessStartInfo("mono", "\"" + StandInExe() + "\" --noui --port 0 --work \"" + WorkDirectory + "\" --uimode " + a_strUiMode)
@@ -170,6 +171,8 @@ namespace Velneto.LorsaTix.Tests
 			m_process.Dispose();
 			Environment.SetEnvironmentVariable("GARTEDOR_OSSERVICESARGUMENTS", null);
 			Environment.SetEnvironmentVariable("GARTEDOR_USERDIRECTORY", null);
+			// The message boxes' button texts, static, came from the stand-in's labels: put back
+			for (int ii = 0; ii < m_aobjectMessageBoxTexts.Length; ii++) ms_afieldinfoMessageBoxTexts[ii].SetValue(null, m_aobjectMessageBoxTexts[ii]);
 		}
 
 		/// <summary>
@@ -206,6 +209,8 @@ namespace Velneto.LorsaTix.Tests
 			}
 		}
 
+		private static readonly FieldInfo[] ms_afieldinfoMessageBoxTexts = typeof(MessageBoxForm).GetFields(BindingFlags.Static | BindingFlags.NonPublic).Where(fieldinfo => fieldinfo.FieldType == typeof(string)).ToArray();
+		private readonly object[] m_aobjectMessageBoxTexts;
 		private readonly Process m_process;
 		private Thread m_thread;
 		private readonly ApplicationContext m_applicationcontext = new ApplicationContext();
