@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -332,7 +331,7 @@ namespace Velneto.LorsaTix.Tests
 		{
 			Form form = Dialog<Form>(a_h, f => f.AcceptButton != null && !(f is MessageBoxForm) && !(f is DriverFormBase));
 			a_h.Invoke(() => { All(form).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = a_strFile; });
-			a_h.Form.BeginInvoke((MethodInvoker)((Button)form.AcceptButton).PerformClick);
+			Post(a_h, ((Button)form.AcceptButton).PerformClick);
 			a_h.WaitFor(() => !form.Visible, 10000, "file dialog closed");
 		}
 
@@ -341,8 +340,7 @@ namespace Velneto.LorsaTix.Tests
 		/// <summary>Outline Add with the a_i-th predefined size; waits for the relearn</summary>
 		private static void AddOutline(StandInHarness a_h, int a_i)
 		{
-			ToolStripItem item = a_h.Invoke(() => a_h.Field<ToolStripDropDownButton>("m_drivertoolstripdropdownbuttonEcdoCustomSingleOutlineAdd").DropDownItems[a_i]);
-			a_h.Form.BeginInvoke((MethodInvoker)item.PerformClick);
+			Post(a_h, a_h.Invoke(() => a_h.Field<ToolStripDropDownButton>("m_drivertoolstripdropdownbuttonEcdoCustomSingleOutlineAdd").DropDownItems[a_i]).PerformClick);
 			Relearned(a_h);
 		}
 
@@ -368,17 +366,14 @@ namespace Velneto.LorsaTix.Tests
 		private static string[] Menu(StandInHarness a_h, string a_strButton) { return a_h.Field<ToolStripDropDownButton>(a_strButton).DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).ToArray(); }
 
 		/// <summary>Adds the a_i-th colour of the Add menu of the Multiple tab to the selected set</summary>
-		private static void AddToSet(StandInHarness a_h, int a_i)
-		{
-			ToolStripItem item = a_h.Invoke(() => a_h.Field<ToolStripDropDownButton>("m_drivertoolstripdropdownbuttonEcdoCustomMultipleSingleColorAdd").DropDownItems[a_i]);
-			a_h.Form.BeginInvoke((MethodInvoker)item.PerformClick);
-			a_h.Invoke(() => { });
-		}
+		private static void AddToSet(StandInHarness a_h, int a_i) { Post(a_h, a_h.Invoke(() => a_h.Field<ToolStripDropDownButton>("m_drivertoolstripdropdownbuttonEcdoCustomMultipleSingleColorAdd").DropDownItems[a_i]).PerformClick); }
+		private static void Item(StandInHarness a_h, string a_strName) { Post(a_h, a_h.Field<ToolStripItem>(a_strName).PerformClick); }
+		private static void Press(StandInHarness a_h, Form a_form, string a_strButton) { Post(a_h, Get<Button>(a_form, a_strButton).PerformClick); }
 
-		private static void Item(StandInHarness a_h, string a_strName)
+		/// <summary>Posts a user's action to the UI thread; returns once it has run or a modal window it opened is running</summary>
+		private static void Post(StandInHarness a_h, Action a_action)
 		{
-			ToolStripItem item = a_h.Field<ToolStripItem>(a_strName);
-			a_h.Form.BeginInvoke((MethodInvoker)item.PerformClick);
+			a_h.Form.BeginInvoke(a_action);
 			a_h.Invoke(() => { });
 		}
 
@@ -389,33 +384,19 @@ namespace Velneto.LorsaTix.Tests
 			return form;
 		}
 
-		private static void Press(StandInHarness a_h, Form a_form, string a_strButton)
-		{
-			Button button = Get<Button>(a_form, a_strButton);
-			a_h.Form.BeginInvoke((MethodInvoker)button.PerformClick);
-			a_h.Invoke(() => { });
-		}
-
 		/// <summary>Answers the message box shown with a_dialogresult; returns its text</summary>
 		private static string Answer(StandInHarness a_h, DialogResult a_dialogresult)
 		{
 			MessageBoxForm form = Dialog<MessageBoxForm>(a_h);
 			string str = a_h.Invoke(() => Get<Label>(form, "labelText").Text);
 			Button button = a_h.Invoke(() => new[] { "driverbutton1", "driverbutton2", "driverbutton3" }.Select(s => Get<Button>(form, s)).First(b => b.Visible && b.DialogResult == a_dialogresult));
-			a_h.Form.BeginInvoke((MethodInvoker)button.PerformClick);
+			Post(a_h, button.PerformClick);
 			a_h.WaitFor(() => !form.Visible, 10000, "message box closed");
 			return str;
 		}
 
-		private static T Get<T>(object a_object, string a_strField)
-		{
-			for (Type type = a_object.GetType(); type != null; type = type.BaseType)
-			{
-				FieldInfo fieldinfo = type.GetField(a_strField, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-				if (fieldinfo != null) return (T)fieldinfo.GetValue(a_object);
-			}
-			throw new MissingFieldException(a_object.GetType().Name, a_strField);
-		}
+		/// <summary>A private field of a dialog</summary>
+		private static T Get<T>(object a_object, string a_strField) { return (T)a_object.GetType().GetField(a_strField, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(a_object); }
 		#endregion helpers
 	}
 }
