@@ -76,6 +76,7 @@ namespace DriverStandIn
 				if (m_table.IsDefined(strSetting) && (new[] { "diag", "meter", "calibration" }.Any(strSetting.StartsWith) || strSetting == "firmware"))
 				{
 					m_table.Set(strSetting, Arg(a_command, "value") ?? "");
+					a_list.Add(Reports.Values("reportvalues", new[] { new[] { strSetting, m_table.Get(strSetting), m_table.TextOf(strSetting) } }));
 				}
 				if (m_blSession && strSetting.StartsWith("diag") && m_table.IsDefined(strSetting))
 				{
