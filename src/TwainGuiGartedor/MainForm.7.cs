@@ -194,9 +194,9 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 
                     // The combo box is bound directly to the reported list, with no filtered copy
                     // in between.
-                    m_comboboxFormat.DataSource = m_arraylistPixelType;
                     m_comboboxFormat.DisplayMember = "Text";
                     m_comboboxFormat.ValueMember = "Value";
+                    m_comboboxFormat.DataSource = m_arraylistPixelType;
 
                     // UpdateImageFormatList runs here after binding and again at the end of
                     // ReportLabels, so the format text is right whichever report comes last.

@@ -79,7 +79,9 @@ namespace DriverStandIn
 				"<arguments><taskaddress>127.0.0.1</taskaddress><taskport>" + iPort + "</taskport><logpath>" +
 				Path.Combine(strLogs, "twaingui.log") + "</logpath><loglevel>1</loglevel></arguments>";
 			processstartinfo.EnvironmentVariables["GARTEDOR_USERDIRECTORY"] = strUser;
-			processstartinfo.EnvironmentVariables["UI_LOGPATH"] = strLogs + Path.DirectorySeparatorChar;
+			// The UI's log folder lies inside the log directory, so that what SaveLogsForm writes to
+			// %UI_LOGPATH%..\ is packed with it.
+			processstartinfo.EnvironmentVariables["UI_LOGPATH"] = Path.Combine(strLogs, "ui") + Path.DirectorySeparatorChar;
 			Console.WriteLine("stand-in: starting mono " + strUi);
 			using (Process process = Process.Start(processstartinfo))
 			{

@@ -124,6 +124,8 @@ namespace DriverStandIn
 				list.Add(Reports.Pairs("reportsimulation", "value", m_table.Simulation.Select(pair => new[] { pair.Key, pair.Value })));
 				break;
 			case "setdebug":
+				// The driver's debug log tells each change of the debug level.
+				File.AppendAllText(LogFile("driverdebug"), DateTime.Now.ToString("HH:mm:ss.fff") + " debug level " + Arg(a_command, "level") + ", filter " + Arg(a_command, "filter") + "\n");
 				list.Add(Reports.Debug(Arg(a_command, "level") ?? "0", Arg(a_command, "filter") ?? ""));
 				break;
 			case "uiready":
@@ -225,14 +227,14 @@ namespace DriverStandIn
 		}
 
 		/// <summary>
-		/// reportlog of one log type: the "trace" log (the stand-in's own task log, still being
+		/// reportlog of one log type: the "activity" log (a line per request, still being
 		/// written) is named by file; the others are text files whose bytes go over DataIn
 		/// </summary>
 		private Command LogReport(string a_strType)
 		{
-			if (a_strType == "trace")
+			if (a_strType == "activity")
 			{
-				return Reports.Log(a_strType, 0, LogFile("trace"));
+				return Reports.Log(a_strType, 0, LogFile("activity"));
 			}
 			string strText = "";
 			if (File.Exists(LogFile(a_strType)))

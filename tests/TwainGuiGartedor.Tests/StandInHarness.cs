@@ -29,6 +29,8 @@ namespace Velneto.LorsaTix.Tests
 		/// <summary>Starts the stand-in (uicreate with a_strUiMode), then MainForm; waits until the main window is shown</summary>
 		public StandInHarness(string a_strUiMode = "setup")
 		{
+			m_afieldinfoLabels = typeof(MessageBoxForm).GetFields(BindingFlags.Static | BindingFlags.NonPublic).Where(fieldinfo => fieldinfo.FieldType == typeof(string)).ToArray();
+			m_aobjectLabels = m_afieldinfoLabels.Select(fieldinfo => fieldinfo.GetValue(null)).ToArray();
 			WorkDirectory = Path.Combine(Path.GetTempPath(), "standin-" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(WorkDirectory);
 			m_process = new Process { StartInfo = new ProcessStartInfo("mono", "\"" + StandInExe() + "\" --noui --port 0 --work \"" + WorkDirectory + "\" --uimode " + a_strUiMode)
@@ -82,12 +84,13 @@ namespace Velneto.LorsaTix.Tests
 			}
 		}
 
-		/// <summary>Points OsCfg at the driver on 127.0.0.1:a_strPort, logging to a_strWork/logs/twaingui.log, as the stand-in does for the program</summary>
+		/// <summary>Points OsCfg at the driver on 127.0.0.1:a_strPort, logging to a_strWork/logs/twaingui.log (UI_LOGPATH a_strWork/logs/ui/), as the stand-in does for the program</summary>
 		public static void StartServices(string a_strPort, string a_strWork)
 		{
 			Environment.SetEnvironmentVariable("GARTEDOR_OSSERVICESARGUMENTS", "<arguments><taskaddress>127.0.0.1</taskaddress><taskport>" + a_strPort +
 				"</taskport><logpath>" + Path.Combine(a_strWork, "logs", "twaingui.log") + "</logpath><loglevel>1</loglevel></arguments>");
 			Environment.SetEnvironmentVariable("GARTEDOR_USERDIRECTORY", Path.Combine(a_strWork, "user"));
+			Environment.SetEnvironmentVariable("UI_LOGPATH", Path.Combine(a_strWork, "logs", "ui") + Path.DirectorySeparatorChar);
 			OsCfg.OsServicesStart(DefaultArguments);
 		}
 
@@ -170,6 +173,8 @@ namespace Velneto.LorsaTix.Tests
 			m_process.Dispose();
 			Environment.SetEnvironmentVariable("GARTEDOR_OSSERVICESARGUMENTS", null);
 			Environment.SetEnvironmentVariable("GARTEDOR_USERDIRECTORY", null);
+			// The driver's texts of the message box buttons are static: the next test starts without them.
+			for (int ii = 0; ii < m_afieldinfoLabels.Length; ii++) m_afieldinfoLabels[ii].SetValue(null, m_aobjectLabels[ii]);
 		}
 
 		/// <summary>
@@ -210,5 +215,7 @@ namespace Velneto.LorsaTix.Tests
 		private Thread m_thread;
 		private readonly ApplicationContext m_applicationcontext = new ApplicationContext();
 		private Exception m_exceptionRun;
+		private readonly FieldInfo[] m_afieldinfoLabels;
+		private readonly object[] m_aobjectLabels;
 	}
 }

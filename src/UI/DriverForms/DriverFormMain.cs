@@ -107,7 +107,7 @@ namespace Velneto.LorsaTix.UI.DriverForms
 			}
 			// Tasks arrive on a socket thread. Image and log data are read here, on that thread,
 			// before the task is queued to the UI thread, where those commands use the stored
-			// m_image and m_strLogData.
+			// m_image and the log text and type queued for each reportlog.
 			if (InvokeRequired)
 			{
 				if ((a_task.Commands != null) && (a_task.Commands.Count != 0))
@@ -123,6 +123,7 @@ namespace Velneto.LorsaTix.UI.DriverForms
 								case "reportlog":
 									Log.WriteDebugMessage("Processing command: " + command.ToString());
 									ReportLog(new ReportLogArgs(command.Arguments));
+									m_concurrentqueueLog.Enqueue(new string[] { m_strLogData, m_strLogType });
 									break;
 
 								case "reportimage":
@@ -276,11 +277,12 @@ namespace Velneto.LorsaTix.UI.DriverForms
 										ReportLabels(new ReportLabelsArgs(command.Arguments));
 										break;
 
-									// This uses the log text and type read on the receiving
-									// thread.
+									// This uses the log text and type read for this task on the
+									// receiving thread, taken in the order they were read.
 									case "reportlog":
 										/* Parameter checking is done by the function itself */
-										ReportLog(m_strLogData, m_strLogType);
+										string[] astrLog;
+										if (m_concurrentqueueLog.TryDequeue(out astrLog)) ReportLog(astrLog[0], astrLog[1]);
 										break;
 
 									case "reportlogdirectory":
@@ -846,6 +848,7 @@ namespace Velneto.LorsaTix.UI.DriverForms
 		private bool m_blDriverWantsUsShown;
         private string m_strLogData;
         private string m_strLogType;
+        private System.Collections.Concurrent.ConcurrentQueue<string[]> m_concurrentqueueLog = new System.Collections.Concurrent.ConcurrentQueue<string[]>();
         private Image m_image;
         private BackgroundWorker m_backgroundworker;
         #endregion private data
