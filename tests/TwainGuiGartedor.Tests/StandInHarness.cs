@@ -84,12 +84,13 @@ namespace Velneto.LorsaTix.Tests
 			}
 		}
 
-		/// <summary>Points OsCfg at the driver on 127.0.0.1:a_strPort, logging to a_strWork/logs/twaingui.log, as the stand-in does for the program</summary>
+		/// <summary>Points OsCfg at the driver on 127.0.0.1:a_strPort, logging to a_strWork/logs/twaingui.log (UI_LOGPATH a_strWork/logs/ui/), as the stand-in does for the program</summary>
 		public static void StartServices(string a_strPort, string a_strWork)
 		{
 			Environment.SetEnvironmentVariable("GARTEDOR_OSSERVICESARGUMENTS", "<arguments><taskaddress>127.0.0.1</taskaddress><taskport>" + a_strPort +
 				"</taskport><logpath>" + Path.Combine(a_strWork, "logs", "twaingui.log") + "</logpath><loglevel>1</loglevel></arguments>");
 			Environment.SetEnvironmentVariable("GARTEDOR_USERDIRECTORY", Path.Combine(a_strWork, "user"));
+			Environment.SetEnvironmentVariable("UI_LOGPATH", Path.Combine(a_strWork, "logs", "ui") + Path.DirectorySeparatorChar);
 			OsCfg.OsServicesStart(DefaultArguments);
 		}
 
