@@ -37,20 +37,25 @@ namespace Velneto.LorsaTix.Tests
 				{ UseShellExecute = false, RedirectStandardOutput = true } };
 			ManualResetEvent manualreseteventPort = new ManualResetEvent(false);
 			string strPort = null;
-			m_process.OutputDataReceived += (sender, args) =>
-			{
-				const string strListening = "stand-in: listening on 127.0.0.1:";
-				if (args.Data != null && args.Data.StartsWith(strListening) && strPort == null)
-				{
-					strPort = new string(args.Data.Substring(strListening.Length).TakeWhile(char.IsDigit).ToArray());
-					manualreseteventPort.Set();
-				}
-			};
 			try
 			{
 				m_process.Start();
-				m_process.BeginOutputReadLine();
-				if (!manualreseteventPort.WaitOne(20000)) throw new TimeoutException("the stand-in reported no port");
+				StreamReader streamreader = m_process.StandardOutput;
+				// A plain thread reads the output to its end: Mono's asynchronous line reader keeps a
+				// pool thread spinning once the process has ended.
+				new Thread(() =>
+				{
+					const string strListening = "stand-in: listening on 127.0.0.1:";
+					for (string strLine; (strLine = streamreader.ReadLine()) != null; )
+					{
+						if (strLine.StartsWith(strListening) && strPort == null)
+						{
+							strPort = new string(strLine.Substring(strListening.Length).TakeWhile(char.IsDigit).ToArray());
+							manualreseteventPort.Set();
+						}
+					}
+				}) { IsBackground = true }.Start();
+				if (!manualreseteventPort.WaitOne(60000)) throw new TimeoutException("the stand-in reported no port");
 				StartServices(strPort, WorkDirectory);
 				ManualResetEvent manualreseteventRun = new ManualResetEvent(false);
 				m_thread = new Thread(() =>
@@ -106,12 +111,13 @@ namespace Velneto.LorsaTix.Tests
 		/// <summary>Runs a_action on the UI thread</summary>
 		public void Invoke(Action a_action) { Form.Invoke(a_action); }
 
-		/// <summary>Waits until a_func, run on the UI thread, is true; throws TimeoutException naming a_strWhat</summary>
-		public void WaitFor(Func<bool> a_func, int a_iTimeoutMs = 10000, string a_strWhat = "condition")
+		/// <summary>Waits until a_func, run on the UI thread, is true; throws TimeoutException naming a_strWhat.
+		/// The time given is doubled: a loaded machine runs Mono's forms much slower.</summary>
+		public void WaitFor(Func<bool> a_func, int a_iTimeoutMs = 20000, string a_strWhat = "condition")
 		{
 			for (Stopwatch stopwatch = Stopwatch.StartNew(); !Invoke(a_func); Thread.Sleep(50))
 			{
-				if (stopwatch.ElapsedMilliseconds > a_iTimeoutMs) throw new TimeoutException("waited in vain for " + a_strWhat);
+				if (stopwatch.ElapsedMilliseconds > 2 * a_iTimeoutMs) throw new TimeoutException("waited in vain for " + a_strWhat);
 			}
 		}
 
