@@ -202,7 +202,8 @@ namespace Velneto.LorsaTix.Tests
 				ShowDiagnostics(standinharness, "m_drivertabpageDiagnosticsLog");
 				ToolStripButton toolstripbuttonClear = standinharness.Field<ToolStripButton>("m_drivertoolstripbuttonLogsClear");
 				TextBox textbox = standinharness.Field<TextBox>("m_textboxLogs");
-				PickLog(standinharness, "activity");
+				// The activity log is the one selected: Refresh reads it.
+				standinharness.Invoke(() => standinharness.Field<ToolStripButton>("m_drivertoolstripbuttonLogsRefresh").PerformClick());
 				standinharness.WaitFor(() => textbox.Text.Contains(" querysupport"), 10000, "the activity log");
 				Assert.True(standinharness.Invoke(() => toolstripbuttonClear.Visible && !toolstripbuttonClear.Enabled));
 				PickLog(standinharness, "driverdebug");
