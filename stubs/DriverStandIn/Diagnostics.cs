@@ -71,12 +71,15 @@ namespace DriverStandIn
 				a_list.Add(Reports.DialogClear("firmwaredownload"));
 				return true;
 			case "setvalue":
-				// Service settings are set by the table's own path; they are context settings
-				// (settings.txt), so they leave the profile as it is.
+				// Service settings are not scan settings: set here, they leave the profile as it is.
 				string strSetting = Arg(a_command, "id");
-				if (m_blSession && strSetting.StartsWith("diag") && m_table.IsDefined(strSetting))
+				if (m_table.IsDefined(strSetting) && (new[] { "diag", "meter", "calibration" }.Any(strSetting.StartsWith) || strSetting == "firmware"))
 				{
 					m_table.Set(strSetting, Arg(a_command, "value") ?? "");
+					a_list.Add(Reports.Values("reportvalues", new[] { new[] { strSetting, m_table.Get(strSetting), m_table.TextOf(strSetting) } }));
+				}
+				if (m_blSession && strSetting.StartsWith("diag") && m_table.IsDefined(strSetting))
+				{
 					a_list.Add(Result(strSetting + " set to " + m_table.TextOf(strSetting)));
 				}
 				if (strSetting == "logtype" && Arg(a_command, "value") == "eol")
