@@ -31,6 +31,9 @@ namespace Velneto.LorsaTix.Tests
 		{
 			m_afieldinfoLabels = typeof(MessageBoxForm).GetFields(BindingFlags.Static | BindingFlags.NonPublic).Where(fieldinfo => fieldinfo.FieldType == typeof(string)).ToArray();
 			m_aobjectLabels = m_afieldinfoLabels.Select(fieldinfo => fieldinfo.GetValue(null)).ToArray();
+			// Mono's file dialog opens in the folder remembered in ~/.mono/mwf_config and takes no file
+			// name once that folder is gone (a test's work directory): each harness starts without it.
+			typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig").GetMethod("RemoveClassValue").Invoke(null, new object[] { "FileDialog", "LastFolder" });
 			WorkDirectory = Path.Combine(Path.GetTempPath(), "standin-" + Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(WorkDirectory);
 			m_process = new Process { StartInfo = new ProcessStartInfo("mono", "\"" + StandInExe() + "\" --noui --port 0 --work \"" + WorkDirectory + "\" --uimode " + a_strUiMode)
@@ -164,6 +167,8 @@ namespace Velneto.LorsaTix.Tests
 			{
 				try
 				{
+					// A dialog that a failed test left open is closed first, so that the loop can end.
+					for (Stopwatch stopwatch = Stopwatch.StartNew(); stopwatch.ElapsedMilliseconds < 10000 && Invoke(() => CloseDialogs()); Thread.Sleep(100)) { }
 					Form.BeginInvoke((MethodInvoker)delegate
 					{
 						typeof(DriverFormBase).GetMethod("DisconnectFromDriver", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Form, null);
@@ -172,7 +177,7 @@ namespace Velneto.LorsaTix.Tests
 						Application.ExitThread();
 					});
 				}
-				catch (InvalidOperationException) { }
+				catch (Exception exception) when (exception is InvalidOperationException || exception is NullReferenceException) { }
 				m_thread.Join(10000);
 			}
 			if (!m_process.WaitForExit(10000)) m_process.Kill();
@@ -181,6 +186,14 @@ namespace Velneto.LorsaTix.Tests
 			Environment.SetEnvironmentVariable("GARTEDOR_USERDIRECTORY", null);
 			// The driver's texts of the message box buttons are static: the next test starts without them.
 			for (int ii = 0; ii < m_afieldinfoLabels.Length; ii++) m_afieldinfoLabels[ii].SetValue(null, m_aobjectLabels[ii]);
+		}
+
+		/// <summary>Closes the visible forms of the UI thread other than the main form; true while there were any</summary>
+		private bool CloseDialogs()
+		{
+			Form[] aform = Application.OpenForms.Cast<Form>().Where(form => form != Form && !form.InvokeRequired && form.Visible && !form.IsDisposed).ToArray();
+			foreach (Form form in aform) form.Close();
+			return aform.Length != 0;
 		}
 
 		/// <summary>
