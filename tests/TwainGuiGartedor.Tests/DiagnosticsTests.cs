@@ -8,6 +8,7 @@ using Velneto.LorsaTix.OS.XmlTaskInterface;
 using Velneto.LorsaTix.TwainGuiGartedor;
 using Velneto.LorsaTix.UI.DriverForms;
 using Xunit;
+using static Velneto.LorsaTix.Tests.StandInHarness;
 
 namespace Velneto.LorsaTix.Tests
 {
@@ -47,8 +48,8 @@ namespace Velneto.LorsaTix.Tests
 				Assert.Contains("firmware=flatbed", SetValues(h));
 
 				h.Click("m_driverbuttonShipScanner");
-				Assert.Equal("Lock the flatbed camera for shipping?", Answer(h, DialogResult.Yes));
-				Assert.Equal("The flatbed camera is locked. The scanner can be shipped.", Answer(h, DialogResult.OK));
+				Assert.Equal("Lock the flatbed camera for shipping?", h.Answer(DialogResult.Yes));
+				Assert.Equal("The flatbed camera is locked. The scanner can be shipped.", h.Answer(DialogResult.OK));
 				Assert.Equal("diaglockcamera", h.Sent("diagnosticrun").Single().Arguments.Cast<Argument>().First().Value);
 
 				h.Click("m_driverbuttonDone");
@@ -122,7 +123,7 @@ namespace Velneto.LorsaTix.Tests
 				{
 					OpenDiagnostics(h);
 					h.Click("m_driverbuttonImageTest");
-					Assert.Equal(strOptions == "" ? "The scanner test passed." : "The scanner test failed.", Answer(h, DialogResult.OK));
+					Assert.Equal(strOptions == "" ? "The scanner test passed." : "The scanner test failed.", h.Answer(DialogResult.OK));
 					Assert.Equal("diagimagetest", h.Sent("diagnosticrun").Single().Arguments.Cast<Argument>().First().Value);
 					h.WaitFor(() => h.Form.Cursor == Cursors.Default, 10000, "the wait cursor gone");
 				}
@@ -138,14 +139,14 @@ namespace Velneto.LorsaTix.Tests
 				h.Click("m_driverbuttonCalibrate");
 				CalibrationForm calibrationform = h.Field<CalibrationForm>("m_calibrationform");
 				h.WaitFor(() => calibrationform.Visible, 10000, "calibration form shown");
-				Assert.Equal("Put a white calibration target in the feeder, then click OK.", h.Invoke(() => Get<Label>(calibrationform, "m_labelCalibrationPrompt").Text));
-				Pick(h, Get<ComboBox>(calibrationform, "m_driverdroplistCalibration"), "mechanical");
-				h.WaitFor(() => Get<Label>(calibrationform, "m_labelCalibrationPrompt").Text.StartsWith("Put a sheet of A4"), 10000, "mechanical prompt");
+				Assert.Equal("Put a white calibration target in the feeder, then click OK.", h.Invoke(() => Field<Label>(calibrationform, "m_labelCalibrationPrompt").Text));
+				Pick(h, Field<ComboBox>(calibrationform, "m_driverdroplistCalibration"), "mechanical");
+				h.WaitFor(() => Field<Label>(calibrationform, "m_labelCalibrationPrompt").Text.StartsWith("Put a sheet of A4"), 10000, "mechanical prompt");
 
-				h.Invoke(() => Get<Button>(calibrationform, "m_driverbuttonOk").PerformClick());
-				ScanningForm scanningform = Get<ScanningForm>(calibrationform, "m_scanningform");
-				h.WaitFor(() => Get<Label>(scanningform, "m_labelStatus").Text.StartsWith("Calibration (mechanical) complete"), 10000, "success countdown");
-				h.Invoke(() => Get<Button>(scanningform, "m_driverbuttonOk").PerformClick());
+				h.Invoke(() => Field<Button>(calibrationform, "m_driverbuttonOk").PerformClick());
+				ScanningForm scanningform = Field<ScanningForm>(calibrationform, "m_scanningform");
+				h.WaitFor(() => Field<Label>(scanningform, "m_labelStatus").Text.StartsWith("Calibration (mechanical) complete"), 10000, "success countdown");
+				h.Invoke(() => Field<Button>(scanningform, "m_driverbuttonOk").PerformClick());
 				h.WaitFor(() => !calibrationform.Visible && !scanningform.Visible, 10000, "calibration closed");
 				Assert.Single(h.Sent("calibrateend"));
 				Assert.Contains("calibrationtype=mechanical", SetValues(h));
@@ -336,29 +337,6 @@ namespace Velneto.LorsaTix.Tests
 			return Enumerable.Range(0, aargument.Length / 2).Select(ii => aargument[2 * ii].Value + "=" + aargument[2 * ii + 1].Value).ToArray();
 		}
 
-		/// <summary>Waits for the driver's message box, answers it with a_dialogresult and returns its text</summary>
-		private static string Answer(StandInHarness h, DialogResult a_dialogresult)
-		{
-			h.WaitFor(() => Application.OpenForms.OfType<MessageBoxForm>().Any(form => form.Visible), 15000, "a message box");
-			return h.Invoke(() =>
-			{
-				MessageBoxForm messageboxform = Application.OpenForms.OfType<MessageBoxForm>().First(form => form.Visible);
-				string str = Get<Label>(messageboxform, "labelText").Text;
-				Find(messageboxform, a_dialogresult).PerformClick();
-				return str;
-			});
-		}
-
-		private static Button Find(Control a_control, DialogResult a_dialogresult)
-		{
-			return a_control.Controls.OfType<Button>().FirstOrDefault(button => button.Visible && button.DialogResult == a_dialogresult)
-				?? a_control.Controls.Cast<Control>().Select(control => Find(control, a_dialogresult)).FirstOrDefault(button => button != null);
-		}
-
-		private static T Get<T>(object a_object, string a_strName)
-		{
-			return (T)a_object.GetType().GetField(a_strName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(a_object);
-		}
 		#endregion
 	}
 }

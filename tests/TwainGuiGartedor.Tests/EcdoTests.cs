@@ -8,6 +8,7 @@ using Velneto.LorsaTix.OS.XmlTaskInterface;
 using Velneto.LorsaTix.TwainGuiGartedor;
 using Velneto.LorsaTix.UI.DriverForms;
 using Xunit;
+using static Velneto.LorsaTix.Tests.StandInHarness;
 
 namespace Velneto.LorsaTix.Tests
 {
@@ -129,19 +130,19 @@ namespace Velneto.LorsaTix.Tests
 				SaveSingle(h, "Form blue");
 				SaveSingle(h, "Zebra");
 				Item(h, "m_drivertoolstripbuttonEcdoCustomSingleRename");
-				Name(h, Dialog<EcdoFormSingleRename>(h), "m_drivertextboxEcdoCustomSingleRenameColor", "Alpha", "m_driverbuttonEcdoCustomSingleRenameOk");
+				Name(h, h.Dialog<EcdoFormSingleRename>(), "m_drivertextboxEcdoCustomSingleRenameColor", "Alpha", "m_driverbuttonEcdoCustomSingleRenameOk");
 				h.WaitFor(() => Nodes(h, "m_treeviewEcdoCustomSingleColor").SequenceEqual(new[] { "Alpha", "Form blue" }), 10000, "renamed and sorted");
 				Assert.Equal(new[] { "custom2", "Alpha" }, h.Sent("ecdocustomrename").Single().Arguments.Cast<Argument>().Select(a => a.Value));
 				int iLearned = h.Sent("ecdocustomsettingssingle").Count;
 				Item(h, "m_drivertoolstripbuttonEcdoCustomSingleReset");
-				Assert.Equal("Clear the learned information of \"Alpha\"?", Answer(h, DialogResult.Yes));
+				Assert.Equal("Clear the learned information of \"Alpha\"?", h.Answer(DialogResult.Yes));
 				Relearned(h);
 				Assert.Equal(new[] { "*Alpha Modified", "Form blue" }, h.Invoke(() => Nodes(h, "m_treeviewEcdoCustomSingleColor")));
 				Assert.Equal(iLearned + 1, h.Sent("ecdocustomsettingssingle").Count);
 				Item(h, "m_drivertoolstripbuttonEcdoCustomSingleDelete");
-				Answer(h, DialogResult.No);
+				h.Answer(DialogResult.No);
 				Item(h, "m_drivertoolstripbuttonEcdoCustomSingleDelete");
-				Answer(h, DialogResult.Yes);
+				h.Answer(DialogResult.Yes);
 				h.WaitFor(() => Nodes(h, "m_treeviewEcdoCustomSingleColor").SequenceEqual(new[] { "Form blue" }), 10000, "deleted");
 				Assert.Equal("custom2", h.Sent("ecdocustomdelete").Single().Arguments.Cast<Argument>().Single().Value);
 			}
@@ -156,7 +157,7 @@ namespace Velneto.LorsaTix.Tests
 				SaveSingle(h, "Form blue");
 				Tab(h, "m_drivertabpageEcdoCustomMultiple");
 				Item(h, "m_drivertoolstripbuttonEcdoCustomMultipleAdd");
-				Name(h, Dialog<EcdoFormMultipleAdd>(h), "m_drivertextboxEcdoCustomMultipleAddColor", "Set", "m_driverbuttonEcdoCustomMultipleAddOk");
+				Name(h, h.Dialog<EcdoFormMultipleAdd>(), "m_drivertextboxEcdoCustomMultipleAddColor", "Set", "m_driverbuttonEcdoCustomMultipleAddOk");
 				h.WaitFor(() => Nodes(h, "m_treeviewEcdoCustomMultipleColor").SequenceEqual(new[] { "*Set Modified" }), 10000, "new multiple");
 				foreach (int i in new[] { 3, 0, 2 }) AddToSet(h, i);
 				Assert.Equal(new[] { "Form blue", "Blue", "Red" }, h.Invoke(() => Nodes(h, "m_treeviewEcdoCustomMultipleSingleColor")));
@@ -169,10 +170,10 @@ namespace Velneto.LorsaTix.Tests
 				h.WaitFor(() => Nodes(h, "m_treeviewEcdoCustomMultipleColor").SequenceEqual(new[] { "Set" }), 10000, "reset");
 				Assert.Equal(new[] { "Form blue", "Blue", "Red" }, h.Invoke(() => Nodes(h, "m_treeviewEcdoCustomMultipleSingleColor")));
 				Item(h, "m_drivertoolstripbuttonEcdoCustomMultipleRename");
-				Name(h, Dialog<EcdoFormMultipleRename>(h), "m_drivertextboxEcdoCustomMultipleRenameColor", "Forms", "m_driverbuttonEcdoCustomMultipleRenameOk");
+				Name(h, h.Dialog<EcdoFormMultipleRename>(), "m_drivertextboxEcdoCustomMultipleRenameColor", "Forms", "m_driverbuttonEcdoCustomMultipleRenameOk");
 				h.WaitFor(() => Nodes(h, "m_treeviewEcdoCustomMultipleColor").SequenceEqual(new[] { "Forms" }), 10000, "renamed");
 				Item(h, "m_drivertoolstripbuttonEcdoCustomMultipleDelete");
-				Answer(h, DialogResult.Yes);
+				h.Answer(DialogResult.Yes);
 				h.WaitFor(() => Nodes(h, "m_treeviewEcdoCustomMultipleColor").Length == 0, 10000, "deleted");
 				Assert.Equal(new[] { "custom1", "blue", "red" }, h.Sent("ecdocustomsettingsmultiple")[2].Arguments.Cast<Argument>().Where(a => a.Name == "ecdosingle").Select(a => a.Value));
 				Assert.Equal(new[] { "custom2" }, h.Sent("ecdocustomdelete").Select(c => c.Arguments.Cast<Argument>().Single().Value));
@@ -188,7 +189,7 @@ namespace Velneto.LorsaTix.Tests
 				SaveSingle(h, "Form blue");
 				Tab(h, "m_drivertabpageEcdoCustomAdvanced");
 				h.Click("m_driverbuttonEcdoCustomAdvancedLearn");
-				Assert.Equal("Learn the variability of \"Form blue\"? Place the documents in the input tray.", Answer(h, DialogResult.Yes));
+				Assert.Equal("Learn the variability of \"Form blue\"? Place the documents in the input tray.", h.Answer(DialogResult.Yes));
 				h.WaitFor(() => h.Sent("ecdocustomsave").Count == 2, 10000, "saved again");
 				Assert.Equal(new[] { "custom1", "Form blue" }, h.Sent("ecdocustomsave")[1].Arguments.Cast<Argument>().Select(a => a.Value));
 				Assert.Contains(h.Sent("setvalue"), c => c.Arguments.Cast<Argument>().Select(a => a.Value).SequenceEqual(new[] { "ecdocustomlearn", "custom1" }));
@@ -211,15 +212,15 @@ namespace Velneto.LorsaTix.Tests
 				h.WaitFor(() => File.Exists(strFile) && h.Field<long>("m_lTaskEcdoCustomAdvancedExport") == Task.INVALID_TASK_ID, 10000, "exported");
 				Tab(h, "m_drivertabpageEcdoCustomSingle");
 				Item(h, "m_drivertoolstripbuttonEcdoCustomSingleDelete");
-				Answer(h, DialogResult.Yes);
+				h.Answer(DialogResult.Yes);
 				h.WaitFor(() => Nodes(h, "m_treeviewEcdoCustomSingleColor").Length == 0, 10000, "deleted");
 				Tab(h, "m_drivertabpageEcdoCustomAdvanced");
 				h.Click("m_driverbuttonEcdoCustomAdvancedImport");
-				Answer(h, DialogResult.Yes);
+				h.Answer(DialogResult.Yes);
 				PickFile(h, strBad);
-				Assert.Equal("The file \"" + strBad + "\" is not a valid color file.", Answer(h, DialogResult.OK));
+				Assert.Equal("The file \"" + strBad + "\" is not a valid color file.", h.Answer(DialogResult.OK));
 				h.Click("m_driverbuttonEcdoCustomAdvancedImport");
-				Answer(h, DialogResult.Yes);
+				h.Answer(DialogResult.Yes);
 				PickFile(h, strFile);
 				h.WaitFor(() => Nodes(h, "m_treeviewEcdoCustomSingleColor").SequenceEqual(new[] { "Form blue" }), 10000, "imported");
 				Assert.Equal(new[] { strFile, strBad, strFile }, h.Sent("ecdocustomexport").Concat(h.Sent("ecdocustomimport")).Select(c => c.Arguments.Cast<Argument>().Single().Value));
@@ -234,51 +235,51 @@ namespace Velneto.LorsaTix.Tests
 				OpenEditor(h);
 				SaveSingle(h, "Form blue");
 				Item(h, "m_drivertoolstripbuttonEcdoCustomSingleAdd");
-				Form form = Dialog<EcdoFormSingleAdd>(h);
-				TextBox textbox = Get<TextBox>(form, "m_drivertextboxEcdoCustomSingleAddColor");
-				Assert.False(h.Invoke(() => Get<Button>(form, "m_driverbuttonEcdoCustomSingleAddPreview").Enabled));
+				Form form = h.Dialog<EcdoFormSingleAdd>();
+				TextBox textbox = Field<TextBox>(form, "m_drivertextboxEcdoCustomSingleAddColor");
+				Assert.False(h.Invoke(() => Field<Button>(form, "m_driverbuttonEcdoCustomSingleAddPreview").Enabled));
 				h.Invoke(() => { textbox.Text = new string('\u00e9', 513); });
 				Assert.Equal("", h.Invoke(() => textbox.Text));
 				Name(h, form, "m_drivertextboxEcdoCustomSingleAddColor", "form BLUE", "m_driverbuttonEcdoCustomSingleAddPreview");
-				Assert.Equal("A color named \"form BLUE\" already exists.", Answer(h, DialogResult.OK));
+				Assert.Equal("A color named \"form BLUE\" already exists.", h.Answer(DialogResult.OK));
 				Name(h, form, "m_drivertextboxEcdoCustomSingleAddColor", "green", "m_driverbuttonEcdoCustomSingleAddPreview");
-				Assert.Equal("A color named \"green\" already exists.", Answer(h, DialogResult.OK));
+				Assert.Equal("A color named \"green\" already exists.", h.Answer(DialogResult.OK));
 				Assert.True(h.Invoke(() => form.Visible));
 				Press(h, form, "m_driverbuttonEcdoCustomSingleAddCancel");
 				h.WaitFor(() => !form.Visible, 10000, "cancelled");
 				Item(h, "m_drivertoolstripbuttonEcdoCustomSingleRename");
-				form = Dialog<EcdoFormSingleRename>(h);
+				form = h.Dialog<EcdoFormSingleRename>();
 				Press(h, form, "m_driverbuttonEcdoCustomSingleRenameOk");
 				h.WaitFor(() => !form.Visible, 10000, "unchanged name closes");
 				Item(h, "m_drivertoolstripbuttonEcdoCustomSingleRename");
-				Name(h, Dialog<EcdoFormSingleRename>(h), "m_drivertextboxEcdoCustomSingleRenameColor", "RED", "m_driverbuttonEcdoCustomSingleRenameOk");
-				Assert.Equal("A color named \"RED\" already exists.", Answer(h, DialogResult.OK));
+				Name(h, h.Dialog<EcdoFormSingleRename>(), "m_drivertextboxEcdoCustomSingleRenameColor", "RED", "m_driverbuttonEcdoCustomSingleRenameOk");
+				Assert.Equal("A color named \"RED\" already exists.", h.Answer(DialogResult.OK));
 				Press(h, form, "m_driverbuttonEcdoCustomSingleRenameCancel");
 				h.WaitFor(() => !form.Visible, 10000, "cancelled");
 				Tab(h, "m_drivertabpageEcdoCustomMultiple");
 				Item(h, "m_drivertoolstripbuttonEcdoCustomMultipleAdd");
-				form = Dialog<EcdoFormMultipleAdd>(h);
-				h.Invoke(() => { Get<TextBox>(form, "m_drivertextboxEcdoCustomMultipleAddColor").Text = ""; });
-				Assert.False(h.Invoke(() => Get<Button>(form, "m_driverbuttonEcdoCustomMultipleAddOk").Enabled));
+				form = h.Dialog<EcdoFormMultipleAdd>();
+				h.Invoke(() => { Field<TextBox>(form, "m_drivertextboxEcdoCustomMultipleAddColor").Text = ""; });
+				Assert.False(h.Invoke(() => Field<Button>(form, "m_driverbuttonEcdoCustomMultipleAddOk").Enabled));
 				Press(h, form, "m_driverbuttonEcdoCustomMultipleAddCancel");
 				h.WaitFor(() => !form.Visible, 10000, "cancelled");
 				Item(h, "m_drivertoolstripbuttonEcdoCustomMultipleAdd");
 				Name(h, form, "m_drivertextboxEcdoCustomMultipleAddColor", "FORM BLUE", "m_driverbuttonEcdoCustomMultipleAddOk");
-				Assert.Equal("A color named \"FORM BLUE\" already exists.", Answer(h, DialogResult.OK));
+				Assert.Equal("A color named \"FORM BLUE\" already exists.", h.Answer(DialogResult.OK));
 				Name(h, form, "m_drivertextboxEcdoCustomMultipleAddColor", "Set", "m_driverbuttonEcdoCustomMultipleAddOk");
 				h.WaitFor(() => Nodes(h, "m_treeviewEcdoCustomMultipleColor").Length == 1, 10000, "new multiple");
 				AddToSet(h, 0);
 				h.Click("m_driverbuttonEcdoCustomMultipleSave");
 				h.WaitFor(() => Nodes(h, "m_treeviewEcdoCustomMultipleColor").SequenceEqual(new[] { "Set" }), 10000, "saved");
 				Item(h, "m_drivertoolstripbuttonEcdoCustomMultipleRename");
-				form = Dialog<EcdoFormMultipleRename>(h);
+				form = h.Dialog<EcdoFormMultipleRename>();
 				Press(h, form, "m_driverbuttonEcdoCustomMultipleRenameOk");
 				h.WaitFor(() => !form.Visible, 10000, "unchanged name closes");
 				Item(h, "m_drivertoolstripbuttonEcdoCustomMultipleRename");
 				Name(h, form, "m_drivertextboxEcdoCustomMultipleRenameColor", "form blue", "m_driverbuttonEcdoCustomMultipleRenameOk");
-				Assert.Equal("A color named \"form blue\" already exists.", Answer(h, DialogResult.OK));
+				Assert.Equal("A color named \"form blue\" already exists.", h.Answer(DialogResult.OK));
 				Name(h, form, "m_drivertextboxEcdoCustomMultipleRenameColor", "SET", "m_driverbuttonEcdoCustomMultipleRenameOk");
-				Assert.Equal("A multiple color named \"SET\" already exists.", Answer(h, DialogResult.OK));
+				Assert.Equal("A multiple color named \"SET\" already exists.", h.Answer(DialogResult.OK));
 				Press(h, form, "m_driverbuttonEcdoCustomMultipleRenameCancel");
 				h.WaitFor(() => !form.Visible, 10000, "cancelled");
 				Assert.Empty(h.Sent("ecdocustomrename"));
@@ -301,8 +302,8 @@ namespace Velneto.LorsaTix.Tests
 		private static void AddSingle(StandInHarness a_h, string a_strName)
 		{
 			Item(a_h, "m_drivertoolstripbuttonEcdoCustomSingleAdd");
-			Form form = Dialog<EcdoFormSingleAdd>(a_h);
-			a_h.Invoke(() => { Get<TextBox>(form, "m_drivertextboxEcdoCustomSingleAddColor").Text = a_strName; });
+			Form form = a_h.Dialog<EcdoFormSingleAdd>();
+			a_h.Invoke(() => { Field<TextBox>(form, "m_drivertextboxEcdoCustomSingleAddColor").Text = a_strName; });
 			Press(a_h, form, "m_driverbuttonEcdoCustomSingleAddPreview");
 			a_h.WaitFor(() => Nodes(a_h, "m_treeviewEcdoCustomSingleColor").Contains("*" + a_strName + " Modified") && a_h.Field<long>("m_lTaskRequestPreview") == Task.INVALID_TASK_ID
 				&& a_h.Field<bool>("m_blEcdoCustomHasPreviewed"), 10000, "preview");
@@ -320,7 +321,7 @@ namespace Velneto.LorsaTix.Tests
 		/// <summary>Names the colour in the open name dialog a_form (text box a_strBox) and presses a_strButton</summary>
 		private static void Name(StandInHarness a_h, Form a_form, string a_strBox, string a_strName, string a_strButton)
 		{
-			a_h.Invoke(() => { Get<TextBox>(a_form, a_strBox).Text = a_strName; });
+			a_h.Invoke(() => { Field<TextBox>(a_form, a_strBox).Text = a_strName; });
 			Press(a_h, a_form, a_strButton);
 		}
 
@@ -329,18 +330,16 @@ namespace Velneto.LorsaTix.Tests
 		/// <summary>Picks a_strFile in the open or save file dialog shown</summary>
 		private static void PickFile(StandInHarness a_h, string a_strFile)
 		{
-			Form form = Dialog<Form>(a_h, f => f.AcceptButton != null && !(f is MessageBoxForm) && !(f is DriverFormBase));
+			Form form = a_h.Dialog<Form>(f => f.AcceptButton != null && !(f is MessageBoxForm) && !(f is DriverFormBase));
 			a_h.Invoke(() => { All(form).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = a_strFile; });
-			Post(a_h, ((Button)form.AcceptButton).PerformClick);
+			a_h.Post(((Button)form.AcceptButton).PerformClick);
 			a_h.WaitFor(() => !form.Visible, 10000, "file dialog closed");
 		}
-
-		private static System.Collections.Generic.IEnumerable<Control> All(Control a_control) { return a_control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c))); }
 
 		/// <summary>Outline Add with the a_i-th predefined size; waits for the relearn</summary>
 		private static void AddOutline(StandInHarness a_h, int a_i)
 		{
-			Post(a_h, a_h.Invoke(() => a_h.Field<ToolStripDropDownButton>("m_drivertoolstripdropdownbuttonEcdoCustomSingleOutlineAdd").DropDownItems[a_i]).PerformClick);
+			a_h.Post(a_h.Invoke(() => a_h.Field<ToolStripDropDownButton>("m_drivertoolstripdropdownbuttonEcdoCustomSingleOutlineAdd").DropDownItems[a_i]).PerformClick);
 			Relearned(a_h);
 		}
 
@@ -366,37 +365,10 @@ namespace Velneto.LorsaTix.Tests
 		private static string[] Menu(StandInHarness a_h, string a_strButton) { return a_h.Field<ToolStripDropDownButton>(a_strButton).DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).ToArray(); }
 
 		/// <summary>Adds the a_i-th colour of the Add menu of the Multiple tab to the selected set</summary>
-		private static void AddToSet(StandInHarness a_h, int a_i) { Post(a_h, a_h.Invoke(() => a_h.Field<ToolStripDropDownButton>("m_drivertoolstripdropdownbuttonEcdoCustomMultipleSingleColorAdd").DropDownItems[a_i]).PerformClick); }
-		private static void Item(StandInHarness a_h, string a_strName) { Post(a_h, a_h.Field<ToolStripItem>(a_strName).PerformClick); }
-		private static void Press(StandInHarness a_h, Form a_form, string a_strButton) { Post(a_h, Get<Button>(a_form, a_strButton).PerformClick); }
+		private static void AddToSet(StandInHarness a_h, int a_i) { a_h.Post(a_h.Invoke(() => a_h.Field<ToolStripDropDownButton>("m_drivertoolstripdropdownbuttonEcdoCustomMultipleSingleColorAdd").DropDownItems[a_i]).PerformClick); }
+		private static void Item(StandInHarness a_h, string a_strName) { a_h.Post(a_h.Field<ToolStripItem>(a_strName).PerformClick); }
+		private static void Press(StandInHarness a_h, Form a_form, string a_strButton) { a_h.Post(Field<Button>(a_form, a_strButton).PerformClick); }
 
-		/// <summary>Posts a user's action to the UI thread; returns once it has run or a modal window it opened is running</summary>
-		private static void Post(StandInHarness a_h, Action a_action)
-		{
-			a_h.Form.BeginInvoke(a_action);
-			a_h.Invoke(() => { });
-		}
-
-		private static T Dialog<T>(StandInHarness a_h, Func<T, bool> a_func = null) where T : Form
-		{
-			T form = null;
-			a_h.WaitFor(() => (form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (a_func == null || a_func(f)))) != null, 10000, typeof(T).Name);
-			return form;
-		}
-
-		/// <summary>Answers the message box shown with a_dialogresult; returns its text</summary>
-		private static string Answer(StandInHarness a_h, DialogResult a_dialogresult)
-		{
-			MessageBoxForm form = Dialog<MessageBoxForm>(a_h);
-			string str = a_h.Invoke(() => Get<Label>(form, "labelText").Text);
-			Button button = a_h.Invoke(() => new[] { "driverbutton1", "driverbutton2", "driverbutton3" }.Select(s => Get<Button>(form, s)).First(b => b.Visible && b.DialogResult == a_dialogresult));
-			Post(a_h, button.PerformClick);
-			a_h.WaitFor(() => !form.Visible, 10000, "message box closed");
-			return str;
-		}
-
-		/// <summary>A private field of a dialog</summary>
-		private static T Get<T>(object a_object, string a_strField) { return (T)a_object.GetType().GetField(a_strField, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(a_object); }
 		#endregion helpers
 	}
 }

@@ -9,6 +9,7 @@ using Velneto.LorsaTix.OS;
 using Velneto.LorsaTix.OS.XmlTaskInterface;
 using Velneto.LorsaTix.UI.DriverForms;
 using Xunit;
+using static Velneto.LorsaTix.Tests.StandInHarness;
 
 namespace Velneto.LorsaTix.Tests
 {
@@ -247,17 +248,6 @@ namespace Velneto.LorsaTix.Tests
 		{
 			a_standinharness.Invoke(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(a_control, new object[] { EventArgs.Empty }));
 		}
-
-		private static T Field<T>(object a_object, string a_strName)
-		{
-			for (Type type = a_object.GetType(); ; type = type.BaseType)
-			{
-				FieldInfo fieldinfo = type.GetField(a_strName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-				if (fieldinfo != null) return (T)fieldinfo.GetValue(a_object);
-			}
-		}
-
-		private static string Arg(Command a_command, string a_strName) { return a_command.Arguments.Cast<Argument>().Where(argument => argument.Name == a_strName).Select(argument => argument.Value).FirstOrDefault(); }
 
 		private static int Count(string a_str, string a_strPart) { return (a_str.Length - a_str.Replace(a_strPart, "").Length) / a_strPart.Length; }
 

@@ -12,6 +12,7 @@ using Velneto.LorsaTix.OS.XmlTaskInterface;
 using Velneto.LorsaTix.TwainGuiGartedor;
 using Velneto.LorsaTix.UI.DriverForms;
 using Xunit;
+using static Velneto.LorsaTix.Tests.StandInHarness;
 using Task = Velneto.LorsaTix.OS.XmlTaskInterface.Task;
 
 namespace Velneto.LorsaTix.Tests
@@ -73,6 +74,7 @@ namespace Velneto.LorsaTix.Tests
 				harness.Invoke(harness.Field<ToolStripButton>("m_drivertoolstripbuttonPreviewWindowRotate").PerformClick);
 				WaitSent(harness, "imagewidth", "4800");
 				WaitSent(harness, "imageheight", "3600");
+				WaitAnswered(harness);
 				harness.Invoke(harness.Field<ToolStripButton>("m_drivertoolstripbuttonPreviewWindowCenter").PerformClick);
 				WaitSent(harness, "imageoffsetx", "2700");
 				harness.WaitFor(() => preview.CurrentSelectionFrame.Rectangle.X > 0, 10000, "the frame centred by the driver's reportwindows");
@@ -85,7 +87,9 @@ namespace Velneto.LorsaTix.Tests
 				Mouse(harness, preview, "OnMouseDown", MouseButtons.Left, point);
 				Mouse(harness, preview, "OnMouseMove", MouseButtons.Left, new Point(point.X + 20, point.Y + 20));
 				Mouse(harness, preview, "OnMouseUp", MouseButtons.Left, new Point(point.X + 20, point.Y + 20));
-				Point pointMoved = harness.Invoke(() => preview.CurrentSelectionFrame.Rectangle.Location);
+				// The frame takes the driver's answers to the new offsets one after the other.
+				Point pointMoved = Point.Empty;
+				harness.WaitFor(() => (pointMoved = preview.CurrentSelectionFrame.Rectangle.Location).Y != rectangle.Y, 10000, "the frame moved");
 				Assert.True(pointMoved.X > rectangle.X && pointMoved.Y > rectangle.Y, rectangle + " moved to " + pointMoved);
 				harness.WaitFor(() => harness.Sent("setvalue").Any(command => Arg(command, "id") == "imageoffsety" && Arg(command, "value") != "0"), 10000, "the dragged offset sent");
 
@@ -150,7 +154,7 @@ namespace Velneto.LorsaTix.Tests
 				}
 				// Image and border choices with Straighten: partial document is "relative", add border turns addborder on.
 				Document(harness, CroppingMap.AutoDetectStraighten);
-				harness.WaitFor(() => comboboxBorder.Enabled, 10000, "border choice enabled");
+				harness.WaitFor(() => comboboxBorder.Enabled && comboboxBorder.Items.Cast<ValueItem>().Any(valueitem => valueitem.Value == CroppingMap.AddBorder), 10000, "add border offered");
 				harness.Invoke(() => comboboxBorder.SelectedValue = CroppingMap.AddBorder);
 				WaitSent(harness, "addborder", "true");
 				harness.Invoke(() => comboboxBorder.SelectedValue = CroppingMap.RemoveBorder);
@@ -176,21 +180,21 @@ namespace Velneto.LorsaTix.Tests
 				harness.Click("m_driverbuttonScan");
 				harness.WaitFor(() => harness.Field<ScanningForm>("m_scanningform").Visible, 10000, "scanning dialog");
 				ScanningForm scanningform = harness.Field<ScanningForm>("m_scanningform");
-				harness.WaitFor(() => Get<Label>(scanningform, "m_labelSheetCount").Text == "Sheets: 3", 15000, "three sheets");
-				Assert.Equal("Pages: 6", harness.Invoke(() => Get<Label>(scanningform, "m_labelPageCount").Text));
-				harness.WaitFor(() => Get<Label>(scanningform, "m_labelStatus").Text.StartsWith("6 pages scanned") && Get<Button>(scanningform, "m_driverbuttonOk").Visible, 10000, "success");
+				harness.WaitFor(() => Field<Label>(scanningform, "m_labelSheetCount").Text == "Sheets: 3", 15000, "three sheets");
+				Assert.Equal("Pages: 6", harness.Invoke(() => Field<Label>(scanningform, "m_labelPageCount").Text));
+				harness.WaitFor(() => Field<Label>(scanningform, "m_labelStatus").Text.StartsWith("6 pages scanned") && Field<Button>(scanningform, "m_driverbuttonOk").Visible, 10000, "success");
 				Assert.Equal("Scanning", harness.Field<object>("m_stageCurrent").ToString());
-				harness.Invoke(Get<Button>(scanningform, "m_driverbuttonOk").PerformClick);
+				harness.Invoke(Field<Button>(scanningform, "m_driverbuttonOk").PerformClick);
 				harness.WaitFor(() => !scanningform.Visible && harness.Sent("dialogcleared").Count == 1, 10000, "dialog closed");
 				Assert.Equal("scanning/ok", harness.Sent("dialogcleared").Select(command => Arg(command, "dialogtype") + "/" + Arg(command, "button")).Single());
 
 				// Cancel during the next scan: requestscancancel, the stand-in stops before the third sheet.
 				harness.Click("m_driverbuttonScan");
-				harness.WaitFor(() => scanningform.Visible && Get<Button>(scanningform, "m_driverbuttonCancel").Visible, 10000, "second scan");
-				harness.Invoke(Get<Button>(scanningform, "m_driverbuttonCancel").PerformClick);
+				harness.WaitFor(() => scanningform.Visible && Field<Button>(scanningform, "m_driverbuttonCancel").Visible, 10000, "second scan");
+				harness.Invoke(Field<Button>(scanningform, "m_driverbuttonCancel").PerformClick);
 				harness.WaitFor(() => !scanningform.Visible, 10000, "dialog cleared after cancel");
 				Assert.Single(harness.Sent("requestscancancel"));
-				Assert.NotEqual("Sheets: 3", harness.Invoke(() => Get<Label>(scanningform, "m_labelSheetCount").Text));
+				Assert.NotEqual("Sheets: 3", harness.Invoke(() => Field<Label>(scanningform, "m_labelSheetCount").Text));
 			}
 		}
 
@@ -204,17 +208,17 @@ namespace Velneto.LorsaTix.Tests
 				ScanningForm scanningform = harness.Field<ScanningForm>("m_scanningform");
 				Image imageError = (Image)typeof(MainForm).Assembly.GetType("Velneto.LorsaTix.TwainGuiGartedor.Properties.Resources")
 					.GetProperty("StatusError", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null);
-				Assert.False(harness.Invoke(() => scanningform.ControlBox || Get<Button>(scanningform, "m_driverbuttonOk").Visible));
+				Assert.False(harness.Invoke(() => scanningform.ControlBox || Field<Button>(scanningform, "m_driverbuttonOk").Visible));
 				foreach (string str in new[] { "jam", "multifeed", "nopaper" })
 				{
 					Execute(harness, Report("dialogupdate", "dialogtype", "scanning", "messagetype", "initializing", "text", "Scanning", "buttons", "cancel", "messagetimeout", ""));
-					harness.WaitFor(() => Get<Label>(scanningform, "m_labelStatus").Text == "Scanning");
+					harness.WaitFor(() => Field<Label>(scanningform, "m_labelStatus").Text == "Scanning");
 					Execute(harness, Report("dialogupdate", "dialogtype", "scanning", "messagetype", str, "text", "Device: " + str, "buttons", "ok", "messagetimeout", ""));
-					harness.WaitFor(() => Get<Label>(scanningform, "m_labelStatus").Text == "Device: " + str, 10000, str);
-					Assert.True(harness.Invoke(() => ImageEquals(Get<PictureBox>(scanningform, "m_pictureboxIcon").Image, imageError)), str + " icon");
-					Assert.True(harness.Invoke(() => Get<Button>(scanningform, "m_driverbuttonOk").Visible && !Get<Button>(scanningform, "m_driverbuttonCancel").Visible && scanningform.ControlBox), str + " buttons");
+					harness.WaitFor(() => Field<Label>(scanningform, "m_labelStatus").Text == "Device: " + str, 10000, str);
+					Assert.True(harness.Invoke(() => ImageEquals(Field<PictureBox>(scanningform, "m_pictureboxIcon").Image, imageError)), str + " icon");
+					Assert.True(harness.Invoke(() => Field<Button>(scanningform, "m_driverbuttonOk").Visible && !Field<Button>(scanningform, "m_driverbuttonCancel").Visible && scanningform.ControlBox), str + " buttons");
 				}
-				harness.Invoke(Get<Button>(scanningform, "m_driverbuttonOk").PerformClick);
+				harness.Invoke(Field<Button>(scanningform, "m_driverbuttonOk").PerformClick);
 				harness.WaitFor(() => !scanningform.Visible && harness.Sent("dialogcleared").Count == 1, 10000, "OK answered");
 				Assert.Equal("ok", Arg(harness.Sent("dialogcleared")[0], "button"));
 			}
@@ -261,17 +265,17 @@ namespace Velneto.LorsaTix.Tests
 			using (StandInHarness harness = new StandInHarness())
 			{
 				Execute(harness, Report("messageshow", "messagetype", "question", "text", "Feeder is empty. Keep scanning?", "buttons", "yesno", "messagetimeout", ""));
-				Form form = WaitMessageBox(harness);
+				Form form = harness.Dialog<MessageBoxForm>();
 				Assert.Equal(harness.Invoke(() => harness.Form.Text), harness.Invoke(() => form.Text));
-				Assert.Equal("Feeder is empty. Keep scanning?", harness.Invoke(() => Get<Label>(form, "labelText").Text));
-				Button button = harness.Invoke(() => new[] { "driverbutton1", "driverbutton2", "driverbutton3" }.Select(str => Get<Button>(form, str)).First(b => b.Visible && b.DialogResult == DialogResult.No));
+				Assert.Equal("Feeder is empty. Keep scanning?", harness.Invoke(() => Field<Label>(form, "labelText").Text));
+				Button button = harness.Invoke(() => new[] { "driverbutton1", "driverbutton2", "driverbutton3" }.Select(str => Field<Button>(form, str)).First(b => b.Visible && b.DialogResult == DialogResult.No));
 				harness.Form.BeginInvoke((MethodInvoker)button.PerformClick);
 				harness.WaitFor(() => harness.Sent("dialogcleared").Count == 1, 10000, "the answer sent");
 				Assert.Equal("question/no", Arg(harness.Sent("dialogcleared")[0], "dialogtype") + "/" + Arg(harness.Sent("dialogcleared")[0], "button"));
 
 				// messageclear closes the box, with no answer sent.
 				Execute(harness, Report("messageshow", "messagetype", "warning", "text", "Lamp warming up", "buttons", "ok", "messagetimeout", ""));
-				WaitMessageBox(harness);
+				harness.Dialog<MessageBoxForm>();
 				Execute(harness, Report("messageclear", "messagetype", "warning"));
 				harness.WaitFor(() => !Application.OpenForms.OfType<MessageBoxForm>().Any(f => f.Visible), 10000, "the box closed");
 				Thread.Sleep(300);
@@ -297,6 +301,7 @@ namespace Velneto.LorsaTix.Tests
 		{
 			ComboBox combobox = a_harness.Field<ComboBox>("m_comboboxCroppingDocument");
 			a_harness.Invoke(() => combobox.SelectedValue = a_strChoice);
+			WaitAnswered(a_harness);
 		}
 
 		private static void Type(StandInHarness a_harness, string a_strField, decimal a_d)
@@ -308,9 +313,14 @@ namespace Velneto.LorsaTix.Tests
 				numericupdown.Text = a_d.ToString(System.Globalization.CultureInfo.CurrentCulture);
 				typeof(UpDownBase).GetMethod("ValidateEditText", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(numericupdown, null);
 			});
-			// The driver's answer (values and the frame) is applied before the next step.
-			string strReply = "replyid=\"" + a_harness.Requests().Last().Id + "\"";
-			a_harness.WaitFor(() => a_harness.UiLog().Contains(strReply), 10000, "the answer to " + a_strField);
+			WaitAnswered(a_harness);
+		}
+
+		/// <summary>Waits until the driver's answer (values and the frame) to the UI's last request is applied</summary>
+		private static void WaitAnswered(StandInHarness a_harness)
+		{
+			long lTask = a_harness.Invoke(() => (long)typeof(DriverFormBase).GetProperty("NextTaskId", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(a_harness.Form)) - 1;
+			a_harness.WaitFor(() => a_harness.UiLog().Contains("replyid=\"" + lTask + "\""), 10000, "the answer to task " + lTask);
 			Thread.Sleep(100);
 			a_harness.Invoke(() => { });
 		}
@@ -326,7 +336,7 @@ namespace Velneto.LorsaTix.Tests
 		{
 			a_harness.Invoke(() =>
 			{
-				PictureBox picturebox = Get<PictureBox>(a_preview, "m_pictureboxPage");
+				PictureBox picturebox = Field<PictureBox>(a_preview, "m_pictureboxPage");
 				typeof(Control).GetMethod(a_strMethod, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(picturebox, new object[] { new MouseEventArgs(a_mousebuttons, 1, a_point.X, a_point.Y, 0) });
 			});
 		}
@@ -334,16 +344,7 @@ namespace Velneto.LorsaTix.Tests
 		/// <summary>Presses a button of the "save changes?" prompt once it is shown</summary>
 		private static void Answer(StandInHarness a_harness, string a_strButton)
 		{
-			Form form = null;
-			a_harness.WaitFor(() => (form = Application.OpenForms.OfType<ProfileFormModify>().FirstOrDefault(f => f.Visible)) != null, 10000, "the save prompt");
-			a_harness.Form.BeginInvoke((MethodInvoker)Get<Button>(form, a_strButton).PerformClick);
-		}
-
-		private static Form WaitMessageBox(StandInHarness a_harness)
-		{
-			Form form = null;
-			a_harness.WaitFor(() => (form = Application.OpenForms.OfType<MessageBoxForm>().FirstOrDefault(f => f.Visible)) != null, 10000, "the message box");
-			return form;
+			a_harness.Form.BeginInvoke((MethodInvoker)Field<Button>(a_harness.Dialog<ProfileFormModify>(), a_strButton).PerformClick);
 		}
 
 		/// <summary>Waits until the driver's uidestroy/uiexit have closed the main window and ended its loop</summary>
@@ -370,18 +371,6 @@ namespace Velneto.LorsaTix.Tests
 			ArrayList arraylist = new ArrayList();
 			for (int ii = 0; ii < a_astr.Length; ii += 2) arraylist.Add(new Argument(a_astr[ii], a_astr[ii + 1]));
 			return new Command(a_strName, arraylist);
-		}
-
-		private static string Arg(Command a_command, string a_strName) { return a_command.Arguments.Cast<Argument>().Where(argument => argument.Name == a_strName).Select(argument => argument.Value).FirstOrDefault(); }
-
-		private static T Get<T>(object a_object, string a_strName)
-		{
-			for (Type type = a_object.GetType(); type != null; type = type.BaseType)
-			{
-				FieldInfo fieldinfo = type.GetField(a_strName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-				if (fieldinfo != null) return (T)fieldinfo.GetValue(a_object);
-			}
-			throw new MissingFieldException(a_object.GetType().Name, a_strName);
 		}
 
 		private static bool ImageEquals(Image a_image1, Image a_image2)

@@ -8,6 +8,7 @@ using Velneto.LorsaTix.OS.XmlTaskInterface;
 using Velneto.LorsaTix.TwainGuiGartedor;
 using Velneto.LorsaTix.UI.DriverForms;
 using Xunit;
+using static Velneto.LorsaTix.Tests.StandInHarness;
 
 namespace Velneto.LorsaTix.Tests
 {
@@ -59,18 +60,18 @@ namespace Velneto.LorsaTix.Tests
 			{
 				Modify(standinharness, "*Default Modified");
 				Pick(standinharness, "Black and white text");
-				Answer(standinharness, Open<ProfileFormModify>(standinharness), DialogResult.Cancel);
-				standinharness.WaitFor(() => Open<ProfileFormModify>(standinharness, false) == null && Selected(standinharness).Text == "*Default Modified", 10000, "the old selection");
+				Answer(standinharness, standinharness.Dialog<ProfileFormModify>(), DialogResult.Cancel);
+				standinharness.WaitFor(() => !Application.OpenForms.OfType<ProfileFormModify>().Any(form => form.Visible) && Selected(standinharness).Text == "*Default Modified", 10000, "the old selection");
 				Assert.DoesNotContain(standinharness.Sent("setvalue"), command => Text(command) == "id=profile value=text");
 
 				Pick(standinharness, "Black and white text");
-				Answer(standinharness, Open<ProfileFormModify>(standinharness), DialogResult.No);
+				Answer(standinharness, standinharness.Dialog<ProfileFormModify>(), DialogResult.No);
 				standinharness.WaitFor(() => Value(standinharness, "m_driverdroplistPixelType") == "bw", 10000, "the picked shortcut");
 				Assert.Contains("documenttype=textwithgraphics", File.ReadAllLines(ProfileFile(standinharness, "default.profile")));
 
 				Modify(standinharness, "*Black and white text Modified");
 				Pick(standinharness, "Default");
-				Answer(standinharness, Open<ProfileFormModify>(standinharness), DialogResult.Yes);
+				Answer(standinharness, standinharness.Dialog<ProfileFormModify>(), DialogResult.Yes);
 				standinharness.WaitFor(() => Selected(standinharness).Text == "Default" && Value(standinharness, "m_driverdroplistPixelType") == "rgb", 10000, "the picked shortcut");
 				Assert.Contains(standinharness.Sent("profilesave"), command => Text(command) == "text=Black and white text");
 				Assert.Contains("documenttype=photo", File.ReadAllLines(ProfileFile(standinharness, "text.profile")));
@@ -97,7 +98,7 @@ namespace Velneto.LorsaTix.Tests
 			using (StandInHarness standinharness = new StandInHarness())
 			{
 				standinharness.Click("m_driverbuttonSaveAs");
-				ProfileFormSave profileformsave = Open<ProfileFormSave>(standinharness);
+				ProfileFormSave profileformsave = standinharness.Dialog<ProfileFormSave>();
 				string strPicture = ProfileFile(standinharness, "shortcutseagreen.png");
 				standinharness.Invoke(() =>
 				{
@@ -118,20 +119,20 @@ namespace Velneto.LorsaTix.Tests
 			using (StandInHarness standinharness = new StandInHarness())
 			{
 				standinharness.Click("m_driverbuttonSaveAs");
-				ProfileFormSave profileformsave = Open<ProfileFormSave>(standinharness);
+				ProfileFormSave profileformsave = standinharness.Dialog<ProfileFormSave>();
 				Assert.False(SetName(standinharness, profileformsave, "   "));
 				Assert.True(SetName(standinharness, profileformsave, "black AND white TEXT"), "save enabled");
 				Answer(standinharness, profileformsave, DialogResult.OK);
-				Assert.Equal("A setting shortcut named \"black AND white TEXT\" already exists. Replace it?", Answer(standinharness, Open<MessageBoxForm>(standinharness), DialogResult.No));
+				Assert.Equal("A setting shortcut named \"black AND white TEXT\" already exists. Replace it?", Answer(standinharness, standinharness.Dialog<MessageBoxForm>(), DialogResult.No));
 				Assert.True(standinharness.Invoke(() => profileformsave.Visible), "save dialog stays");
 				Answer(standinharness, profileformsave, DialogResult.Cancel);
 
 				standinharness.Click("m_driverbuttonRename");
-				ProfileFormRename profileformrename = Open<ProfileFormRename>(standinharness);
+				ProfileFormRename profileformrename = standinharness.Dialog<ProfileFormRename>();
 				Assert.False(SetName(standinharness, profileformrename, ""));
 				SetName(standinharness, profileformrename, "DEFAULT");
 				Answer(standinharness, profileformrename, DialogResult.OK);
-				Assert.Equal("A setting shortcut named \"DEFAULT\" already exists. Choose another name.", Answer(standinharness, Open<MessageBoxForm>(standinharness), DialogResult.OK));
+				Assert.Equal("A setting shortcut named \"DEFAULT\" already exists. Choose another name.", Answer(standinharness, standinharness.Dialog<MessageBoxForm>(), DialogResult.OK));
 				Assert.True(standinharness.Invoke(() => profileformrename.Visible), "rename dialog stays");
 				Answer(standinharness, profileformrename, DialogResult.Cancel);
 				Assert.Empty(standinharness.Sent("profilesave").Concat(standinharness.Sent("profilerename")));
@@ -144,7 +145,7 @@ namespace Velneto.LorsaTix.Tests
 			using (StandInHarness standinharness = new StandInHarness())
 			{
 				standinharness.Click("m_driverbuttonRename");
-				ProfileFormRename profileformrename = Open<ProfileFormRename>(standinharness);
+				ProfileFormRename profileformrename = standinharness.Dialog<ProfileFormRename>();
 				SetName(standinharness, profileformrename, "Everyday");
 				Answer(standinharness, profileformrename, DialogResult.OK);
 				standinharness.WaitFor(() => Selected(standinharness).Text == "Everyday", 10000, "the renamed shortcut");
@@ -172,9 +173,9 @@ namespace Velneto.LorsaTix.Tests
 				Pick(standinharness, "Black and white text");
 				standinharness.WaitFor(() => Value(standinharness, "m_driverdroplistPixelType") == "bw", 10000, "the picked shortcut");
 				standinharness.Click("m_driverbuttonDelete");
-				Assert.Equal("Delete the setting shortcut \"Black and white text\"?", Answer(standinharness, Open<MessageBoxForm>(standinharness), DialogResult.No));
+				Assert.Equal("Delete the setting shortcut \"Black and white text\"?", Answer(standinharness, standinharness.Dialog<MessageBoxForm>(), DialogResult.No));
 				standinharness.Click("m_driverbuttonDelete");
-				Answer(standinharness, Open<MessageBoxForm>(standinharness), DialogResult.Yes);
+				Answer(standinharness, standinharness.Dialog<MessageBoxForm>(), DialogResult.Yes);
 				standinharness.WaitFor(() => Tree(standinharness).Length == 1 && Selected(standinharness).Text == "Default", 10000, "the shortcut gone");
 				Assert.Equal("text=Black and white text select=Default", Text(standinharness.Sent("profiledelete").Single()));
 				Assert.False(File.Exists(ProfileFile(standinharness, "text.xml")));
@@ -262,16 +263,6 @@ namespace Velneto.LorsaTix.Tests
 			a_standinharness.WaitFor(() => Selected(a_standinharness).Text == a_strModified, 10000, a_strModified);
 		}
 
-		/// <summary>The open dialog of type T (waited for when a_blWait)</summary>
-		private static T Open<T>(StandInHarness a_standinharness, bool a_blWait = true) where T : Form
-		{
-			T form = null;
-			Func<bool> func = () => (form = Application.OpenForms.OfType<T>().FirstOrDefault(formOpen => formOpen.Visible)) != null;
-			if (a_blWait) a_standinharness.WaitFor(func, 10000, typeof(T).Name);
-			else a_standinharness.Invoke(func);
-			return form;
-		}
-
 		/// <summary>Clicks the visible button of a_form that answers a_dialogresult; returns the form's message text</summary>
 		private static string Answer(StandInHarness a_standinharness, Form a_form, DialogResult a_dialogresult)
 		{
@@ -291,10 +282,6 @@ namespace Velneto.LorsaTix.Tests
 				return All(a_form).OfType<Button>().First(button => button.DialogResult == DialogResult.OK).Enabled;
 			});
 		}
-
-		private static System.Collections.Generic.IEnumerable<Control> All(Control a_control) { return a_control.Controls.Cast<Control>().SelectMany(control => new[] { control }.Concat(All(control))); }
-
-		private static T Field<T>(object a_object, string a_strName) { return (T)a_object.GetType().GetField(a_strName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(a_object); }
 
 		private static string ProfileFile(StandInHarness a_standinharness, string a_strName) { return Path.Combine(a_standinharness.WorkDirectory, "profiles", a_strName); }
 

@@ -125,25 +125,54 @@ namespace Velneto.LorsaTix.Tests
 		}
 
 		/// <summary>A private field of MainForm (or of its bases) by name</summary>
-		public T Field<T>(string a_strName)
+		public T Field<T>(string a_strName) { return Field<T>(Form, a_strName); }
+
+		/// <summary>A private field of a_object (or of its bases) by name</summary>
+		public static T Field<T>(object a_object, string a_strName)
 		{
-			for (Type type = typeof(MainForm); type != null; type = type.BaseType)
+			for (Type type = a_object.GetType(); type != null; type = type.BaseType)
 			{
 				FieldInfo fieldinfo = type.GetField(a_strName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-				if (fieldinfo != null) return (T)fieldinfo.GetValue(Form);
+				if (fieldinfo != null) return (T)fieldinfo.GetValue(a_object);
 			}
-			throw new MissingFieldException(typeof(MainForm).Name, a_strName);
+			throw new MissingFieldException(a_object.GetType().Name, a_strName);
 		}
+
+		/// <summary>a_control and all the controls within it</summary>
+		public static IEnumerable<Control> All(Control a_control) { return a_control.Controls.Cast<Control>().SelectMany(control => new[] { control }.Concat(All(control))); }
+
+		/// <summary>The value of a_command's argument a_strName (null if it has none)</summary>
+		public static string Arg(Command a_command, string a_strName) { return a_command.Arguments.Cast<Argument>().Where(argument => argument.Name == a_strName).Select(argument => argument.Value).FirstOrDefault(); }
 
 		/// <summary>
 		/// Clicks the button in field a_strName as the user does: PerformClick, posted to the UI
 		/// thread; returns once the click has been handled or a modal window it opened is running
 		/// </summary>
-		public void Click(string a_strName)
+		public void Click(string a_strName) { Post(Field<Button>(a_strName).PerformClick); }
+
+		/// <summary>Posts a user's action to the UI thread; returns once it has run or a modal window it opened is running</summary>
+		public void Post(Action a_action)
 		{
-			Button button = Field<Button>(a_strName);
-			Form.BeginInvoke((MethodInvoker)button.PerformClick);
+			Form.BeginInvoke(a_action);
 			Invoke(() => { });
+		}
+
+		/// <summary>Waits for a visible form of type T (that a_func accepts) and returns it</summary>
+		public T Dialog<T>(Func<T, bool> a_func = null) where T : Form
+		{
+			T form = null;
+			WaitFor(() => (form = Application.OpenForms.OfType<T>().FirstOrDefault(formOpen => formOpen.Visible && (a_func == null || a_func(formOpen)))) != null, 10000, typeof(T).Name);
+			return form;
+		}
+
+		/// <summary>Answers the driver's message box with a_dialogresult once it is shown; returns its text</summary>
+		public string Answer(DialogResult a_dialogresult)
+		{
+			MessageBoxForm messageboxform = Dialog<MessageBoxForm>();
+			string str = Invoke(() => Field<Label>(messageboxform, "labelText").Text);
+			Post(Invoke(() => All(messageboxform).OfType<Button>().First(button => button.Visible && button.DialogResult == a_dialogresult)).PerformClick);
+			WaitFor(() => !messageboxform.Visible, 10000, "message box closed");
+			return str;
 		}
 
 		/// <summary>The tasks that reached the stand-in so far, in order (from its logs/trace.log)</summary>
