@@ -296,7 +296,7 @@ namespace Velneto.LorsaTix.Tests
 			List<string> list = null;
 			for (Stopwatch stopwatch = Stopwatch.StartNew(); stopwatch.ElapsedMilliseconds < 10000; Thread.Sleep(50))
 			{
-				list = a_standinharness.Sent("setvalue").Select(command => string.Join("=", command.Arguments.Cast<Argument>().Select(argument => argument.Value))).ToList();
+				list = a_standinharness.SetValues().ToList();
 				if (list.Contains(a_strSetValue)) return;
 			}
 			Assert.Contains(a_strSetValue, list);

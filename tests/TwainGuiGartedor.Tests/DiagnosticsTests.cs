@@ -45,7 +45,7 @@ namespace Velneto.LorsaTix.Tests
 				Assert.False(Visible(h, "m_driverbuttonShipScanner"));
 				Pick(h, h.Field<ComboBox>("m_driverdroplistFirmware"), "flatbed");
 				h.WaitFor(() => h.Field<Button>("m_driverbuttonShipScanner").Visible, 10000, "Ship Scanner shown");
-				Assert.Contains("firmware=flatbed", SetValues(h));
+				Assert.Contains("firmware=flatbed", h.SetValues());
 
 				h.Click("m_driverbuttonShipScanner");
 				Assert.Equal("Lock the flatbed camera for shipping?", h.Answer(DialogResult.Yes));
@@ -68,7 +68,7 @@ namespace Velneto.LorsaTix.Tests
 				Assert.False(h.Invoke(() => h.Field<Button>("m_driverbuttonSerialNumber").Enabled));
 				h.Invoke(() => h.Field<TextBox>("m_drivertextboxSerialNumber").Text = "1234567");
 				h.Click("m_driverbuttonSerialNumber");
-				h.WaitFor(() => SetValues(h).Contains("serialnumber=1234567"), 10000, "serialnumber set");
+				h.WaitFor(() => h.SetValues().Contains("serialnumber=1234567"), 10000, "serialnumber set");
 			}
 		}
 
@@ -80,14 +80,14 @@ namespace Velneto.LorsaTix.Tests
 				OpenDiagnostics(h);
 				h.Invoke(() => h.Field<NumericUpDown>("m_drivernumericupdownMeterPower").Value = 200);
 				h.Click("m_driverbuttonMeterPower");
-				h.WaitFor(() => SetValues(h).Contains("meterpower=2000"), 10000, "meterpower set");
+				h.WaitFor(() => h.SetValues().Contains("meterpower=2000"), 10000, "meterpower set");
 				h.Click("m_driverbuttonMeterSetAll");
-				h.WaitFor(() => SetValues(h).Contains("meterfirstscan=2024/01/15 09:30:00.000"), 10000, "Set All");
-				Assert.Equal(new[] { "meterpower", "meterpower", "metertransport", "meterlamprear", "meterlampfront", "meterpagecount", "meterfirstscan" }, SetValues(h).Select(str => str.Split('=')[0]).Where(str => str.StartsWith("meter")));
-				Assert.Equal("meterpower=2000", SetValues(h)[1]);
+				h.WaitFor(() => h.SetValues().Contains("meterfirstscan=2024/01/15 09:30:00.000"), 10000, "Set All");
+				Assert.Equal(new[] { "meterpower", "meterpower", "metertransport", "meterlamprear", "meterlampfront", "meterpagecount", "meterfirstscan" }, h.SetValues().Select(str => str.Split('=')[0]).Where(str => str.StartsWith("meter")));
+				Assert.Equal("meterpower=2000", h.SetValues()[1]);
 
 				ToolStripButton(h, "m_drivertoolstripbuttonMeterClear");
-				h.WaitFor(() => SetValues(h).Contains("meterfirstscan="), 10000, "Clear All");
+				h.WaitFor(() => h.SetValues().Contains("meterfirstscan="), 10000, "Clear All");
 				h.Invoke(() => h.Field<NumericUpDown>("m_drivernumericupdownMeterPageCount").Value = 99);
 				ToolStripButton(h, "m_drivertoolstripbuttonMeterRefresh");
 				h.WaitFor(() => h.Field<NumericUpDown>("m_drivernumericupdownMeterPageCount").Value == 0, 10000, "page count refreshed to 0");
@@ -109,8 +109,8 @@ namespace Velneto.LorsaTix.Tests
 				OpenDiagnostics(h);
 				h.Click("m_driverbuttonMeterSetAll");
 				ToolStripButton(h, "m_drivertoolstripbuttonMeterClear");
-				h.WaitFor(() => SetValues(h).Contains("meterfirstscan="), 10000, "Clear All");
-				Assert.Equal(new[] { "meterlampfront", "meterpagecount", "meterfirstscan", "meterlampfront", "meterpagecount", "meterfirstscan" }, SetValues(h).Select(str => str.Split('=')[0]));
+				h.WaitFor(() => h.SetValues().Contains("meterfirstscan="), 10000, "Clear All");
+				Assert.Equal(new[] { "meterlampfront", "meterpagecount", "meterfirstscan", "meterlampfront", "meterpagecount", "meterfirstscan" }, h.SetValues().Select(str => str.Split('=')[0]));
 			}
 		}
 
@@ -149,7 +149,7 @@ namespace Velneto.LorsaTix.Tests
 				h.Invoke(() => Field<Button>(scanningform, "m_driverbuttonOk").PerformClick());
 				h.WaitFor(() => !calibrationform.Visible && !scanningform.Visible, 10000, "calibration closed");
 				Assert.Single(h.Sent("calibrateend"));
-				Assert.Contains("calibrationtype=mechanical", SetValues(h));
+				Assert.Contains("calibrationtype=mechanical", h.SetValues());
 			}
 		}
 
@@ -230,7 +230,7 @@ namespace Velneto.LorsaTix.Tests
 				h.WaitFor(() => h.Sent("diagnosticrun").Count == 2, 10000, "get rasters");
 				Assert.Equal(new[] { "diagimagetest", "diaggetrasters" }, h.Sent("diagnosticrun").Select(command => command.Arguments.Cast<Argument>().First().Value));
 				Assert.Single(h.Sent("diagnosticend"));
-				Assert.Equal(new[] { "logtype=activity", "logtype=eol" }, SetValues(h).Take(2));
+				Assert.Equal(new[] { "logtype=activity", "logtype=eol" }, h.SetValues().Take(2));
 			}
 		}
 
@@ -249,7 +249,7 @@ namespace Velneto.LorsaTix.Tests
 						h.Invoke(() => h.Field<TextBox>("m_drivertextboxEolSerialNumber").Text = "7654321");
 						h.Click("m_driverbuttonEolSerialNumber");
 						WaitSent(h, "requestok");
-						Assert.Contains("serialnumber=7654321", SetValues(h));
+						Assert.Contains("serialnumber=7654321", h.SetValues());
 						Assert.Equal(str == null ? 0 : 1, h.Sent("downloadend").Count);
 						Assert.Equal(str ?? "", h.Sent("downloadbegin").Select(command => command.Arguments.Cast<Argument>().First().Value).SingleOrDefault() ?? "");
 					}
@@ -270,11 +270,11 @@ namespace Velneto.LorsaTix.Tests
 				Assert.True(new[] { "Udds", "Image", "Mechanical", "Magnification" }.All(str => Visible(h, "m_driverbuttonCalibration" + str)));
 				h.Click("m_driverbuttonCalibrationImage");
 				h.WaitFor(() => h.Sent("calibrateend").Count == 1, 10000, "calibrateend without a countdown");
-				h.WaitFor(() => SetValues(h).Last() == "logtype=activity", 10000, "activity log selected");
+				h.WaitFor(() => h.SetValues().Last() == "logtype=activity", 10000, "activity log selected");
 				Assert.Empty(h.Sent("requestok"));
 				h.Click("m_driverbuttonCalibrationUdds");
 				WaitSent(h, "requestok");
-				Assert.Equal(new[] { "calibrationtype=image", "calibrationtype=udds" }, SetValues(h).Where(str => str.StartsWith("calibrationtype")));
+				Assert.Equal(new[] { "calibrationtype=image", "calibrationtype=udds" }, h.SetValues().Where(str => str.StartsWith("calibrationtype")));
 			}
 		}
 
@@ -323,19 +323,6 @@ namespace Velneto.LorsaTix.Tests
 		private static bool Visible(StandInHarness h, string a_strField) { return h.Invoke(() => h.Field<Control>(a_strField).Visible); }
 
 		private static void ToolStripButton(StandInHarness h, string a_strField) { h.Invoke(() => h.Field<ToolStripItem>(a_strField).PerformClick()); }
-
-		/// <summary>The setvalue requests that reached the stand-in, as id=value</summary>
-		private static string[] SetValues(StandInHarness h)
-		{
-			return h.Sent("setvalue").SelectMany(Pairs).ToArray();
-		}
-
-		/// <summary>The arguments of a_command taken in pairs, as value1=value2</summary>
-		private static string[] Pairs(Command a_command)
-		{
-			Argument[] aargument = a_command.Arguments.Cast<Argument>().ToArray();
-			return Enumerable.Range(0, aargument.Length / 2).Select(ii => aargument[2 * ii].Value + "=" + aargument[2 * ii + 1].Value).ToArray();
-		}
 
 		#endregion
 	}

@@ -124,7 +124,7 @@ namespace Velneto.LorsaTix.Tests
 				UserClick(standinharness, checkboxScanner);
 				standinharness.WaitFor(() => !numericupdown.Enabled && standinharness.Sent("setvalue").Count == 4, 10000, "retention disabled");
 				Assert.Equal(new[] { "imagedump2=true", "imagedump2retention=11", "imagedump=true", "imagedump2=false" },
-					standinharness.Sent("setvalue").Select(command => Arg(command, "id") + "=" + Arg(command, "value")));
+					standinharness.SetValues());
 			}
 		}
 

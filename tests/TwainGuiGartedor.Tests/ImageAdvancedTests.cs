@@ -67,18 +67,12 @@ namespace Velneto.LorsaTix.Tests
 			});
 		}
 
-		/// <summary>The setvalue commands of the tasks that reached the driver, as "id=value"</summary>
-		private static string[] SetValues(StandInHarness a_h)
-		{
-			return a_h.Sent("setvalue").Select(command => string.Join("=", command.Arguments.Cast<Argument>().Select(argument => argument.Value))).ToArray();
-		}
-
 		/// <summary>Waits until a_strSetValue ("id=value") reached the driver and its reply set the UI's value of id</summary>
 		private static void WaitRoundTrip(StandInHarness a_h, string a_strSetValue)
 		{
 			string[] astr = a_strSetValue.Split('=');
 			Hashtable hashtable = a_h.Field<Hashtable>("m_hashtableValues");
-			a_h.WaitFor(() => SetValues(a_h).Contains(a_strSetValue) && (string)hashtable[astr[0]] == astr[1], 10000, a_strSetValue);
+			a_h.WaitFor(() => a_h.SetValues().Contains(a_strSetValue) && (string)hashtable[astr[0]] == astr[1], 10000, a_strSetValue);
 		}
 
 		private static StandInHarness ImagePanel()
@@ -342,7 +336,7 @@ namespace Velneto.LorsaTix.Tests
 				PictureBox picturebox = h.Field<PictureBox>("m_pictureboxImageMerge");
 				Pick(h, "m_driverdroplistImageMerge", "frontontop");
 				WaitRoundTrip(h, "imagemerge=frontontop");
-				Assert.Single(SetValues(h), "imagemerge=frontontop");
+				Assert.Single(h.SetValues(), "imagemerge=frontontop");
 				h.WaitFor(() => picturebox.Visible && picturebox.Image != null, 10000, "merge picture");
 			}
 		}

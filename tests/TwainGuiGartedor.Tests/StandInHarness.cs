@@ -186,6 +186,16 @@ namespace Velneto.LorsaTix.Tests
 		/// <summary>The commands named a_strName that reached the stand-in so far</summary>
 		public List<Command> Sent(string a_strName) { return Requests().SelectMany(task => task.Commands.Cast<Command>()).Where(command => command.Name == a_strName).ToList(); }
 
+		/// <summary>The setvalue requests that reached the stand-in so far, as id=value</summary>
+		public string[] SetValues() { return Sent("setvalue").SelectMany(Pairs).ToArray(); }
+
+		/// <summary>The arguments of a_command taken in pairs, as value1=value2</summary>
+		public static string[] Pairs(Command a_command)
+		{
+			Argument[] aargument = a_command.Arguments.Cast<Argument>().ToArray();
+			return Enumerable.Range(0, aargument.Length / 2).Select(ii => aargument[2 * ii].Value + "=" + aargument[2 * ii + 1].Value).ToArray();
+		}
+
 		/// <summary>The UI's log (logs/twaingui.log) so far</summary>
 		public string UiLog() { return ReadShared(Path.Combine(WorkDirectory, "logs", "twaingui.log")); }
 
