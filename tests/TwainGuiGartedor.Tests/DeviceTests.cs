@@ -70,6 +70,38 @@ namespace Velneto.LorsaTix.Tests
 		}
 
 		[Fact]
+		public void TypedNumbersReachTheDriverWhenTheBoxIsLeftWithTabOrAClick()
+		{
+			using (StandInHarness standinharness = OpenDevice("General"))
+			{
+				standinharness.TypeInto("m_drivernumericupdownLowPowerModeTimeout", "20");
+				standinharness.MouseClick(standinharness.Field<Control>("m_drivernumericupdownAdfTimeout"));
+				WaitSent(standinharness, "lowpowermodetimeout=20");
+				standinharness.TypeInto("m_drivernumericupdownAdfTimeout", "30");
+				standinharness.Keys("Tab");
+				WaitSent(standinharness, "adftimeout=30");
+				Assert.Single(standinharness.SetValues(), "lowpowermodetimeout=20");
+			}
+		}
+
+		[Fact]
+		public void OnBoxesOfNumericSettingsShowOnceThePanelIsShownAndSwitchTheSetting()
+		{
+			using (StandInHarness standinharness = OpenDevice("General"))
+			{
+				CheckBox checkbox = standinharness.Field<CheckBox>("m_drivercheckboxLowPowerModeTimeout");
+				Assert.True(standinharness.Invoke(() => checkbox.Visible && checkbox.Checked));
+				standinharness.MouseClick(checkbox);
+				WaitSent(standinharness, "lowpowermodetimeout=0");
+				standinharness.WaitFor(() => !standinharness.Field<Control>("m_drivernumericupdownLowPowerModeTimeout").Enabled, 10000, "power saver time greyed");
+				standinharness.MouseClick(checkbox);
+				WaitSent(standinharness, "lowpowermodetimeout=15");
+				SelectTab(standinharness, "Multifeed");
+				Assert.True(standinharness.Invoke(() => standinharness.Field<Control>("m_drivercheckboxMultifeedLength").Visible));
+			}
+		}
+
+		[Fact]
 		public void PrinterTemplateIsEditedAndSentAsTheWriteSequence()
 		{
 			using (StandInHarness standinharness = OpenDevice("Printer"))

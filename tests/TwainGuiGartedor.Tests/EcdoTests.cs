@@ -34,6 +34,26 @@ namespace Velneto.LorsaTix.Tests
 		}
 
 		[Fact]
+		public void DeviceChangeIsRefusedWhileAColourIsUnsavedAndSentOnceItIsSaved()
+		{
+			using (StandInHarness h = new StandInHarness())
+			{
+				OpenEditor(h);
+				AddSingle(h, "Form blue");
+				ComboBox combobox = h.Field<ComboBox>("m_driverdroplistEcdoFirmware");
+				h.Post(() => combobox.SelectedValue = "flatbed");
+				Assert.Contains("Form blue", h.Answer(DialogResult.OK));
+				Assert.Equal("adf", h.Invoke(() => combobox.SelectedValue));
+				Assert.DoesNotContain(h.SetValues(), str => str.StartsWith("firmware="));
+				AddOutline(h, 2);
+				h.Click("m_driverbuttonEcdoCustomSingleSave");
+				h.WaitFor(() => !h.Field<bool>("m_blEcdoCustomNotSave"), 10000, "saved");
+				h.Post(() => combobox.SelectedValue = "flatbed");
+				h.WaitFor(() => h.SetValues().Contains("firmware=flatbed") && h.Sent("getecdocustom").Count == 2, 10000, "device sent, colours reloaded");
+			}
+		}
+
+		[Fact]
 		public void SingleColourIsPreviewedShownDroppedAndSaved()
 		{
 			using (StandInHarness h = new StandInHarness())

@@ -95,8 +95,20 @@ namespace Velneto.LorsaTix.Tests
 
 				// The angle typed in turns the frame and goes to the driver in 1/10000 degree.
 				Type(harness, "m_drivernumericupdownFrameAngle", 5m);
-				Assert.Equal(5f, harness.Invoke(() => preview.CurrentSelectionFrame.Angle));
+				Assert.Equal(5.0, harness.Invoke(() => (double)preview.CurrentSelectionFrame.Angle), 3);
 				WaitSent(harness, "imageskewangle", "50000");
+			}
+		}
+
+		[Fact]
+		public void FrameTakesTheAngleTheDriverReports()
+		{
+			using (StandInHarness harness = new StandInHarness())
+			{
+				DriverPreviewControl preview = Preview(harness);
+				Execute(harness, Report("reportwindows", "window", "0", "imageoffsetx", "0", "imageoffsety", "0", "imagewidth", "6000", "imageheight", "7200", "imageskewangle", "450000"));
+				harness.WaitFor(() => preview.CurrentSelectionFrame != null && preview.CurrentSelectionFrame.Rectangle.Width > 0, 10000, "the reported frame");
+				Assert.Equal(45f, harness.Invoke(() => preview.CurrentSelectionFrame.Angle));
 			}
 		}
 
@@ -304,15 +316,13 @@ namespace Velneto.LorsaTix.Tests
 			WaitAnswered(a_harness);
 		}
 
+		/// <summary>The user types a_d into the box of the Size tab and leaves it with Tab</summary>
 		private static void Type(StandInHarness a_harness, string a_strField, decimal a_d)
 		{
-			NumericUpDown numericupdown = a_harness.Field<NumericUpDown>(a_strField);
-			// What the user types becomes the value as Enter or leaving the box validates it.
-			a_harness.Invoke(() =>
-			{
-				numericupdown.Text = a_d.ToString(System.Globalization.CultureInfo.CurrentCulture);
-				typeof(UpDownBase).GetMethod("ValidateEditText", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(numericupdown, null);
-			});
+			a_harness.Invoke(() => a_harness.Field<TabControl>("m_tabcontrolImage").SelectedTab = a_harness.Field<TabPage>("m_drivertabpageImageSize"));
+			a_harness.TypeInto(a_strField, a_d.ToString(System.Globalization.CultureInfo.CurrentCulture));
+			a_harness.Keys("Tab");
+			a_harness.WaitFor(() => !a_harness.Field<Control>(a_strField).ContainsFocus, 10000, a_strField + " left");
 			WaitAnswered(a_harness);
 		}
 

@@ -157,6 +157,32 @@ namespace Velneto.LorsaTix.Tests
 			Invoke(() => { });
 		}
 
+		/// <summary>Clicks a_control with the mouse as the user does: the X server sends the click (xdotool)</summary>
+		public void MouseClick(Control a_control)
+		{
+			System.Drawing.Point point = Invoke(() => a_control.PointToScreen(new System.Drawing.Point(a_control.Width / 4, a_control.Height / 2)));
+			XDoTool("mousemove --sync " + point.X + " " + point.Y + " click 1");
+		}
+
+		/// <summary>Presses keys (xdotool key names: "End", "BackSpace", "6", "Tab") as the user does, on the focused control</summary>
+		public void Keys(params string[] a_astrKeys) { XDoTool("key --delay 50 " + string.Join(" ", a_astrKeys)); }
+
+		/// <summary>Clicks into the numeric box a_strField, deletes its text and types a_strText, as the user does</summary>
+		public void TypeInto(string a_strField, string a_strText)
+		{
+			MouseClick(Field<Control>(a_strField));
+			WaitFor(() => Field<Control>(a_strField).ContainsFocus, 10000, a_strField + " focused");
+			Keys(new[] { "End" }.Concat(Enumerable.Repeat("BackSpace", 12)).Concat(a_strText.Select(ch => ch == '.' ? "period" : ch == ',' ? "comma" : ch.ToString())).ToArray());
+		}
+
+		private static void XDoTool(string a_strArguments)
+		{
+			using (Process process = Process.Start(new ProcessStartInfo("xdotool", a_strArguments) { UseShellExecute = false }))
+			{
+				process.WaitForExit();
+			}
+		}
+
 		/// <summary>Waits for a visible form of type T (that a_func accepts) and returns it</summary>
 		public T Dialog<T>(Func<T, bool> a_func = null) where T : Form
 		{

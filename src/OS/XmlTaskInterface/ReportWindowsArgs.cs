@@ -23,8 +23,7 @@ namespace Velneto.LorsaTix.OS.XmlTaskInterface
 		/// "imageoffsety", "imagewidth" and "imageheight" once; "imageskewangle" is optional,
 		/// at most once. Every argument needs a value. A second "window" closes the current group,
 		/// the last one is closed after the loop, and an incomplete group throws. No group is
-		/// required. Other names are logged and ignored. The angle is checked but not kept: Window
-		/// has none.
+		/// required. Other names are logged and ignored.
 		/// </summary>
 		private void Parse(ArrayList a_arraylistArgs)
 		{
@@ -82,7 +81,7 @@ namespace Velneto.LorsaTix.OS.XmlTaskInterface
 						blnHeight = true;
 						break;
 					case "imageskewangle":
-						CheckedValue(arg, blnSkewAngle);
+						window.SkewAngle = Convert.ToInt32(CheckedValue(arg, blnSkewAngle));
 						blnSkewAngle = true;
 						break;
 					default:

@@ -20,6 +20,12 @@ namespace Velneto.LorsaTix.UI.DriverForms
         /// </summary>
         public event SettingChangedEventHandler SettingChanged;
 
+        /// <summary>
+        /// Raised when another item is selected, before the lists bound to the same choices follow
+        /// the selection, so that a handler can put it back first.
+        /// </summary>
+        public new event EventHandler SelectedIndexChanged;
+
         #endregion
 
         #region Driver mapping
@@ -96,11 +102,19 @@ namespace Velneto.LorsaTix.UI.DriverForms
         private bool m_blSettingFromDriver = false;
 
         /// <summary>
-        /// A selection that is not the driver's raises the selected item's value.
+        /// A selection that is not the driver's raises the selected item's value. Lists given the
+        /// same choices share their position: Mono moves it (and so the other lists, which send
+        /// their new value) before the SelectedIndexChanged handlers run, so they run first here,
+        /// and a selection they put back moves nothing.
         /// </summary>
         /// <param name="a_eventargs">the event arguments</param>
         protected override void OnSelectedIndexChanged(EventArgs a_eventargs)
         {
+            int iSelectedIndex = SelectedIndex;
+            if (SelectedIndexChanged != null)
+                SelectedIndexChanged(this, a_eventargs);
+            if (SelectedIndex != iSelectedIndex)
+                return;
             base.OnSelectedIndexChanged(a_eventargs);
             ValueItem valueitem = SelectedItem as ValueItem;
             if ((m_strSettingName != null) && (valueitem != null) && (SettingChanged != null) && !m_blSettingFromDriver)

@@ -73,7 +73,7 @@ namespace Velneto.LorsaTix.UI.DriverForms
                 if (m_drivercheckboxDisabled != null)
                 {
                     m_drivercheckboxDisabled.Enabled = DriverControlManager.GetEnabled(m_strAccess);
-                    m_drivercheckboxDisabled.Visible = Visible;
+                    m_drivercheckboxDisabled.Visible = DriverControlManager.GetVisible(m_strAccess);
                 }
                 UpdateEnabled();
             }
@@ -296,6 +296,18 @@ namespace Velneto.LorsaTix.UI.DriverForms
             bool blUserChanging = m_blUserChanging;
             m_blUserChanging = true;
             base.ValidateEditText();
+            m_blUserChanging = blUserChanging;
+        }
+
+        /// <summary>
+        /// Mono takes typed text as the Value here when the box loses the focus (UserEdit set),
+        /// without ValidateEditText.
+        /// </summary>
+        protected override void UpdateEditText()
+        {
+            bool blUserChanging = m_blUserChanging;
+            m_blUserChanging = blUserChanging || UserEdit;
+            base.UpdateEditText();
             m_blUserChanging = blUserChanging;
         }
 

@@ -396,9 +396,10 @@ namespace Velneto.LorsaTix.UI.DriverForms
         #region Methods
 
         /// <summary>
-        /// Replaces the frames with one per Window (id and geometry in 1/1200 inch). The frame
-        /// with the current id stays current, else the first one becomes current. A window with
-        /// an empty rectangle gets no frame, since SelectionFrame builds no outline for it.
+        /// Replaces the frames with one per Window (id and geometry in 1/1200 inch, angle in
+        /// degrees x 10000). The frame with the current id stays current, else the first one
+        /// becomes current. A window with an empty rectangle gets no frame, since SelectionFrame
+        /// builds no outline for it.
         /// </summary>
         /// <param name="a_arraylistWindows">an ArrayList of Window</param>
         public void Init(ArrayList a_arraylistWindows)
@@ -418,7 +419,7 @@ namespace Velneto.LorsaTix.UI.DriverForms
                 SetFrameColors(selectionframe, false);
                 selectionframe.Scale = m_dZoomLevel;
                 selectionframe.Parent = m_pictureboxPage;
-                selectionframe.Select(rectangle, 0);
+                selectionframe.Select(rectangle, (float)(window.SkewAngle / 10000.0));
                 selectionframe.MinWidth = ToPixelsX(m_iSelectionMinWidth);
                 selectionframe.MinHeight = ToPixelsY(m_iSelectionMinHeight);
                 selectionframe.SelectionChanged += Frame_SelectionChanged;
