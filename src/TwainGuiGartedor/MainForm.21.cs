@@ -350,13 +350,13 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
                                                   MessageBoxDefaultButton.Button2);
       if (dialogresult == DialogResult.Yes)
       {
-        if (m_treeviewProfiles.SelectedNode != null)
+        if (m_treeviewProfiles.SelectedNode != null &&
+            m_treeviewProfiles.Nodes.Count > 1)
         {
           int i =
             m_treeviewProfiles.Nodes.IndexOf(m_treeviewProfiles.SelectedNode);
           // Picks a neighbour to select after deletion: the previous node when the last one is
-          // deleted, otherwise the next. If the tree holds a single node, i - 1 is -1 and the
-          // indexer throws.
+          // deleted, otherwise the next; the only node left has none, so none is selected.
           if (i == (m_treeviewProfiles.Nodes.Count - 1))
           {
             strProfileSelect = m_treeviewProfiles.Nodes[i - 1].Text;
@@ -414,6 +414,8 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 
         m_arraylistProfileSettings = new ArrayList();
 
+        // The flag keeps AfterSelect from treating the rebuild's selections as a user change.
+        m_blReorderingProfiles = true;
         m_treeviewProfiles.Nodes.Clear();
         // The old image list is swapped out before its images are disposed, so the tree never
         // draws from a list whose bitmaps are already freed.
@@ -502,8 +504,6 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
             }
           }
         }
-        // The flag keeps AfterSelect from treating this programmatic selection as a user change.
-        m_blReorderingProfiles = true;
         m_treeviewProfiles.SelectedNode =
           m_treeviewProfiles.Nodes[m_iCurrentProfileIndex];
         m_blReorderingProfiles = false;
@@ -595,6 +595,7 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
         // Reversing two entries swaps the profile with its neighbour, keeping m_profileorder in
         // the same order as the tree nodes. For example, with i = 3 it swaps entries 2 and 3.
         m_profileorder.Profiles.Reverse(i - 1, 2);
+        m_arraylistProfileSettings.Reverse(i - 1, 2);
         m_profileorder.Save();
         // m_iCurrentProfileIndex follows the moved node so the rename rebuild reselects the same
         // profile.
@@ -628,6 +629,7 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
            m_treeviewProfiles.Nodes[m_treeviewProfiles.Nodes.Count - 1]);
         // Swaps entries i and i + 1 to match the node that moved down.
         m_profileorder.Profiles.Reverse(i, 2);
+        m_arraylistProfileSettings.Reverse(i, 2);
         m_profileorder.Save();
         m_iCurrentProfileIndex++;
       }

@@ -97,16 +97,7 @@ namespace Velneto.LorsaTix.Tests
 		{
 			using (StandInHarness standinharness = new StandInHarness())
 			{
-				standinharness.Click("m_driverbuttonSaveAs");
-				ProfileFormSave profileformsave = standinharness.Dialog<ProfileFormSave>();
-				string strPicture = ProfileFile(standinharness, "shortcutseagreen.png");
-				standinharness.Invoke(() =>
-				{
-					Field<TextBox>(profileformsave, "m_textboxProfileName").Text = "My scans";
-					Field<ComboBox>(profileformsave, "m_imagedroplist").SelectedIndex = Field<ArrayList>(profileformsave, "m_arraylistImageFiles").IndexOf(strPicture);
-				});
-				Answer(standinharness, profileformsave, DialogResult.OK);
-				standinharness.WaitFor(() => Selected(standinharness).Text == "My scans", 10000, "the new shortcut");
+				string strPicture = SaveAs(standinharness, "My scans", "shortcutseagreen.png");
 				Assert.Equal(new[] { "Default", "Black and white text", "My scans" }, Tree(standinharness));
 				Assert.Contains("<image>" + strPicture + "</image>", File.ReadAllText(ProfileFile(standinharness, "myscans.xml")));
 				Assert.Contains("<id>myscans</id>", File.ReadAllText(ProfileFile(standinharness, "profileorder.xml")));
@@ -140,28 +131,29 @@ namespace Velneto.LorsaTix.Tests
 		}
 
 		[Fact]
-		public void RenameChangesTheNameAndThenThePictureAlone()
+		public void RenameWithANewPictureStoresTheNameAndThePicture()
 		{
 			using (StandInHarness standinharness = new StandInHarness())
 			{
-				standinharness.Click("m_driverbuttonRename");
-				ProfileFormRename profileformrename = standinharness.Dialog<ProfileFormRename>();
-				SetName(standinharness, profileformrename, "Everyday");
-				Answer(standinharness, profileformrename, DialogResult.OK);
+				string strPicture = Rename(standinharness, "Everyday", "shortcutdarkorange.png");
 				standinharness.WaitFor(() => Selected(standinharness).Text == "Everyday", 10000, "the renamed shortcut");
 				Assert.Equal("text=Everyday", Text(standinharness.Sent("profilerename").Single()));
-
-				// The dialog notes the picture it shows once it is shown; the new one is picked after that.
-				bool blShown = false;
-				standinharness.Invoke(() => profileformrename.Shown += (sender, args) => blShown = true);
-				standinharness.Click("m_driverbuttonRename");
-				standinharness.WaitFor(() => blShown, 10000, "the dialog shown");
-				string strPicture = ProfileFile(standinharness, "shortcutdarkorange.png");
-				standinharness.Invoke(() => Field<ComboBox>(profileformrename, "m_imagedroplist").SelectedIndex = Field<ArrayList>(profileformrename, "m_arraylistImageFiles").IndexOf(strPicture));
-				Answer(standinharness, profileformrename, DialogResult.OK);
-				standinharness.WaitFor(() => File.ReadAllText(ProfileFile(standinharness, "default.xml")).Contains("<image>" + strPicture + "</image>"), 10000, "the new picture");
-				Assert.Single(standinharness.Sent("profilerename"));
 				Assert.Equal(new[] { "Everyday", "Black and white text" }, Tree(standinharness));
+				Assert.Equal("text=Everyday", File.ReadAllLines(ProfileFile(standinharness, "default.profile"))[0]);
+				Assert.Contains("<image>" + strPicture + "</image>", File.ReadAllText(ProfileFile(standinharness, "default.xml")));
+			}
+		}
+
+		[Fact]
+		public void ChangingThePictureAloneStoresItAndKeepsTheShortcutSelected()
+		{
+			using (StandInHarness standinharness = new StandInHarness())
+			{
+				string strPicture = Rename(standinharness, "Default", "shortcutdarkorange.png");
+				standinharness.WaitFor(() => File.ReadAllText(ProfileFile(standinharness, "default.xml")).Contains("<image>" + strPicture + "</image>"), 10000, "the new picture");
+				Assert.Equal("Default", standinharness.Invoke(() => Selected(standinharness).Text));
+				Assert.Empty(standinharness.Sent("profilerename"));
+				Assert.DoesNotContain(standinharness.SetValues(), str => str.StartsWith("profile="));
 			}
 		}
 
@@ -184,6 +176,23 @@ namespace Velneto.LorsaTix.Tests
 		}
 
 		[Fact]
+		public void DeletingEveryShortcutDownToTheLastLeavesNone()
+		{
+			using (StandInHarness standinharness = new StandInHarness())
+			{
+				standinharness.Click("m_driverbuttonDelete");
+				Answer(standinharness, standinharness.Dialog<MessageBoxForm>(), DialogResult.Yes);
+				standinharness.WaitFor(() => Tree(standinharness).Length == 1 && Selected(standinharness)?.Text == "Black and white text", 10000, "the first shortcut gone");
+				standinharness.Click("m_driverbuttonDelete");
+				Answer(standinharness, standinharness.Dialog<MessageBoxForm>(), DialogResult.Yes);
+				standinharness.WaitFor(() => Tree(standinharness).Length == 0, 10000, "the last shortcut gone");
+				Assert.Equal(new[] { "text=Default select=Black and white text", "text=Black and white text select=" }, standinharness.Sent("profiledelete").Select(Text));
+				Assert.False(File.Exists(ProfileFile(standinharness, "default.xml")) || File.Exists(ProfileFile(standinharness, "text.xml")));
+				Assert.DoesNotContain("<id>", File.ReadAllText(ProfileFile(standinharness, "profileorder.xml")));
+			}
+		}
+
+		[Fact]
 		public void MoveDownAndUpReorderTheShortcutsLocally()
 		{
 			using (StandInHarness standinharness = new StandInHarness())
@@ -198,6 +207,22 @@ namespace Velneto.LorsaTix.Tests
 				Assert.Equal(new[] { "Default", "Black and white text" }, Tree(standinharness));
 				Assert.Matches("default.*text", File.ReadAllText(ProfileFile(standinharness, "profileorder.xml")).Replace("\n", ""));
 				Assert.Equal(iRequests, standinharness.Requests().Count);
+			}
+		}
+
+		[Fact]
+		public void MoveUpThenSaveWritesTheMovedShortcutsOwnFile()
+		{
+			using (StandInHarness standinharness = new StandInHarness())
+			{
+				string strPicture = SaveAs(standinharness, "My scans", "shortcutseagreen.png");
+				standinharness.Click("m_driverbuttonProfileMoveUp");
+				Modify(standinharness, "*My scans Modified");
+				standinharness.Click("m_driverbuttonSave");
+				standinharness.WaitFor(() => Selected(standinharness).Text == "My scans" && !Selected(standinharness).NodeFont.Italic, 10000, "the saved shortcut");
+				Assert.Equal(new[] { "Default", "My scans", "Black and white text" }, Tree(standinharness));
+				Assert.Contains("<image>" + strPicture + "</image>", File.ReadAllText(ProfileFile(standinharness, "myscans.xml")));
+				Assert.DoesNotContain(strPicture, File.ReadAllText(ProfileFile(standinharness, "text.xml")));
 			}
 		}
 
@@ -281,6 +306,41 @@ namespace Velneto.LorsaTix.Tests
 				Field<TextBox>(a_form, "m_textboxProfileName").Text = a_strName;
 				return All(a_form).OfType<Button>().First(button => button.DialogResult == DialogResult.OK).Enabled;
 			});
+		}
+
+		/// <summary>Saves the settings as the new shortcut a_strName with the picture a_strPicture of the profiles directory; waits for it; returns the picture's path</summary>
+		private static string SaveAs(StandInHarness a_standinharness, string a_strName, string a_strPicture)
+		{
+			a_standinharness.Click("m_driverbuttonSaveAs");
+			ProfileFormSave profileformsave = a_standinharness.Dialog<ProfileFormSave>();
+			string strPicture = ProfileFile(a_standinharness, a_strPicture);
+			a_standinharness.Invoke(() =>
+			{
+				Field<TextBox>(profileformsave, "m_textboxProfileName").Text = a_strName;
+				Field<ComboBox>(profileformsave, "m_imagedroplist").SelectedIndex = Field<ArrayList>(profileformsave, "m_arraylistImageFiles").IndexOf(strPicture);
+			});
+			Answer(a_standinharness, profileformsave, DialogResult.OK);
+			a_standinharness.WaitFor(() => Selected(a_standinharness).Text == a_strName, 10000, "the new shortcut");
+			return strPicture;
+		}
+
+		/// <summary>
+		/// Renames the selected shortcut to a_strName with the picture a_strPicture of the profiles
+		/// directory; the dialog notes the picture it shows once it is shown, so the new one is picked
+		/// after that. Returns the picture's path.
+		/// </summary>
+		private static string Rename(StandInHarness a_standinharness, string a_strName, string a_strPicture)
+		{
+			ProfileFormRename profileformrename = a_standinharness.Field<ProfileFormRename>("m_profileformrename");
+			bool blShown = false;
+			a_standinharness.Invoke(() => profileformrename.Shown += (sender, args) => blShown = true);
+			a_standinharness.Click("m_driverbuttonRename");
+			a_standinharness.WaitFor(() => blShown, 10000, "the dialog shown");
+			string strPicture = ProfileFile(a_standinharness, a_strPicture);
+			SetName(a_standinharness, profileformrename, a_strName);
+			a_standinharness.Invoke(() => Field<ComboBox>(profileformrename, "m_imagedroplist").SelectedIndex = Field<ArrayList>(profileformrename, "m_arraylistImageFiles").IndexOf(strPicture));
+			Answer(a_standinharness, profileformrename, DialogResult.OK);
+			return strPicture;
 		}
 
 		private static string ProfileFile(StandInHarness a_standinharness, string a_strName) { return Path.Combine(a_standinharness.WorkDirectory, "profiles", a_strName); }

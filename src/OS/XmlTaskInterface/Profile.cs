@@ -14,15 +14,15 @@ namespace Velneto.LorsaTix.OS.XmlTaskInterface
 		public bool ReadOnly { get { return m_blReadOnly; } set { m_blReadOnly = value; } }
 
 		/// <summary>
-		/// Two profiles are equal when all four fields are equal, so that a report in which a
-		/// profile was only renamed (same Id, new Text) counts as a change of the list.
+		/// Two profiles are equal when Id, Value and ReadOnly are equal: a report in which a profile
+		/// was only renamed (same Id, new Text) is no change of the list, so a pending rename still
+		/// stores its settings.
 		/// </summary>
 		public override bool Equals( object a_object )
 		{
 			Profile profile = a_object as Profile;
 			return (profile != null) &&
 				   (profile.m_strId == m_strId) &&
-				   (profile.m_strText == m_strText) &&
 				   (profile.m_strValue == m_strValue) &&
 				   (profile.m_blReadOnly == m_blReadOnly);
 		}
