@@ -710,14 +710,13 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
             // the language file is missing, en_usa.chm is tried instead.
             string strPath = Assembly.GetExecutingAssembly().Location;
             strPath = Path.GetDirectoryName(strPath);
-            strPath = strPath + "\\help\\";
+            strPath = Path.Combine(strPath, "help") + Path.DirectorySeparatorChar;
             string strHelpFile = strPath + strLanguage + ".chm";
 
             if (!File.Exists(strHelpFile))
             {
                 Log.WriteMessage("Cannot locate help file: " + strHelpFile);
-                // If the language is already en_usa and its file is missing, nothing returns here,
-                // so ShowHelp is still called with the missing path.
+                // Other languages fall back to en_usa.chm; a missing en_usa.chm leaves nothing to show.
                 if (strLanguage != "en_usa")
                 {
                     strHelpFile = strPath + "en_usa.chm";
@@ -727,6 +726,8 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
                         return;
                     }
                 }
+                else
+                    return;
             }
 
             string strHtmFile;

@@ -30,7 +30,9 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
                     case "images_frontcolor":
                     case "images_frontgrayscale":
                     case "images_frontbitonal":
-                        if (m_treeviewImageFront.SelectedNode != null)
+                        if (m_comboboxSideToConfigure.SelectedValue.ToString() != "images_front")
+                            strCamera = (m_comboboxSideToConfigure.SelectedValue.ToString() == "images_frontbitonal") ? STR_CAMERA_BITONAL_FRONT : STR_CAMERA_COLOR_FRONT;
+                        else if (m_treeviewImageFront.SelectedNode != null)
                         {
                             if (m_treeviewImageFront.SelectedNode.ImageIndex == TreeViewIcon_Bitonal)
                                 strCamera = STR_CAMERA_BITONAL_FRONT;
@@ -54,6 +56,8 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
                                     strCamera = STR_CAMERA_COLOR_REAR;
                             }
                         }
+                        else if (m_comboboxSideToConfigure.SelectedValue.ToString() != "images_back")
+                            strCamera = (m_comboboxSideToConfigure.SelectedValue.ToString() == "images_backbitonal") ? STR_CAMERA_BITONAL_REAR : STR_CAMERA_COLOR_REAR;
                         else
                         {
                             if (m_treeviewImageBack.SelectedNode != null)

@@ -30,7 +30,7 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 
             // All flags are cleared first, so any flag missing from the report ends up unchecked
             // rather than keeping its old state.
-            foreach (int index in m_checkedlistboxSimulationFlag.CheckedIndices)
+            foreach (int index in new ArrayList(m_checkedlistboxSimulationFlag.CheckedIndices))
                 m_checkedlistboxSimulationFlag.SetItemChecked(index, false);
 
             foreach (ValueItem v in a_reportsimulationargs.SimulationItems)

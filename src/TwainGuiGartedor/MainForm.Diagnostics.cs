@@ -675,28 +675,27 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 			// always written.
 			if (m_blMeterTransportUndefined == false)
 			{
-				// The cast truncates toward zero instead of rounding. For example, 12.9 becomes
-				// 12.
-				iValue = (int)(Convert.ToDouble(m_drivernumericupdownMeterPower.Value) / m_drivernumericupdownMeterPower.DisplayFactor);
+				// Rounded half away from zero, as each meter's own Set does.
+				iValue = (int)Math.Round(Convert.ToDouble(m_drivernumericupdownMeterPower.Value) / m_drivernumericupdownMeterPower.DisplayFactor, MidpointRounding.AwayFromZero);
 				SetValue("meterpower", iValue.ToString());
 
-				iValue = (int)(Convert.ToDouble(m_drivernumericupdownMeterTransport.Value) / m_drivernumericupdownMeterTransport.DisplayFactor);
+				iValue = (int)Math.Round(Convert.ToDouble(m_drivernumericupdownMeterTransport.Value) / m_drivernumericupdownMeterTransport.DisplayFactor, MidpointRounding.AwayFromZero);
 				SetValue("metertransport", iValue.ToString());
 			}
 
 			if (m_blMeterLampRearUndefined == false)
 			{
-				iValue = (int)(Convert.ToDouble(m_drivernumericupdownMeterLampRear.Value) / m_drivernumericupdownMeterLampRear.DisplayFactor);
+				iValue = (int)Math.Round(Convert.ToDouble(m_drivernumericupdownMeterLampRear.Value) / m_drivernumericupdownMeterLampRear.DisplayFactor, MidpointRounding.AwayFromZero);
 				SetValue("meterlamprear", iValue.ToString());
 			}
 
-			iValue = (int)(Convert.ToDouble(m_drivernumericupdownMeterLampFront.Value) / m_drivernumericupdownMeterLampFront.DisplayFactor);
+			iValue = (int)Math.Round(Convert.ToDouble(m_drivernumericupdownMeterLampFront.Value) / m_drivernumericupdownMeterLampFront.DisplayFactor, MidpointRounding.AwayFromZero);
 			SetValue("meterlampfront", iValue.ToString());
 
 			iValue = Convert.ToInt32(m_drivernumericupdownMeterPageCount.Value);
 			SetValue("meterpagecount", iValue.ToString());
 
-			// This builds the form "yyyy/MM/dd HH:mm:ss.fff" with zero-padded fields.
+			// This builds the form "yyyy/MM/dd HH:mm:ss:fff" with zero-padded fields.
 			string strDateTime = m_driverdatetimepicker.Value.Year.ToString("D4")
 				+ "/"
 				+ m_driverdatetimepicker.Value.Month.ToString("D2")
@@ -708,7 +707,7 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 				+ m_driverdatetimepicker.Value.Minute.ToString("D2")
 				+ ":"
 				+ m_driverdatetimepicker.Value.Second.ToString("D2")
-				+ "."
+				+ ":"
 				+ m_driverdatetimepicker.Value.Millisecond.ToString("D3");
 
 			SetValue("meterfirstscan", strDateTime);

@@ -78,13 +78,15 @@ namespace Velneto.LorsaTix.Tests
 			using (StandInHarness h = new StandInHarness("setupservice"))
 			{
 				OpenDiagnostics(h);
-				h.Invoke(() => h.Field<NumericUpDown>("m_drivernumericupdownMeterPower").Value = 200);
+				h.Invoke(() => h.Field<NumericUpDown>("m_drivernumericupdownMeterPower").Value = 95.3m);
 				h.Click("m_driverbuttonMeterPower");
-				h.WaitFor(() => h.SetValues().Contains("meterpower=2000"), 10000, "meterpower set");
+				h.WaitFor(() => h.SetValues().Contains("meterpower=953"), 10000, "meterpower set");
+				// Set All sends what each meter's own Set sends, and the date as the driver writes it.
+				h.Invoke(() => new[] { "Transport", "LampRear", "LampFront" }.ToList().ForEach(str => h.Field<NumericUpDown>("m_drivernumericupdownMeter" + str).Value = 95.3m));
 				h.Click("m_driverbuttonMeterSetAll");
-				h.WaitFor(() => h.SetValues().Contains("meterfirstscan=2024/01/15 09:30:00.000"), 10000, "Set All");
-				Assert.Equal(new[] { "meterpower", "meterpower", "metertransport", "meterlamprear", "meterlampfront", "meterpagecount", "meterfirstscan" }, h.SetValues().Select(str => str.Split('=')[0]).Where(str => str.StartsWith("meter")));
-				Assert.Equal("meterpower=2000", h.SetValues()[1]);
+				h.WaitFor(() => h.SetValues().Any(str => str.StartsWith("meterfirstscan=")), 10000, "Set All");
+				Assert.Equal(new[] { "meterpower=953", "meterpower=953", "metertransport=953", "meterlamprear=953", "meterlampfront=953", "meterpagecount=4321", "meterfirstscan=2024/01/15 09:30:00:000" },
+					h.SetValues().Where(str => str.StartsWith("meter")));
 
 				ToolStripButton(h, "m_drivertoolstripbuttonMeterClear");
 				h.WaitFor(() => h.SetValues().Contains("meterfirstscan="), 10000, "Clear All");
@@ -183,15 +185,19 @@ namespace Velneto.LorsaTix.Tests
 					() => h.Field<CheckBox>("m_drivercheckboxSimulation").Checked = true,
 					() => h.Field<ComboBox>("m_comboboxSimulationModel").SelectedItem = "i1320",
 					() => h.Field<ComboBox>("m_comboboxSimulationFlatbed").SelectedItem = "a3",
-					() => h.Field<CheckedListBox>("m_checkedlistboxSimulationFlag").SetItemChecked(0, true) };
+					() => h.Field<CheckedListBox>("m_checkedlistboxSimulationFlag").SetItemChecked(0, true),
+					() => h.Field<CheckedListBox>("m_checkedlistboxSimulationFlag").SetItemChecked(1, true) };
 				for (int ii = 0; ii < aaction.Length; ii++)
 				{
 					h.Invoke(aaction[ii]);
 					h.WaitFor(() => h.UiLog().Split(new[] { "Processing command: reportsimulation " }, StringSplitOptions.None).Length == ii + 3, 10000, "simulation reported");
 				}
 				Assert.True(h.Invoke(() => h.Field<ComboBox>("m_comboboxSimulationModel").Enabled));
-				Assert.Equal("simulation=true simmodel=i1320 simjam=true simmultifeed=false simflatbed=a3",
+				// Two flags ticked in a row both reach the driver and stay ticked.
+				Assert.Equal("simulation=true simmodel=i1320 simjam=true simmultifeed=true simflatbed=a3",
 					string.Join(" ", Pairs(h.Sent("setsimulation").Last())));
+				Assert.Equal(new[] { 0, 1 }, h.Invoke(() => h.Field<CheckedListBox>("m_checkedlistboxSimulationFlag").CheckedIndices.Cast<int>().ToArray()));
+				Assert.DoesNotContain("Error executing command", h.UiLog());
 				Assert.True(h.Invoke(() => h.Field<ComboBox>("m_comboboxSimulationFlatbed").Visible));
 			}
 		}

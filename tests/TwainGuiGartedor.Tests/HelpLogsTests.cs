@@ -20,15 +20,17 @@ namespace Velneto.LorsaTix.Tests
 	public class HelpLogsTests
 	{
 		/// <summary>
-		/// Help hands the viewer the language's file beside the program and the page's topic (Mono's
-		/// Help.ShowHelp starts MONO_HELP_VIEWER with "file::/topic"); with the language's file and
-		/// en_usa.chm both missing it logs both and opens nothing.
+		/// Help hands the viewer the language's file of the help folder beside the program and the
+		/// page's topic (Mono's Help.ShowHelp starts MONO_HELP_VIEWER with "file::/topic"), and logs
+		/// no file missing; with the language's file and en_usa.chm both missing it logs both and
+		/// opens nothing, as with en_usa.chm missing for the language en_usa.
 		/// </summary>
 		[Fact]
 		public void HelpOpensTheLanguagesFileAtThePagesTopic()
 		{
 			string strRecord = Path.Combine(Path.GetTempPath(), "helpviewer-" + Guid.NewGuid().ToString("N"));
 			string strViewer = strRecord + ".sh";
+			string strHelp = Path.Combine(Path.GetDirectoryName(typeof(TwainGuiGartedor.MainForm).Assembly.Location), "help");
 			File.WriteAllText(strViewer, "#!/bin/sh\necho \"$@\" >> '" + strRecord + "'\n");
 			Process.Start("chmod", "+x " + strViewer).WaitForExit();
 			Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", strViewer);
@@ -36,20 +38,25 @@ namespace Velneto.LorsaTix.Tests
 			{
 				using (StandInHarness standinharness = new StandInHarness())
 				{
-					// The code names the file with Windows separators; Mono's viewer start turns them into '/'.
-					string strHelp = Path.GetDirectoryName(typeof(TwainGuiGartedor.MainForm).Assembly.Location) + "\\help\\";
+					const string strMissing = "Cannot locate help file: ";
 					// The language as a reportvalues of "language" would set it.
 					standinharness.Invoke(() => DriverFormBase.Language = "de_deu");
 					standinharness.Click("m_driverimagebuttonHelp");
-					standinharness.WaitFor(() => standinharness.UiLog().Contains("Cannot locate help file: " + strHelp + "de_deu.chm")
-						&& standinharness.UiLog().Contains("Cannot locate help file: " + strHelp + "en_usa.chm"), 10000, "both files logged missing");
+					standinharness.WaitFor(() => standinharness.UiLog().Contains(strMissing + Path.Combine(strHelp, "de_deu.chm"))
+						&& standinharness.UiLog().Contains(strMissing + Path.Combine(strHelp, "en_usa.chm")), 10000, "both files logged missing");
 					standinharness.Invoke(() => DriverFormBase.Language = "en_usa");
 					standinharness.Click("m_driverimagebuttonHelp");
+					standinharness.WaitFor(() => Count(standinharness.UiLog(), strMissing + Path.Combine(strHelp, "en_usa.chm")) == 2, 10000, "en_usa.chm logged missing again");
+					Directory.CreateDirectory(strHelp);
+					File.WriteAllText(Path.Combine(strHelp, "de_deu.chm"), "");
+					File.WriteAllText(Path.Combine(strHelp, "en_usa.chm"), "");
+					standinharness.Click("m_driverimagebuttonHelp");
+					standinharness.Invoke(() => DriverFormBase.Language = "de_deu");
 					ShowDiagnostics(standinharness, "m_drivertabpageDiagnosticsLog");
 					standinharness.Click("m_driverimagebuttonHelp");
 					standinharness.WaitFor(() => File.Exists(strRecord) && File.ReadAllLines(strRecord).Length == 2, 10000, "the viewer started twice");
-					strHelp = strHelp.Replace('\\', '/');
-					Assert.Equal(new[] { strHelp + "en_usa.chm::/Setting_Shortcuts.htm", strHelp + "en_usa.chm::/Diagnostics_Logs.htm" }, File.ReadAllLines(strRecord));
+					Assert.Equal(new[] { Path.Combine(strHelp, "en_usa.chm") + "::/Setting_Shortcuts.htm", Path.Combine(strHelp, "de_deu.chm") + "::/Diagnostics_Logs.htm" }, File.ReadAllLines(strRecord));
+					Assert.Equal(3, Count(standinharness.UiLog(), strMissing));
 				}
 			}
 			finally
@@ -57,6 +64,7 @@ namespace Velneto.LorsaTix.Tests
 				Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", null);
 				File.Delete(strViewer);
 				File.Delete(strRecord);
+				if (Directory.Exists(strHelp)) Directory.Delete(strHelp, true);
 			}
 		}
 

@@ -320,6 +320,32 @@ namespace Velneto.LorsaTix.Tests
 			}
 		}
 
+		/// <summary>J17: with two images a side and different sides, each Side entry of an image type sends its side's camera of that type and stays picked</summary>
+		[Fact]
+		public void SideEntriesOfTheImageTypesSelectTheirCameras()
+		{
+			using (StandInHarness h = AdvancedPanel())
+			{
+				Pick(h, "m_comboboxImagesPerSide", "enum_images_multiple");
+				h.WaitFor(() => Tree(h, "Front").Length == 2, 10000, "two front images");
+				h.Invoke(() => h.Field<CheckBox>("m_drivercheckboxSidesDifferent").Checked = true);
+				WaitRoundTrip(h, "sidesdifferent=true");
+				h.Click("m_driverbuttonImage");
+				h.WaitFor(() => h.Field<ComboBox>("m_comboboxSideToConfigure").Items.Count == 4, 10000, "four Side entries");
+				Assert.Equal(new[] { "images_frontcolor", "images_frontbitonal", "images_backcolor", "images_backbitonal" }, Offered(h, "m_comboboxSideToConfigure"));
+				int iSent = h.SetValues().Length;
+				string[] astrCamera = { "colorrear", "bitonalfront", "bitonalrear", "colorfront" };
+				foreach (string strCamera in astrCamera)
+				{
+					string strSide = "images_" + (strCamera.EndsWith("rear") ? "back" : "front") + (strCamera.StartsWith("color") ? "color" : "bitonal");
+					Pick(h, "m_comboboxSideToConfigure", strSide);
+					WaitRoundTrip(h, "camera=" + strCamera);
+					Assert.Equal(strSide, h.Invoke(() => h.Field<ComboBox>("m_comboboxSideToConfigure").SelectedValue));
+				}
+				Assert.Equal(astrCamera.Select(str => "camera=" + str), h.SetValues().Skip(iSent).Where(str => str.StartsWith("camera=")));
+			}
+		}
+
 		/// <summary>J26: sides different on and off (off batched with the front camera); the merge choice and its picture</summary>
 		[Fact]
 		public void SidesDifferentAndMergeReachTheDriver()
