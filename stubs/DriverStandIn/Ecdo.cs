@@ -15,8 +15,9 @@ namespace DriverStandIn
 	/// ecdocolor setting; the custom colours are kept in memory, saved ones apart from those being
 	/// edited (new, or changed and not saved yet). A single colour is "learned" from its outlines
 	/// on the preview page (the most frequent colour in them other than white); a dropped preview
-	/// is the page with the learned colours (of a multiple: of its singles) painted white. Import
-	/// and export read and write a plain text file the UI names.
+	/// is the page with the learned colours (of a multiple: of its singles) painted white. The saved
+	/// colours are options of ecdocolor as well. Import and export read and write a plain text file
+	/// the UI names.
 	/// </summary>
 	internal class Ecdo
 	{
@@ -92,8 +93,18 @@ namespace DriverStandIn
 			default:
 				return false;
 			}
+			if (new[] { "ecdocustomsave", "ecdocustomrename", "ecdocustomdelete", "ecdocustomimport" }.Contains(a_command.Name) && m_table.IsDefined("ecdocolor"))
+			{
+				// The saved colours changed: so did the ecdocolor options; a colour gone is no longer the one dropped.
+				a_list.Add(Reports.Enum("ecdocolor", ColorOptions()));
+				if (!ColorOptions().Any(astr => astr[0] == m_table.Get("ecdocolor"))) m_table.Set("ecdocolor", "none");
+				a_list.Add(Reports.Values("reportvalues", new[] { m_table.ItemOf("ecdocolor") }));
+			}
 			return true;
 		}
+
+		/// <summary>The ecdocolor options: the table's (none and the default colours) and the saved custom colours</summary>
+		public List<string[]> ColorOptions() { return m_table["ecdocolor"].Options.Concat(m_listSaved.Select(c => new[] { c.Id, c.Text })).ToList(); }
 
 		/// <summary>
 		/// Learns the variability of the colour being learned (ecdocustomlearn): its learned colour

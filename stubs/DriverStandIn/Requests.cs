@@ -117,7 +117,7 @@ namespace DriverStandIn
 				list.Add(Reports.Inquiry(Inquiry()));
 				list.Add(Reports.Profiles(Profiles()));
 				list.Add(Reports.Enum("profile", ProfileOptions()));
-				list.AddRange(m_table.All.Where(setting => setting.Options != null && setting.Id != "profile").Select(setting => Reports.Enum(setting.Id, setting.Options)));
+				list.AddRange(m_table.All.Where(setting => setting.Options != null && setting.Id != "profile").Select(setting => Reports.Enum(setting.Id, Options(setting.Id))));
 				list.AddRange(m_table.All.Where(setting => setting.Range != null).Select(setting => Reports.Range(setting.Id, setting.Range)));
 				list.AddRange(m_table.CameraWindowIds.Select(str => Reports.CameraWindowValues(str, m_table.CameraWindowItems(str))));
 				list.Add(Reports.Accesses(m_table.All.Select(setting => new[] { setting.Id, setting.Access })));
@@ -166,6 +166,8 @@ namespace DriverStandIn
 				break;
 			case "setvalue":
 				SetValue(Arg(a_command, "id"), Arg(a_command, "value") ?? "", list);
+				// The flatbed's calibrations come before the device's value, which shows the calibration buttons.
+				if (Arg(a_command, "id") == "firmware") list.Insert(0, Reports.Enum("calibrationtype", Options("calibrationtype")));
 				break;
 			case "clearlog":
 				if (Arg(a_command, "logtype") != "trace") File.WriteAllText(LogFile(Arg(a_command, "logtype")), "");
@@ -227,7 +229,8 @@ namespace DriverStandIn
 				return;
 			}
 			string strOld = m_table.Get(a_strId);
-			if (strOld == a_strValue && !m_table.Context.Contains(a_strId))
+			bool blStreams = (a_strId == "pixeltype") && OneStreamPerSide(a_strValue);
+			if (strOld == a_strValue && !m_table.Context.Contains(a_strId) && !blStreams)
 			{
 				// A scan setting set to the value it has changes nothing and is not reported.
 				return;
@@ -244,7 +247,15 @@ namespace DriverStandIn
 			}
 			if (a_strId == "camera")
 			{
-				listReport.AddRange(m_table.CameraWindowIds);
+				listReport.AddRange(m_table.CameraWindowIds.Concat(m_table.CameraIds));
+			}
+			string[] astrEdges = new[] { "edgefilltop", "edgefillbottom", "edgefillleft", "edgefillright" };
+			if ((astrEdges.Contains(a_strId) || a_strId == "edgefillallsize") && Value("edgefillallsize") == "true")
+			{
+				// All sides match: every edge takes the one set (the top's when turned on).
+				string strEdge = m_table.Get(astrEdges.Contains(a_strId) ? a_strId : "edgefilltop");
+				foreach (string str in astrEdges.Where(str => str != a_strId)) m_table.Set(str, strEdge);
+				listReport.AddRange(astrEdges.Where(str => str != a_strId));
 			}
 			int[] aiPage;
 			if (a_strId == "windowsize" && m_table.PageSizes.TryGetValue(a_strValue, out aiPage))
@@ -258,11 +269,16 @@ namespace DriverStandIn
 			{
 				a_list.Add(WindowsReport());
 			}
-			if (m_table.CameraWindowIds.Contains(a_strId))
+			if (m_table.CameraWindowIds.Contains(a_strId) || blStreams)
 			{
-				a_list.Add(Reports.CameraWindowValues(a_strId, m_table.CameraWindowItems(a_strId)));
+				a_list.Add(Reports.CameraWindowValues(blStreams ? "windowenabled" : a_strId, m_table.CameraWindowItems(blStreams ? "windowenabled" : a_strId)));
 			}
-			bool blModified = strOld != a_strValue && !m_table.Context.Contains(a_strId) && m_table.Get("profile") != "unknown";
+			if (a_strId == "inputdocument")
+			{
+				// Another input document uses other cameras: their values are reported again.
+				a_list.AddRange(m_table.CameraWindowIds.Select(str => Reports.CameraWindowValues(str, m_table.CameraWindowItems(str))));
+			}
+			bool blModified = (strOld != a_strValue || blStreams) && !m_table.Context.Contains(a_strId) && m_table.Get("profile") != "unknown";
 			if (blModified)
 			{
 				m_table.Set("profile", "unknown");
@@ -273,6 +289,28 @@ namespace DriverStandIn
 			if (a_strId == "logtype") a_list.Add(LogReport(a_strValue));
 			// The blank-image mode decides which of its fields apply: their accesses are reported again.
 			if (a_strId == "blankimagemode") a_list.Add(Reports.Accesses(new[] { "blankimagecontent", "blankpagecompsizebw", "blankpagecompsizegray", "blankpagecompsizergb" }.Select(str => new[] { str, m_table[str].Access })));
+		}
+
+		/// <summary>
+		/// A pixel type means one image a side: a side with both its streams on keeps the one of
+		/// that type (bitonal for bw, else color); true if a stream was turned off
+		/// </summary>
+		private bool OneStreamPerSide(string a_strPixelType)
+		{
+			string strOff = (a_strPixelType == "bw") ? "color" : "bitonal";
+			List<string> listSides = m_table.CameraWindowItems("windowenabled").Where(astr => astr[2] == "true").GroupBy(astr => astr[0]).Where(group => group.Count() > 1).Select(group => group.Key).ToList();
+			listSides.ForEach(str => m_table.SetCameraWindow("windowenabled", str, strOff, "false"));
+			return listSides.Count > 0;
+		}
+
+		/// <summary>
+		/// The options of an enum: the table's; for ecdocolor the saved custom colours as well, and
+		/// for calibrationtype on the flatbed those the table has a flatbed prompt for
+		/// </summary>
+		private List<string[]> Options(string a_strId)
+		{
+			if (a_strId == "ecdocolor") return m_ecdo.ColorOptions();
+			return m_table[a_strId].Options.Where(astr => a_strId != "calibrationtype" || Value("firmware") != "flatbed" || m_table.Labels.ContainsKey("calibration_prompt_flatbed" + astr[0])).ToList();
 		}
 
 		/// <summary>The scan area as reportwindows: sent at start and when its offsets or size change (the angle stays with the UI's frame)</summary>
@@ -297,6 +335,8 @@ namespace DriverStandIn
 					strText = streamreader.ReadToEnd();
 				}
 			}
+			// Lines are cut as the activity log's are (the trace log holds whole tasks).
+			strText = string.Join("\n", strText.Split('\n').Select(str => (str.Length > 200) ? str.Substring(0, 200) + "..." : str));
 			byte[] ab = Encoding.UTF8.GetBytes(strText);
 			m_abData = (ab.Length > 0) ? ab : null;
 			return Reports.Log(a_strType, ab.Length, "");
@@ -304,8 +344,9 @@ namespace DriverStandIn
 
 		/// <summary>
 		/// reportimage of a drawn page (page size from windowsize, scan area from the frame
-		/// settings, resolution from imageresolutionx, at most 200 dpi); the content measure sent
-		/// is the PNG's size in KB; a_strEcdo names the dropout colour applied (Ecdo.Drop)
+		/// settings, at the 200 dpi the UI reads a preview at, without colour when the current
+		/// camera is bitonal or grayscale); the content measure sent is the PNG's size in KB;
+		/// a_strEcdo names the dropout colour applied (Ecdo.Drop)
 		/// </summary>
 		private Command Preview(string a_strEcdo)
 		{
@@ -313,9 +354,10 @@ namespace DriverStandIn
 			if (!m_table.PageSizes.TryGetValue(Value("windowsize"), out aiPage)) aiPage = new[] { 10200, 13200 };
 			int[] aiArea = new[] { "imageoffsetx", "imageoffsety", "imagewidth", "imageheight" }.Select(str => (int)Number(str, 0)).ToArray();
 			if (aiArea[2] <= 0 || aiArea[3] <= 0) aiArea = new[] { 0, 0, aiPage[0], aiPage[1] };
-			int iDpi = (int)Math.Min(200, m_table.IsDefined("imageresolutionx") ? double.Parse(m_table.TextOf("imageresolutionx"), CultureInfo.InvariantCulture) : 100);
-			string strCaption = "Stand-in preview " + DateTime.Now.ToString("HH:mm:ss") + ", " + Value("pixeltype") + ", " + m_table.TextOf("imageresolutionx") + " dpi";
-			m_abData = m_ecdo.Drop(PageImage.Draw(aiPage, aiArea, iDpi, Value("pixeltype"), strCaption), a_strEcdo, iDpi);
+			const int iDpi = 200;
+			string strPixelType = Value("camera").StartsWith("bitonal") ? "bw" : (Value("grayscale") == "true") ? "gray" : "rgb";
+			string strCaption = "Stand-in preview " + DateTime.Now.ToString("HH:mm:ss") + ", " + strPixelType + ", " + m_table.TextOf("imageresolutionx") + " dpi";
+			m_abData = m_ecdo.Drop(PageImage.Draw(aiPage, aiArea, iDpi, strPixelType, strCaption), a_strEcdo, iDpi);
 			return Reports.Image(m_abData.Length, m_abData.Length / 1024);
 		}
 

@@ -7,8 +7,9 @@ namespace DriverStandIn
 {
 	/// <summary>
 	/// The stand-in's settings: read from the data file (settings.txt, whose head describes the
-	/// format) and changed by the UI's requests. Settings of the camera-window kind keep one value
-	/// per camera and window and show the one of the current "camera" setting.
+	/// format) and changed by the UI's requests. Settings of the camera-window and per-camera kinds
+	/// keep one value per camera and window and show the one of the current "camera" setting; while
+	/// "sidesdifferent" is not "true", a value set reaches the other side's matching camera too.
 	/// </summary>
 	internal class SettingsTable
 	{
@@ -49,6 +50,7 @@ namespace DriverStandIn
 				case "pagesize": PageSizes[astr[1]] = new[] { int.Parse(astr[2]), int.Parse(astr[3]) }; break;
 				case "profile": StartProfiles.Add(new[] { astr[1], astr[2] }); break;
 				case "profilevalue": StartProfileValues.Add(new[] { astr[1], astr[2], astr[3] }); break;
+				case "percamera": CameraIds.UnionWith(strLine.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries).Skip(1)); break;
 				case "context": Context.UnionWith(strLine.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries).Skip(1)); break;
 				case "siminquiry": SimulationInquiry.Add(new[] { astr[1], astr[2] }); break;
 				case "simmodel": SimulationModels.Add(astr[1]); break;
@@ -72,7 +74,7 @@ namespace DriverStandIn
 		public string Get(string a_strId)
 		{
 			string str;
-			if (CameraWindowIds.Contains(a_strId) && m_dictionaryCameraWindow.TryGetValue(CameraKey(a_strId), out str))
+			if (IsPerCamera(a_strId) && m_dictionaryCameraWindow.TryGetValue(CameraKey(a_strId), out str))
 			{
 				return str;
 			}
@@ -81,9 +83,19 @@ namespace DriverStandIn
 
 		public void Set(string a_strId, string a_strValue)
 		{
-			if (CameraWindowIds.Contains(a_strId))
+			if (IsPerCamera(a_strId))
 			{
-				m_dictionaryCameraWindow[CameraKey(a_strId)] = a_strValue;
+				// The cameras not set yet keep the value they had.
+				foreach (string strKey in Cameras.Select(astr => a_strId + "/" + astr[0] + "/" + astr[1]).Where(str => !m_dictionaryCameraWindow.ContainsKey(str)).ToList())
+				{
+					m_dictionaryCameraWindow[strKey] = m_dictionarySettings[a_strId].Value;
+				}
+				string strKeyCurrent = CameraKey(a_strId);
+				m_dictionaryCameraWindow[strKeyCurrent] = a_strValue;
+				if (m_dictionarySettings.ContainsKey("sidesdifferent") && m_dictionarySettings["sidesdifferent"].Value != "true")
+				{
+					m_dictionaryCameraWindow[strKeyCurrent.Contains("/front/") ? strKeyCurrent.Replace("/front/", "/rear/") : strKeyCurrent.Replace("/rear/", "/front/")] = a_strValue;
+				}
 			}
 			m_dictionarySettings[a_strId].Value = a_strValue;
 		}
@@ -110,9 +122,11 @@ namespace DriverStandIn
 		public IEnumerable<string[]> CameraWindowItems(string a_strId)
 		{
 			string str;
-			return from strCamera in new[] { "front", "rear" } from strWindow in new[] { "color", "bitonal" }
-				select new[] { strCamera, strWindow, m_dictionaryCameraWindow.TryGetValue(a_strId + "/" + strCamera + "/" + strWindow, out str) ? str : m_dictionarySettings[a_strId].Value };
+			return Cameras.Select(astr => new[] { astr[0], astr[1], m_dictionaryCameraWindow.TryGetValue(a_strId + "/" + astr[0] + "/" + astr[1], out str) ? str : m_dictionarySettings[a_strId].Value });
 		}
+
+		/// <summary>Sets the value of a camera-window setting for a_strCamera (front, rear) and a_strWindow (color, bitonal)</summary>
+		public void SetCameraWindow(string a_strId, string a_strCamera, string a_strWindow, string a_strValue) { m_dictionaryCameraWindow[a_strId + "/" + a_strCamera + "/" + a_strWindow] = a_strValue; }
 
 		/// <summary>What a profile file holds: the scan settings' values and the camera-window values, by key</summary>
 		public Dictionary<string, string> Snapshot()
@@ -140,9 +154,15 @@ namespace DriverStandIn
 			{
 				string strId = keyvaluepair.Key.Split('/')[0];
 				if (!m_dictionarySettings.ContainsKey(strId)) continue;
+				string strShown = Get(strId);
+				if (!keyvaluepair.Key.Contains("/") && CameraIds.Contains(strId))
+				{
+					// The plain value of a per-camera setting is every camera's (its camera values follow it in the file).
+					foreach (string strKey in m_dictionaryCameraWindow.Keys.Where(str => str.StartsWith(strId + "/")).ToList()) m_dictionaryCameraWindow.Remove(strKey);
+				}
 				string strOld = m_dictionarySettings[strId].Value;
 				if (keyvaluepair.Key.Contains("/")) m_dictionaryCameraWindow.TryGetValue(keyvaluepair.Key, out strOld);
-				if (strOld == keyvaluepair.Value) continue;
+				if (strOld == keyvaluepair.Value && Get(strId) == strShown) continue;
 				if (keyvaluepair.Key.Contains("/")) m_dictionaryCameraWindow[keyvaluepair.Key] = keyvaluepair.Value;
 				else m_dictionarySettings[strId].Value = keyvaluepair.Value;
 				if (!listChanged.Contains(strId)) listChanged.Add(strId);
@@ -157,6 +177,8 @@ namespace DriverStandIn
 		public readonly List<string[]> Inquiry = new List<string[]>();
 		public readonly List<string> Undefined = new List<string>();
 		public readonly List<string> CameraWindowIds = new List<string>();
+		/// <summary>Settings kept per camera and window like the camera-window ones, but not reported per camera</summary>
+		public readonly HashSet<string> CameraIds = new HashSet<string>();
 		public readonly HashSet<string> Context = new HashSet<string>();
 		public readonly Dictionary<string, int[]> PageSizes = new Dictionary<string, int[]>();
 		public readonly List<string[]> StartProfiles = new List<string[]>();
@@ -178,6 +200,8 @@ namespace DriverStandIn
 			return setting;
 		}
 
+		private bool IsPerCamera(string a_strId) { return CameraWindowIds.Contains(a_strId) || CameraIds.Contains(a_strId); }
+
 		/// <summary>Key of the current camera's entry: "camera" values are colorfront, bitonalrear, ...</summary>
 		private string CameraKey(string a_strId)
 		{
@@ -197,7 +221,8 @@ namespace DriverStandIn
 			{
 				if (char.IsWhiteSpace(a_strLine[iPos])) { iPos++; continue; }
 				int iEnd;
-				if (a_strLine[iPos] == '"' && (iEnd = a_strLine.IndexOf('"', iPos + 1)) > 0)
+				// The last field is quoted only as a whole (a text may begin with a quoted word).
+				if (a_strLine[iPos] == '"' && (iEnd = a_strLine.IndexOf('"', iPos + 1)) > 0 && (list.Count < a_iMax - 1 || iEnd == a_strLine.Length - 1))
 				{
 					list.Add(a_strLine.Substring(iPos + 1, iEnd - iPos - 1));
 					iPos = iEnd + 1;
@@ -216,6 +241,8 @@ namespace DriverStandIn
 		private readonly Dictionary<string, Setting> m_dictionarySettings = new Dictionary<string, Setting>();
 		private readonly List<Setting> m_listOrder = new List<Setting>();
 		private readonly Dictionary<string, string> m_dictionaryCameraWindow = new Dictionary<string, string>();
+		/// <summary>The (camera, window) pairs of the camera values</summary>
+		private static readonly string[][] Cameras = { new[] { "front", "color" }, new[] { "front", "bitonal" }, new[] { "rear", "color" }, new[] { "rear", "bitonal" } };
 		#endregion private data
 	}
 }

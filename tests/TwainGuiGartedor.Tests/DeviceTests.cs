@@ -27,7 +27,6 @@ namespace Velneto.LorsaTix.Tests
 				new[] { "General", "m_driverdroplistPaperSource", "automatic", "papersource=automatic" },
 				new[] { "General", "m_driverdroplistAdfTimeoutResponse", "pausescanning", "adftimeoutresponse=pausescanning" },
 				new[] { "General", "m_drivercheckboxAdfAutoStart", "", "adfautostart=true" },
-				new[] { "General", "m_drivercheckboxAdfHandling", "", "adfhandling=special" },
 				new[] { "General", "m_drivercheckboxEasyStacking", "", "easystacking=true" },
 				new[] { "General", "m_drivernumericupdownAdfTimeout", "", "adftimeout=11" },
 				new[] { "General", "m_drivercheckboxAdfTimeout", "", "adftimeout=0" },

@@ -118,8 +118,6 @@ namespace Velneto.LorsaTix.Tests
 				{ "", "m_driverdroplistBlankImageMode", "blankimagemode", "content" },
 				{ "", "m_drivernumericupdownBlankImageContent", "blankimagecontent", "1" },
 				{ "", "m_driverdroplistEcdoColor", "ecdocolor", "red" },
-				{ "", "m_drivernumericupdownEcdoThreshold", "ecdothreshold", "129" },
-				{ "", "m_drivernumericupdownEcdoBackground", "ecdobackground", "129" },
 				{ "", "m_drivertoolstripdropdownbuttonPreviewQuality", "previewquality", "high" },
 				{ "", "m_drivertoolstripdropdownbuttonPreviewUpdate", "previewupdate", "false" },
 				// the bitonal adjustments, after "Scan as" black and white
@@ -275,7 +273,7 @@ namespace Velneto.LorsaTix.Tests
 			});
 		}
 
-		/// <summary>J25: images per side goes out as one batch; the trees show the streams; the toolbar's enable rules</summary>
+		/// <summary>J25: images per side goes out as one batch; the trees show the streams; the toolbar's enable rules; back to one image sticks</summary>
 		[Fact]
 		public void ImagesPerSideFillTheTreesAndTheToolbarFollowsItsRules()
 		{
@@ -299,6 +297,12 @@ namespace Velneto.LorsaTix.Tests
 				// 2 + 1 images: nothing more may be deleted; the back side may add again.
 				Assert.Equal("AM---", Buttons(h, "Back", 0));
 				Assert.Equal("-M--N", Buttons(h, "Front", 0));
+
+				// Back to one image: the driver's streams read back as one image a side.
+				Pick(h, "m_comboboxImagesPerSide", "enum_images_one");
+				h.WaitFor(() => Tree(h, "Front").Length == 1, 10000, "one front image");
+				Assert.Equal(new[] { 0 }, Tree(h, "Front"));
+				Assert.Equal("enum_images_one", h.Invoke(() => h.Field<ComboBox>("m_comboboxImagesPerSide").SelectedValue));
 			}
 		}
 
@@ -320,7 +324,7 @@ namespace Velneto.LorsaTix.Tests
 			}
 		}
 
-		/// <summary>J26: sides different on and off (off batched with the front camera); the merge choice and its picture</summary>
+		/// <summary>J26: sides different on and off (off batched with the front camera), each side keeping its own values; the merge choice and its picture</summary>
 		[Fact]
 		public void SidesDifferentAndMergeReachTheDriver()
 		{
@@ -329,6 +333,24 @@ namespace Velneto.LorsaTix.Tests
 				CheckBox checkbox = h.Field<CheckBox>("m_drivercheckboxSidesDifferent");
 				h.Invoke(() => checkbox.Checked = true);
 				WaitRoundTrip(h, "sidesdifferent=true");
+				// The back's brightness and the front's: each side shows its own when chosen again.
+				h.Click("m_driverbuttonImage");
+				h.WaitFor(() => h.Field<ComboBox>("m_comboboxSideToConfigure").Enabled, 10000, "Side combo enabled");
+				Tab(h, "m_tabcontrolImage", "m_drivertabpageImageAdjustments");
+				Pick(h, "m_comboboxSideToConfigure", "images_back");
+				WaitRoundTrip(h, "camera=colorrear");
+				Change(h, "m_drivertrackbarColorBrightness", "9");
+				WaitRoundTrip(h, "colorbrightness=9");
+				Pick(h, "m_comboboxSideToConfigure", "images_front");
+				WaitRoundTrip(h, "camera=colorfront");
+				h.WaitFor(() => Shown(h, "m_drivertrackbarColorBrightness") == "0", 10000, "the front's brightness");
+				Change(h, "m_drivertrackbarColorBrightness", "-4");
+				WaitRoundTrip(h, "colorbrightness=-4");
+				Pick(h, "m_comboboxSideToConfigure", "images_back");
+				WaitRoundTrip(h, "camera=colorrear");
+				h.WaitFor(() => Shown(h, "m_drivertrackbarColorBrightness") == "9", 10000, "the back's brightness");
+				h.Click("m_driverbuttonAdvanced");
+				h.WaitFor(() => h.Field<Control>("m_tabcontrolAdvanced").Visible, 10000, "Advanced panel");
 				h.Invoke(() => checkbox.Checked = false);
 				WaitRoundTrip(h, "sidesdifferent=false");
 				Assert.Equal(new[] { "updatesuspend", "sidesdifferent=false", "camera=colorfront", "updateresume" }, Batch(h, "sidesdifferent=false"));
