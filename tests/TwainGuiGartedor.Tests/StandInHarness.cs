@@ -157,11 +157,14 @@ namespace Velneto.LorsaTix.Tests
 			Invoke(() => { });
 		}
 
-		/// <summary>Clicks a_control with the mouse as the user does: the X server sends the click (xdotool)</summary>
+		/// <summary>
+		/// Clicks a_control with the mouse as the user does: the X server sends the click (xdotool).
+		/// The pointer leaves the last control first, so that its tool tip is gone.
+		/// </summary>
 		public void MouseClick(Control a_control)
 		{
 			System.Drawing.Point point = Invoke(() => a_control.PointToScreen(new System.Drawing.Point(a_control.Width / 4, a_control.Height / 2)));
-			XDoTool("mousemove --sync " + point.X + " " + point.Y + " click 1");
+			XDoTool("mousemove --sync 0 0 sleep 0.3 mousemove --sync " + point.X + " " + point.Y + " click 1");
 		}
 
 		/// <summary>Presses keys (xdotool key names: "End", "BackSpace", "6", "Tab") as the user does, on the focused control</summary>
