@@ -106,7 +106,8 @@ namespace Velneto.LorsaTix.Tests
 				Assert.True(standinharness.Invoke(() => textboxFlag.Enabled && textboxFilter.Enabled));
 				standinharness.Invoke(() => textboxFlag.Text = "5");
 				standinharness.Invoke(() => textboxFilter.Text = "scan");
-				standinharness.WaitFor(() => standinharness.Sent("setdebug").Count == 3, 10000, "three setdebug");
+				// The driver's answer to the last custom level is awaited, as a user sees it before choosing Off.
+				standinharness.WaitFor(() => standinharness.Sent("setdebug").Count == 3 && standinharness.Field<string>("m_strDebugFilter") == "scan", 10000, "three setdebug answered");
 				standinharness.Invoke(() => combobox.SelectedValue = "enum_debug_off");
 				standinharness.WaitFor(() => textboxFlag.Text == "0" && textboxFilter.Text == "", 10000, "the driver's level 0");
 				Assert.Equal("enum_debug_off", standinharness.Invoke(() => combobox.SelectedValue));

@@ -26,7 +26,7 @@ namespace Velneto.LorsaTix.Tests
 		/// <summary>The options block Program.Main passes to OsCfg.OsServicesStart</summary>
 		public const string DefaultArguments = "<arguments>\n\t<uniquename>ui</uniquename>\n\t<entity>apputility</entity>\n\t<loglevel>0</loglevel>\n</arguments>";
 
-		/// <summary>Starts the stand-in (uicreate with a_strUiMode), then MainForm; waits until the main window is shown</summary>
+		/// <summary>Starts the stand-in (uicreate with a_strUiMode), then MainForm; waits until the main window is shown and the driver told so</summary>
 		public StandInHarness(string a_strUiMode = "setup")
 		{
 			m_afieldinfoLabels = typeof(MessageBoxForm).GetFields(BindingFlags.Static | BindingFlags.NonPublic).Where(fieldinfo => fieldinfo.FieldType == typeof(string)).ToArray();
@@ -83,7 +83,8 @@ namespace Velneto.LorsaTix.Tests
 				m_thread.Start();
 				manualreseteventRun.WaitOne(20000);
 				if (m_exceptionRun != null) throw new Exception("MainForm.Run failed", m_exceptionRun);
-				WaitFor(() => Form.Visible, 20000, "main window shown");
+				// The window is shown before its uivisible reaches the driver: a test counts the requests after both.
+				WaitFor(() => Form.Visible && Sent("uivisible").Count > 0, 20000, "main window shown");
 			}
 			catch
 			{
