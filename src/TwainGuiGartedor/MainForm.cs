@@ -778,6 +778,18 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
             m_blEcdoCustomHasPreviewed = false;
             m_blEcdoCustomPreviewImageRestore = false;
 
+            // The trees are cleared while the lists still hold the colours, and the colour trees'
+            // select handlers are skipped: Mono selects the next node as it removes the selected one.
+            m_blSkipUpdateEcdoCustomSingleColor = true;
+            m_blSkipUpdateEcdoCustomMultipleColor = true;
+            m_treeviewEcdoCustomSingleColor.Nodes.Clear();
+            m_treeviewEcdoCustomSingleOutline.Nodes.Clear();
+
+            m_treeviewEcdoCustomMultipleColor.Nodes.Clear();
+            m_treeviewEcdoCustomMultipleSingleColor.Nodes.Clear();
+            m_blSkipUpdateEcdoCustomSingleColor = false;
+            m_blSkipUpdateEcdoCustomMultipleColor = false;
+
             foreach (EcdoCustomSingle ecdocustom in m_arraylistEcdoCustomSingle)
             {
                 ecdocustom.Dispose();
@@ -798,12 +810,6 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
             // The current items are disposed after the lists are cleared.
             m_ecdocustommultipleCurrent.Dispose();
             m_ecdocustomsingleCurrent.Dispose();
-
-            m_treeviewEcdoCustomSingleColor.Nodes.Clear();
-            m_treeviewEcdoCustomSingleOutline.Nodes.Clear();
-
-            m_treeviewEcdoCustomMultipleColor.Nodes.Clear();
-            m_treeviewEcdoCustomMultipleSingleColor.Nodes.Clear();
 
             m_driverpreviewcontrolEcdo.ClearImage();
             m_driverpreviewcontrolEcdo.ClearSelections();

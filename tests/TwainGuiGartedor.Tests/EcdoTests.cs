@@ -306,6 +306,74 @@ namespace Velneto.LorsaTix.Tests
 			}
 		}
 
+		/// <summary>J37: outline values of one key, typed over the box's text and left with Tab, are taken one after the other</summary>
+		[Fact]
+		public void OneKeyOutlineValuesTypedAndLeftWithTabAreTaken()
+		{
+			using (StandInHarness h = new StandInHarness())
+			{
+				OpenEditor(h);
+				AddSingle(h, "Form blue");
+				AddOutline(h, 2);
+				foreach (string str in new[] { "1", "3" })
+				{
+					h.TypeInto("m_numericupdownEcdoCustomSingleOutlineOffsetX", str);
+					h.Keys("Tab");
+					h.WaitFor(() => Nodes(h, "m_treeviewEcdoCustomSingleOutline")[0].StartsWith("1: " + str + ".0 ,"), 10000, "offset " + str);
+				}
+			}
+		}
+
+		/// <summary>J35: Configure... opens the editor again after it was left with an unsaved colour listed before a saved one</summary>
+		[Fact]
+		public void ConfigureOpensTheEditorAgainAfterItWasLeftWithAnUnsavedColour()
+		{
+			using (StandInHarness h = new StandInHarness())
+			{
+				OpenEditor(h);
+				SaveSingle(h, "Bravo");
+				AddSingle(h, "Alpha");
+				h.Click("m_driverbuttonDone");
+				h.Answer(DialogResult.Yes);
+				h.WaitFor(() => h.Field<Control>("m_panelImage").Visible, 10000, "image panel");
+				OpenEditor(h);
+				Assert.Equal(2, h.Sent("ecdocustombegin").Count);
+				Assert.Empty(h.Sent("requestcancel"));
+			}
+		}
+
+		/// <summary>J40: the long confirmation for a colour that a multiple colour uses shows its text and buttons inside the box; No, clicked, learns nothing</summary>
+		[Fact]
+		public void LearnConfirmationShowsWholeAndItsNoLearnsNothing()
+		{
+			using (StandInHarness h = new StandInHarness())
+			{
+				OpenEditor(h);
+				SaveSingle(h, "Form blue");
+				Tab(h, "m_drivertabpageEcdoCustomMultiple");
+				Item(h, "m_drivertoolstripbuttonEcdoCustomMultipleAdd");
+				Name(h, h.Dialog<EcdoFormMultipleAdd>(), "m_drivertextboxEcdoCustomMultipleAddColor", "Set", "m_driverbuttonEcdoCustomMultipleAddOk");
+				h.WaitFor(() => Nodes(h, "m_treeviewEcdoCustomMultipleColor").Length == 1, 10000, "new multiple");
+				AddToSet(h, 3);
+				h.Click("m_driverbuttonEcdoCustomMultipleSave");
+				h.WaitFor(() => Nodes(h, "m_treeviewEcdoCustomMultipleColor").SequenceEqual(new[] { "Set" }), 10000, "saved");
+				Tab(h, "m_drivertabpageEcdoCustomAdvanced");
+				int iSaved = h.Sent("ecdocustomsave").Count;
+				h.Click("m_driverbuttonEcdoCustomAdvancedLearn");
+				MessageBoxForm messageboxform = h.Dialog<MessageBoxForm>();
+				Control[] acontrol = h.Invoke(() => All(messageboxform).Where(c => c.Visible && (c is Button || c is Label)).ToArray());
+				Assert.Contains("used by a multiple color", h.Invoke(() => acontrol.OfType<Label>().Single().Text));
+				foreach (Control control in acontrol)
+				{
+					Assert.True(h.Invoke(() => messageboxform.ClientRectangle.Contains(messageboxform.RectangleToClient(control.RectangleToScreen(control.ClientRectangle)))), control.Text + " lies outside the box");
+				}
+				h.MouseClick(acontrol.OfType<Button>().Single(b => b.DialogResult == DialogResult.No));
+				h.WaitFor(() => !messageboxform.Visible, 10000, "message box closed");
+				Assert.Equal(iSaved, h.Sent("ecdocustomsave").Count);
+				Assert.Empty(h.Sent("ecdocustomlearnvariability"));
+			}
+		}
+
 		#region helpers
 
 		/// <summary>Home > Settings, Enhancements tab, Configure...; waits until the colours are listed</summary>

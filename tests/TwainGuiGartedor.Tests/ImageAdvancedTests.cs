@@ -427,5 +427,39 @@ namespace Velneto.LorsaTix.Tests
 				Assert.Equal(Visible(h, "m_drivercheckboxEcdoTreatAsColor"), Visible(h, "m_driverbuttonEcdoConfigure"));
 			}
 		}
+
+		/// <summary>J20: a number of one key typed over the box's text and left with Tab reaches the driver, and so does the next one</summary>
+		[Fact]
+		public void OneKeyNumbersTypedOverTheTextAndLeftWithTabReachTheDriver()
+		{
+			using (StandInHarness h = ImagePanel())
+			{
+				Tab(h, "m_tabcontrolImage", "m_drivertabpageImageAdjustments");
+				foreach (string str in new[] { "5", "6" })
+				{
+					h.TypeInto("m_drivernumericupdownColorBrightness", str);
+					h.Keys("Tab");
+					WaitRoundTrip(h, "colorbrightness=" + str);
+				}
+			}
+		}
+
+		/// <summary>Escape on an open list closes the list only: nothing goes to the driver and the window stays</summary>
+		[Fact]
+		public void EscapeOnAnOpenListClosesOnlyTheList()
+		{
+			using (StandInHarness h = ImagePanel())
+			{
+				ComboBox combobox = h.Field<ComboBox>("m_driverdroplistDocumentType");
+				int iRequests = h.Requests().Count;
+				h.MouseClick(combobox);
+				h.WaitFor(() => combobox.DroppedDown, 10000, "the list open");
+				h.Keys("Escape");
+				h.WaitFor(() => !combobox.DroppedDown, 10000, "the list closed");
+				System.Threading.Thread.Sleep(1000);
+				Assert.Equal(iRequests, h.Requests().Count);
+				Assert.True(h.Invoke(() => h.Form.Visible));
+			}
+		}
 	}
 }

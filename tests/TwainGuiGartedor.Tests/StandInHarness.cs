@@ -171,12 +171,12 @@ namespace Velneto.LorsaTix.Tests
 		/// <summary>Presses keys (xdotool key names: "End", "BackSpace", "6", "Tab") as the user does, on the focused control</summary>
 		public void Keys(params string[] a_astrKeys) { XDoTool("key --delay 50 " + string.Join(" ", a_astrKeys)); }
 
-		/// <summary>Clicks into the numeric box a_strField, deletes its text and types a_strText, as the user does</summary>
+		/// <summary>Clicks into the numeric box a_strField, selects its text and types a_strText over it, as the user does</summary>
 		public void TypeInto(string a_strField, string a_strText)
 		{
 			MouseClick(Field<Control>(a_strField));
 			WaitFor(() => Field<Control>(a_strField).ContainsFocus, 10000, a_strField + " focused");
-			Keys(new[] { "End" }.Concat(Enumerable.Repeat("BackSpace", 12)).Concat(a_strText.Select(ch => ch == '.' ? "period" : ch == ',' ? "comma" : ch.ToString())).ToArray());
+			Keys(new[] { "Home", "shift+End" }.Concat(a_strText.Select(ch => ch == '.' ? "period" : ch == ',' ? "comma" : ch.ToString())).ToArray());
 		}
 
 		private static void XDoTool(string a_strArguments)

@@ -949,6 +949,22 @@ namespace Velneto.LorsaTix.UI.DriverForms
 		}
 
 		/// <summary>
+		/// An open drop-down list keeps Escape and Return, which close it, as under .NET: Mono's
+		/// ComboBox lets them go on to the form's Cancel and Accept buttons.
+		/// </summary>
+		/// <param name="a_keys">the key with its modifiers</param>
+		/// <returns>true when the form took the key</returns>
+		protected override bool ProcessDialogKey(Keys a_keys)
+		{
+			ComboBox combobox = ActiveControl as ComboBox;
+			if ((combobox != null) && combobox.DroppedDown && ((a_keys == Keys.Escape) || (a_keys == Keys.Return)))
+			{
+				return false;
+			}
+			return base.ProcessDialogKey(a_keys);
+		}
+
+		/// <summary>
 		/// Tells whether a command from the driver is to be dropped: the base drops only
 		/// commands without a name.
 		/// </summary>

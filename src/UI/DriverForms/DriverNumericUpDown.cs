@@ -301,13 +301,16 @@ namespace Velneto.LorsaTix.UI.DriverForms
 
         /// <summary>
         /// Mono takes typed text as the Value here when the box loses the focus (UserEdit set),
-        /// without ValidateEditText.
+        /// without ValidateEditText. Mono's base sets ChangingText and leaves it set when the
+        /// text does not change, so the next typed key would not count as the user's edit;
+        /// it is cleared here, as .NET's Text setter does.
         /// </summary>
         protected override void UpdateEditText()
         {
             bool blUserChanging = m_blUserChanging;
             m_blUserChanging = blUserChanging || UserEdit;
             base.UpdateEditText();
+            ChangingText = false;
             m_blUserChanging = blUserChanging;
         }
 

@@ -268,6 +268,10 @@ namespace Velneto.LorsaTix.UI.DriverForms
             // Throws if this is the label-registration instance.
             ValidateOkToShow();
 
+            // Mono's Form does not size itself to its contents (AutoSize, GrowAndShrink): the form
+            // takes the size of the text and of the buttons here.
+            ClientSize = new System.Drawing.Size(Math.Max(tablelayoutpanelBase.Width, tablelayoutpanelButtons.Width), tablelayoutpanelBase.Height + tablelayoutpanelButtons.Height);
+
             // confirm the buttons top is right
             tablelayoutpanelButtons.Top = tablelayoutpanelBase.Top + tablelayoutpanelBase.Height;
             // Right-align the buttons: form width less panel width less both frame borders, e.g.
