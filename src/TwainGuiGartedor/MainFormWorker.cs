@@ -292,6 +292,7 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 
             ShowPanel(Panel.Ecdo);
             SetStage(Stage.Ecdo);
+            m_iFirmwareLastSelectedIndex = m_driverdroplistEcdoFirmware.SelectedIndex;
 
             // The zoom buttons are synced with the preview control's limits after each change, so
             // a button is disabled at the end of the range.
@@ -454,8 +455,8 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
             }
             else
             {
-                // The index is remembered only when a change is accepted, so the next refused
-                // change has a value to restore.
+                // The index is remembered when the editor opens and when a change is accepted, so
+                // a refused change has a value to restore.
                 m_iFirmwareLastSelectedIndex = m_driverdroplistEcdoFirmware.SelectedIndex;
                 // This only marks the profile data for refresh. Nothing is sent from here.
                 m_blUpdateEcdo = true;

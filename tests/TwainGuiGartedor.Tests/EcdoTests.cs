@@ -54,6 +54,23 @@ namespace Velneto.LorsaTix.Tests
 		}
 
 		[Fact]
+		public void DeviceChangeIsRefusedWhileAColourIsUnsavedWhenTheDeviceStartedOnFlatbed()
+		{
+			using (StandInHarness h = new StandInHarness("setup --table \"enum firmware flatbed\" --table \"option adf Document feeder\" --table \"option flatbed Flatbed\""))
+			{
+				OpenEditor(h);
+				AddSingle(h, "Form blue");
+				ComboBox combobox = h.Field<ComboBox>("m_driverdroplistEcdoFirmware");
+				h.Post(() => combobox.SelectedValue = "adf");
+				Assert.Contains("Form blue", h.Answer(DialogResult.OK));
+				// the outline's relearn is answered after anything the refusal sent
+				AddOutline(h, 2);
+				Assert.DoesNotContain(h.SetValues(), str => str.StartsWith("firmware="));
+				Assert.Equal("flatbed", h.Invoke(() => combobox.SelectedValue));
+			}
+		}
+
+		[Fact]
 		public void SingleColourIsPreviewedShownDroppedAndSaved()
 		{
 			using (StandInHarness h = new StandInHarness())
