@@ -680,9 +680,8 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
         {
             if( m_driverpreviewcontrol.CurrentSelectionFrame != null )
             {
-                m_blSkipFrameValueChanged = true;
-                // Suppresses the ValueChanged handler while the angle box and the frame agree; it
-                // is re-armed only when they differ, so a typed angle that was never applied is
+                // Reading Value takes a typed angle (Mono), which the ValueChanged handler then
+                // applies to the frame first; an angle the frame and the box still differ on is
                 // pushed through the handler once before the rotate ends.
                 if( m_drivernumericupdownFrameAngle.Value != (decimal)m_driverpreviewcontrol.CurrentSelectionFrame.Angle )
                 {

@@ -204,7 +204,7 @@ namespace Velneto.LorsaTix.UI
             else if ( iQuadrantTarget == 3 && iQuadrantOriginal == 0 )
                 blCounterClockwise = false;
             else
-                blCounterClockwise = ( iQuadrantTarget > iQuadrantOriginal );
+                blCounterClockwise = ( iQuadrantTarget > iQuadrantOriginal ) || ( ( iQuadrantTarget == iQuadrantOriginal ) && ( a_fAngle > m_fAngle ) );
 
             float fAngle = m_fAngle;
             m_fAngle = a_fAngle;

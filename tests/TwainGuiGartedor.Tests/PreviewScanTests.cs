@@ -101,6 +101,29 @@ namespace Velneto.LorsaTix.Tests
 		}
 
 		[Fact]
+		public void TypedAngleGoesToTheDriverAsTheFrameTakesIt()
+		{
+			using (StandInHarness harness = new StandInHarness())
+			{
+				DriverPreviewControl preview = Preview(harness);
+				Document(harness, CroppingMap.ManuallySelect);
+				harness.WaitFor(() => preview.AllowUserInput && preview.CurrentSelectionFrame != null, 10000, "an editable frame");
+				// A 3 x 5 inch frame 2.75 inches from the left edge turns about its top left corner no further than about 33.3 degrees.
+				Type(harness, "m_drivernumericupdownFrameWidth", 3m);
+				Type(harness, "m_drivernumericupdownFrameHeight", 5m);
+				Type(harness, "m_drivernumericupdownFrameOffsetX", 2.75m);
+				Type(harness, "m_drivernumericupdownFrameAngle", 20m);
+				Type(harness, "m_drivernumericupdownFrameAngle", 40m);
+				float fAngle = harness.Invoke(() => preview.CurrentSelectionFrame.Angle);
+				Assert.InRange(fAngle, 30f, 34f);
+				WaitSent(harness, "imageskewangle", ((long)Math.Round(fAngle * 10000.0)).ToString());
+				Type(harness, "m_drivernumericupdownFrameAngle", 45m);
+				Assert.Equal(fAngle, harness.Invoke(() => preview.CurrentSelectionFrame.Angle));
+				Assert.DoesNotContain(harness.Sent("setvalue"), command => Arg(command, "id") == "imageskewangle" && new[] { "400000", "450000" }.Contains(Arg(command, "value")));
+			}
+		}
+
+		[Fact]
 		public void FrameTakesTheAngleTheDriverReports()
 		{
 			using (StandInHarness harness = new StandInHarness())
