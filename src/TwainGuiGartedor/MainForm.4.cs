@@ -26,6 +26,11 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
                         // cameras while both sides share settings.
                         strCamera = m_strCurrentSelectedCamera; // Don't change the selected camera when sides are the same
                         break;
+                    case "images_bothcolor":
+                    case "images_bothgrayscale":
+                    case "images_bothbitonal":
+                        strCamera = (m_comboboxSideToConfigure.SelectedValue.ToString() == "images_bothbitonal") ? STR_CAMERA_BITONAL_FRONT : STR_CAMERA_COLOR_FRONT;
+                        break;
                     case "images_front":
                     case "images_frontcolor":
                     case "images_frontgrayscale":
@@ -45,8 +50,8 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
                     case "images_backgrayscale":
                     case "images_backbitonal":
                         // A rear-only document keeps its image types in the front tree, so the
-                        // rear camera is chosen from the front tree's selected node.
-                        if (m_driverdroplistInputDocument.SelectedValue != null && m_driverdroplistInputDocument.SelectedValue.ToString() == STR_INPUT_ONESIDED_REAR)
+                        // rear camera of the plain back entry is chosen from the front tree's selected node.
+                        if (m_comboboxSideToConfigure.SelectedValue.ToString() == "images_back" && m_driverdroplistInputDocument.SelectedValue != null && m_driverdroplistInputDocument.SelectedValue.ToString() == STR_INPUT_ONESIDED_REAR)
                         {
                             if (m_treeviewImageFront.SelectedNode != null)
                             {

@@ -350,6 +350,40 @@ namespace Velneto.LorsaTix.Tests
 			}
 		}
 
+		/// <summary>
+		/// J17: with two images a side and sides alike, the "Both" black and white entry sends the front bitonal
+		/// camera (and the input document is sent after it); with a rear-only document, the typed Back entries
+		/// send their own rear camera whichever node of the front tree is selected
+		/// </summary>
+		[Fact]
+		public void BothEntriesAndTheTypedEntriesOfARearOnlyDocumentSelectTheirCameras()
+		{
+			using (StandInHarness h = AdvancedPanel())
+			{
+				Pick(h, "m_comboboxImagesPerSide", "enum_images_multiple");
+				h.WaitFor(() => Tree(h, "Front").Length == 2, 10000, "two front images");
+				h.Click("m_driverbuttonImage");
+				h.WaitFor(() => h.Field<ComboBox>("m_comboboxSideToConfigure").Items.Count == 2, 10000, "two Side entries");
+				Assert.Equal(new[] { "images_bothcolor", "images_bothbitonal" }, Offered(h, "m_comboboxSideToConfigure"));
+				Pick(h, "m_comboboxSideToConfigure", "images_bothbitonal");
+				WaitRoundTrip(h, "camera=bitonalfront");
+
+				h.Click("m_driverbuttonAdvanced");
+				Pick(h, "m_driverdroplistInputDocument", "onesidedrear");
+				WaitRoundTrip(h, "inputdocument=onesidedrear");
+				TreeView treeview = h.Field<TreeView>("m_treeviewImageFront");
+				h.Invoke(() => treeview.SelectedNode = treeview.Nodes[1]);
+				h.Click("m_driverbuttonImage");
+				h.WaitFor(() => Offered(h, "m_comboboxSideToConfigure").Contains("images_backcolor"), 10000, "the Back entries");
+				foreach (string strSide in new[] { "images_backbitonal", "images_backcolor" })
+				{
+					Pick(h, "m_comboboxSideToConfigure", strSide);
+					h.WaitFor(() => !h.Field<bool>("m_blSkipUpdateImages"), 10000, strSide + " answered");
+				}
+				Assert.Equal("camera=colorrear", h.SetValues().Last(str => str.StartsWith("camera=")));
+			}
+		}
+
 		/// <summary>J26: sides different on and off (off batched with the front camera), each side keeping its own values; the merge choice and its picture</summary>
 		[Fact]
 		public void SidesDifferentAndMergeReachTheDriver()
