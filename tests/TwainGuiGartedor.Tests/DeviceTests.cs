@@ -206,6 +206,20 @@ namespace Velneto.LorsaTix.Tests
 			}
 		}
 
+		/// <summary>J31: Reset of a changed template sends the template's own setting back</summary>
+		[Fact]
+		public void ResetOfAChangedTemplateSendsTheTemplate()
+		{
+			using (StandInHarness standinharness = OpenDevice("ImageAddress"))
+			{
+				User(standinharness, "m_numericupdownIAWidthB", "");
+				standinharness.WaitFor(() => standinharness.Field<ComboBox>("m_comboboxIATemplate").Text == "*Standard Modified", 10000, "modified template shown");
+				Click(standinharness, "m_drivertoolstripbuttonIATemplateReset");
+				WaitSent(standinharness, "iatemplate=standard");
+				standinharness.WaitFor(() => standinharness.Field<ComboBox>("m_comboboxIATemplate").Text == "Standard", 10000, "the template reset");
+			}
+		}
+
 		[Fact]
 		public void BatchCountingIsSwitchedOnAndSetUp()
 		{

@@ -22,7 +22,8 @@ namespace Velneto.LorsaTix.OS.XmlTaskInterface
 		/// Requires exactly one "id" with a value. Options come in groups of "value" and "text",
 		/// in either order, each with a value; an option is stored as soon as both are seen. A
 		/// repeat before the option is complete, or an option left incomplete at the end,
-		/// throws. No option is required. Other names are logged and ignored.
+		/// throws. No option is required. Other names are logged and ignored. Each option takes the
+		/// id, which may come after the options.
 		/// </summary>
 		private void Parse(ArrayList a_arraylistArgs)
 		{
@@ -71,6 +72,10 @@ namespace Velneto.LorsaTix.OS.XmlTaskInterface
 				Log.WriteMessage("Missing arguments");
 				throw new ArgumentException();
 			}
+			foreach (ValueItem valueitemOption in m_enumitem.Options)
+			{
+				valueitemOption.ID = m_enumitem.ID;
+			}
 		}
 
 		/// <summary>
@@ -93,7 +98,7 @@ namespace Velneto.LorsaTix.OS.XmlTaskInterface
 		}
 
 		/// <summary>
-		/// The setting (ID) and its options (ValueItem with Value and Text), in the order received
+		/// The setting (ID) and its options (ValueItem with the setting's ID, Value and Text), in the order received
 		/// </summary>
 		public EnumItem EnumItem
 		{
