@@ -664,7 +664,7 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
         return;
       }
 
-      if (m_profileLastKnown == null)
+      if (m_profileLastKnown == null || m_profileLastKnown.Value == null)
       {
         return;
       }

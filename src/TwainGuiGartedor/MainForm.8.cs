@@ -96,6 +96,11 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 
                 m_arraylistProfiles.Add(oProfile);
             }
+            if (m_arraylistProfiles.Count == 0)
+            {
+                // No shortcut is left: nothing is known any more
+                m_profileLastKnown = new Profile();
+            }
 
             // When the list is unchanged but a save is pending, the named profile's existing
             // settings file is overwritten from the unknown profile's settings; the index comes

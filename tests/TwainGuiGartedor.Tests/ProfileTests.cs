@@ -192,6 +192,30 @@ namespace Velneto.LorsaTix.Tests
 			}
 		}
 
+		/// <summary>J07: with no shortcut left, Save opens Save As and Reset sends no shortcut</summary>
+		[Fact]
+		public void AfterTheLastShortcutIsDeletedSaveOpensSaveAsAndResetSendsNone()
+		{
+			using (StandInHarness standinharness = new StandInHarness())
+			{
+				foreach (int iLeft in new[] { 1, 0 })
+				{
+					standinharness.Click("m_driverbuttonDelete");
+					Answer(standinharness, standinharness.Dialog<MessageBoxForm>(), DialogResult.Yes);
+					standinharness.WaitFor(() => Tree(standinharness).Length == iLeft, 10000, "a shortcut gone");
+				}
+				standinharness.WaitFor(() => standinharness.Field<Control>("m_driverbuttonSave").Enabled, 10000, "Save enabled");
+				int iSent = standinharness.Sent("setvalue").Count;
+				standinharness.Click("m_driverbuttonSave");
+				Answer(standinharness, standinharness.Dialog<ProfileFormSave>(), DialogResult.Cancel);
+				standinharness.Click("m_driverbuttonProfileReset");
+				Choose(standinharness, "m_driverdroplistDocumentType", "photo");
+				standinharness.WaitFor(() => standinharness.Sent("setvalue").Count > iSent, 10000, "the document type sent");
+				Assert.Empty(standinharness.Sent("profilesave"));
+				Assert.Equal(new[] { "id=documenttype value=photo" }, standinharness.Sent("setvalue").Skip(iSent).Select(Text));
+			}
+		}
+
 		[Fact]
 		public void MoveDownAndUpReorderTheShortcutsLocally()
 		{
