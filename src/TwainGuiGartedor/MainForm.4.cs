@@ -20,7 +20,8 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
             string strCamera = "";
 
             if( m_comboboxSideToConfigure.SelectedValue != null ) {
-                switch( m_comboboxSideToConfigure.SelectedValue.ToString() ) {
+                string strSide = m_comboboxSideToConfigure.SelectedValue.ToString();
+                switch( strSide ) {
                     case "images_both":
                         // "images_both" keeps the current camera, so a side change never switches
                         // cameras while both sides share settings.
@@ -29,14 +30,14 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
                     case "images_bothcolor":
                     case "images_bothgrayscale":
                     case "images_bothbitonal":
-                        strCamera = (m_comboboxSideToConfigure.SelectedValue.ToString() == "images_bothbitonal") ? STR_CAMERA_BITONAL_FRONT : STR_CAMERA_COLOR_FRONT;
+                        strCamera = (strSide == "images_bothbitonal") ? STR_CAMERA_BITONAL_FRONT : STR_CAMERA_COLOR_FRONT;
                         break;
                     case "images_front":
                     case "images_frontcolor":
                     case "images_frontgrayscale":
                     case "images_frontbitonal":
-                        if (m_comboboxSideToConfigure.SelectedValue.ToString() != "images_front")
-                            strCamera = (m_comboboxSideToConfigure.SelectedValue.ToString() == "images_frontbitonal") ? STR_CAMERA_BITONAL_FRONT : STR_CAMERA_COLOR_FRONT;
+                        if (strSide != "images_front")
+                            strCamera = (strSide == "images_frontbitonal") ? STR_CAMERA_BITONAL_FRONT : STR_CAMERA_COLOR_FRONT;
                         else if (m_treeviewImageFront.SelectedNode != null)
                         {
                             if (m_treeviewImageFront.SelectedNode.ImageIndex == TreeViewIcon_Bitonal)
@@ -51,7 +52,9 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
                     case "images_backbitonal":
                         // A rear-only document keeps its image types in the front tree, so the
                         // rear camera of the plain back entry is chosen from the front tree's selected node.
-                        if (m_comboboxSideToConfigure.SelectedValue.ToString() == "images_back" && m_driverdroplistInputDocument.SelectedValue != null && m_driverdroplistInputDocument.SelectedValue.ToString() == STR_INPUT_ONESIDED_REAR)
+                        if (strSide != "images_back")
+                            strCamera = (strSide == "images_backbitonal") ? STR_CAMERA_BITONAL_REAR : STR_CAMERA_COLOR_REAR;
+                        else if (m_driverdroplistInputDocument.SelectedValue != null && m_driverdroplistInputDocument.SelectedValue.ToString() == STR_INPUT_ONESIDED_REAR)
                         {
                             if (m_treeviewImageFront.SelectedNode != null)
                             {
@@ -61,8 +64,6 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
                                     strCamera = STR_CAMERA_COLOR_REAR;
                             }
                         }
-                        else if (m_comboboxSideToConfigure.SelectedValue.ToString() != "images_back")
-                            strCamera = (m_comboboxSideToConfigure.SelectedValue.ToString() == "images_backbitonal") ? STR_CAMERA_BITONAL_REAR : STR_CAMERA_COLOR_REAR;
                         else
                         {
                             if (m_treeviewImageBack.SelectedNode != null)
