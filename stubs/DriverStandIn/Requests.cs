@@ -245,6 +245,13 @@ namespace DriverStandIn
 				m_table.Set("iatemplate", "custom");
 				listReport.Add("iatemplate");
 			}
+			if (a_strId == "iatemplate" && a_strValue == "standard")
+			{
+				// The standard template has the table's own fields.
+				string[] astrFields = { "iatemplatea", "iatemplateb", "iatemplatec", "iatemplated" };
+				foreach (string str in astrFields) m_table.Set(str, m_table[str].Start);
+				listReport.AddRange(astrFields);
+			}
 			if (a_strId == "camera")
 			{
 				listReport.AddRange(m_table.CameraWindowIds.Concat(m_table.CameraIds));
@@ -265,7 +272,7 @@ namespace DriverStandIn
 				for (int ii = 0; ii < 4; ii++) m_table.Set(astrFrame[ii], (ii < 2) ? "0" : aiPage[ii - 2].ToString());
 				listReport.AddRange(astrFrame);
 			}
-			if (a_strId.StartsWith("imageoffset") || a_strId == "imagewidth" || a_strId == "imageheight" || a_strId == "windowsize")
+			if (a_strId.StartsWith("imageoffset") || a_strId == "imagewidth" || a_strId == "imageheight" || a_strId == "imageskewangle" || a_strId == "windowsize")
 			{
 				a_list.Add(WindowsReport());
 			}
@@ -313,7 +320,7 @@ namespace DriverStandIn
 			return m_table[a_strId].Options.Where(astr => a_strId != "calibrationtype" || Value("firmware") != "flatbed" || m_table.Labels.ContainsKey("calibration_prompt_flatbed" + astr[0])).ToList();
 		}
 
-		/// <summary>The scan area as reportwindows: sent at start and when its offsets or size change (the angle stays with the UI's frame)</summary>
+		/// <summary>The scan area as reportwindows: sent at start and when its offsets, size or angle change</summary>
 		private Command WindowsReport() { return Reports.Windows(new[] { "imageoffsetx", "imageoffsety", "imagewidth", "imageheight", "imageskewangle" }.Select(str => new[] { str, Value(str) })); }
 
 		/// <summary>

@@ -14,8 +14,8 @@ namespace DriverStandIn
 	internal class SettingsTable
 	{
 		#region public types
-		/// <summary>A setting: its value (and text), access, and enum options or range (min, max, step, disable)</summary>
-		public class Setting { public string Id, Value, Text, Access = "readwrite"; public List<string[]> Options; public long[] Range; }
+		/// <summary>A setting: its value (and text), its value in the data file, access, and enum options or range (min, max, step, disable)</summary>
+		public class Setting { public string Id, Value, Start, Text, Access = "readwrite"; public List<string[]> Options; public long[] Range; }
 		#endregion public types
 
 		#region public methods
@@ -194,7 +194,7 @@ namespace DriverStandIn
 		#region private methods
 		private Setting Define(string a_strId, string a_strValue)
 		{
-			Setting setting = new Setting { Id = a_strId, Value = a_strValue };
+			Setting setting = new Setting { Id = a_strId, Value = a_strValue, Start = a_strValue };
 			m_dictionarySettings[a_strId] = setting;
 			m_listOrder.Add(setting);
 			return setting;

@@ -206,7 +206,7 @@ namespace Velneto.LorsaTix.Tests
 			}
 		}
 
-		/// <summary>J31: Reset of a changed template sends the template's own setting back</summary>
+		/// <summary>J31: Reset of a changed template sends the template's own setting back; the widths are the template's again</summary>
 		[Fact]
 		public void ResetOfAChangedTemplateSendsTheTemplate()
 		{
@@ -217,6 +217,7 @@ namespace Velneto.LorsaTix.Tests
 				Click(standinharness, "m_drivertoolstripbuttonIATemplateReset");
 				WaitSent(standinharness, "iatemplate=standard");
 				standinharness.WaitFor(() => standinharness.Field<ComboBox>("m_comboboxIATemplate").Text == "Standard", 10000, "the template reset");
+				standinharness.WaitFor(() => new[] { "A", "B", "C", "D" }.Select(str => standinharness.Field<NumericUpDown>("m_numericupdownIAWidth" + str).Value).SequenceEqual(new[] { 3m, 3m, 0m, 0m }), 10000, "the standard widths");
 			}
 		}
 

@@ -359,7 +359,11 @@ namespace Velneto.LorsaTix.Tests
 			}
 		}
 
-		/// <summary>J40: the long confirmation for a colour that a multiple colour uses shows its text and buttons inside the box; No, clicked, learns nothing</summary>
+		/// <summary>
+		/// J40: the long confirmation for a colour that a multiple colour uses shows its text and
+		/// buttons inside the box; No, clicked, learns nothing. A short one-line box with two
+		/// buttons and an icon shows whole too.
+		/// </summary>
 		[Fact]
 		public void LearnConfirmationShowsWholeAndItsNoLearnsNothing()
 		{
@@ -377,21 +381,29 @@ namespace Velneto.LorsaTix.Tests
 				Tab(h, "m_drivertabpageEcdoCustomAdvanced");
 				int iSaved = h.Sent("ecdocustomsave").Count;
 				h.Click("m_driverbuttonEcdoCustomAdvancedLearn");
-				MessageBoxForm messageboxform = h.Dialog<MessageBoxForm>();
-				Control[] acontrol = h.Invoke(() => All(messageboxform).Where(c => c.Visible && (c is Button || c is Label)).ToArray());
-				Assert.Contains("used by a multiple color", h.Invoke(() => acontrol.OfType<Label>().Single().Text));
-				foreach (Control control in acontrol)
-				{
-					Assert.True(h.Invoke(() => messageboxform.ClientRectangle.Contains(messageboxform.RectangleToClient(control.RectangleToScreen(control.ClientRectangle)))), control.Text + " lies outside the box");
-				}
-				h.MouseClick(acontrol.OfType<Button>().Single(b => b.DialogResult == DialogResult.No));
-				h.WaitFor(() => !messageboxform.Visible, 10000, "message box closed");
+				Assert.Contains("used by a multiple color", AnswerNo(h));
 				Assert.Equal(iSaved, h.Sent("ecdocustomsave").Count);
 				Assert.Empty(h.Sent("ecdocustomlearnvariability"));
+				h.Form.BeginInvoke((MethodInvoker)(() => UI.DriverForms.MessageBox.Show(h.Form, "Clear the debug log?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Warning)));
+				Assert.Equal("Clear the debug log?", AnswerNo(h));
 			}
 		}
 
 		#region helpers
+
+		/// <summary>Checks that the message box shown has its text and buttons inside it, clicks No and returns the text</summary>
+		private static string AnswerNo(StandInHarness a_h)
+		{
+			MessageBoxForm messageboxform = a_h.Dialog<MessageBoxForm>();
+			Control[] acontrol = a_h.Invoke(() => All(messageboxform).Where(c => c.Visible && (c is Button || c is Label)).ToArray());
+			foreach (Control control in acontrol)
+			{
+				Assert.True(a_h.Invoke(() => messageboxform.ClientRectangle.Contains(messageboxform.RectangleToClient(control.RectangleToScreen(control.ClientRectangle)))), control.Text + " lies outside the box");
+			}
+			a_h.MouseClick(acontrol.OfType<Button>().Single(b => b.DialogResult == DialogResult.No));
+			a_h.WaitFor(() => !messageboxform.Visible, 10000, "message box closed");
+			return a_h.Invoke(() => acontrol.OfType<Label>().Single().Text);
+		}
 
 		/// <summary>Home > Settings, Enhancements tab, Configure...; waits until the colours are listed</summary>
 		private static void OpenEditor(StandInHarness a_h)

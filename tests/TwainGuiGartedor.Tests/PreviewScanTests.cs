@@ -123,6 +123,32 @@ namespace Velneto.LorsaTix.Tests
 			}
 		}
 
+		/// <summary>J12: a drag of the rotate grip of a typed frame turns it; after the driver's answers the frame, the Angle box and the last angle sent agree</summary>
+		[Fact]
+		public void RotateDragEndsAtTheAngleTheDriverHolds()
+		{
+			using (StandInHarness harness = new StandInHarness())
+			{
+				DriverPreviewControl preview = Preview(harness);
+				Document(harness, CroppingMap.ManuallySelect);
+				harness.WaitFor(() => preview.AllowUserInput && preview.CurrentSelectionFrame != null, 10000, "an editable frame");
+				Type(harness, "m_drivernumericupdownFrameWidth", 5m);
+				Type(harness, "m_drivernumericupdownFrameHeight", 3m);
+				Type(harness, "m_drivernumericupdownFrameOffsetX", 1.5m);
+				Type(harness, "m_drivernumericupdownFrameOffsetY", 2m);
+				Point point = Point.Round(harness.Invoke(() => Field<PointF>(preview.CurrentSelectionFrame, "m_pointfGripRotate")));
+				Mouse(harness, preview, "OnMouseMove", MouseButtons.None, point);
+				Mouse(harness, preview, "OnMouseDown", MouseButtons.Left, point);
+				Mouse(harness, preview, "OnMouseMove", MouseButtons.Left, new Point(point.X - 2, point.Y + 12));
+				Mouse(harness, preview, "OnMouseUp", MouseButtons.Left, new Point(point.X - 2, point.Y + 12));
+				WaitAnswered(harness);
+				float fAngle = harness.Invoke(() => preview.CurrentSelectionFrame.Angle);
+				Assert.NotEqual(0f, fAngle);
+				Assert.Equal(((long)Math.Round(fAngle * 10000.0)).ToString(), Arg(harness.Sent("setvalue").Last(command => Arg(command, "id") == "imageskewangle"), "value"));
+				Assert.Equal(Math.Round((decimal)fAngle, 4), Value(harness, "m_drivernumericupdownFrameAngle"));
+			}
+		}
+
 		[Fact]
 		public void FrameTakesTheAngleTheDriverReports()
 		{
