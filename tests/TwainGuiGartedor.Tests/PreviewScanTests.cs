@@ -105,9 +105,7 @@ namespace Velneto.LorsaTix.Tests
 		{
 			using (StandInHarness harness = new StandInHarness())
 			{
-				DriverPreviewControl preview = Preview(harness);
-				Document(harness, CroppingMap.ManuallySelect);
-				harness.WaitFor(() => preview.AllowUserInput && preview.CurrentSelectionFrame != null, 10000, "an editable frame");
+				DriverPreviewControl preview = EditableFrame(harness);
 				// A 3 x 5 inch frame 2.75 inches from the left edge turns about its top left corner no further than about 33.3 degrees.
 				Type(harness, "m_drivernumericupdownFrameWidth", 3m);
 				Type(harness, "m_drivernumericupdownFrameHeight", 5m);
@@ -129,9 +127,7 @@ namespace Velneto.LorsaTix.Tests
 		{
 			using (StandInHarness harness = new StandInHarness())
 			{
-				DriverPreviewControl preview = Preview(harness);
-				Document(harness, CroppingMap.ManuallySelect);
-				harness.WaitFor(() => preview.AllowUserInput && preview.CurrentSelectionFrame != null, 10000, "an editable frame");
+				DriverPreviewControl preview = EditableFrame(harness);
 				Type(harness, "m_drivernumericupdownFrameWidth", 5m);
 				Type(harness, "m_drivernumericupdownFrameHeight", 3m);
 				Type(harness, "m_drivernumericupdownFrameOffsetX", 1.5m);
@@ -166,9 +162,7 @@ namespace Velneto.LorsaTix.Tests
 		{
 			using (StandInHarness harness = new StandInHarness())
 			{
-				DriverPreviewControl preview = Preview(harness);
-				Document(harness, CroppingMap.ManuallySelect);
-				harness.WaitFor(() => preview.AllowUserInput && preview.CurrentSelectionFrame != null, 10000, "an editable frame");
+				DriverPreviewControl preview = EditableFrame(harness);
 				// Letter page, 8.5 x 11 inches: a frame 6 inches wide cannot start beyond 2.5 inches, nor one starting at 2.5 be wider than 6.
 				Type(harness, "m_drivernumericupdownFrameWidth", 6m);
 				Type(harness, "m_drivernumericupdownFrameOffsetX", 8m);
@@ -355,6 +349,15 @@ namespace Velneto.LorsaTix.Tests
 			a_harness.Click("m_driverbuttonSettings");
 			a_harness.Click("m_driverbuttonPreview");
 			a_harness.WaitFor(() => preview.Image != null && a_harness.Field<object>("m_stageCurrent").ToString() == "Preview", 15000, "the preview image");
+			return preview;
+		}
+
+		/// <summary>Preview, then Document "Manually select", until the frame can be edited</summary>
+		private static DriverPreviewControl EditableFrame(StandInHarness a_harness)
+		{
+			DriverPreviewControl preview = Preview(a_harness);
+			Document(a_harness, CroppingMap.ManuallySelect);
+			a_harness.WaitFor(() => preview.AllowUserInput && preview.CurrentSelectionFrame != null, 10000, "an editable frame");
 			return preview;
 		}
 

@@ -269,8 +269,8 @@ namespace Velneto.LorsaTix.UI.DriverForms
             ValidateOkToShow();
 
             // Mono's Form does not size itself to its contents (AutoSize, GrowAndShrink): the form
-            // takes the size of the text and of the buttons here: their preferred sizes, since
-            // at Load the text panel is not yet laid out around the icon.
+            // takes the preferred sizes of the text and of the buttons here (at Load the text
+            // panel is not yet laid out around the icon).
             ClientSize = new System.Drawing.Size(Math.Max(tablelayoutpanelBase.PreferredSize.Width, tablelayoutpanelButtons.PreferredSize.Width), tablelayoutpanelBase.PreferredSize.Height + tablelayoutpanelButtons.PreferredSize.Height);
 
             // confirm the buttons top is right
