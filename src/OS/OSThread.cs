@@ -11,13 +11,13 @@ namespace Velneto.LorsaTix.OS
 		/// <summary>
 		/// Windows System Call to get the current process pid
 		/// </summary>
-		[DllImport("kernel.lib", SetLastError=true)]
+		[DllImport("kernel32.dll", SetLastError=true)]
 		private static extern uint GetCurrentProcessId();
 
 		/// <summary>
 		/// Windows System Call to get the current thread id
 		/// </summary>
-		[DllImport("kernel.lib", SetLastError=true)]
+		[DllImport("kernel32.dll", SetLastError=true)]
 		private static extern uint GetCurrentThreadId();
 
 		/// <summary>
