@@ -136,10 +136,10 @@ namespace Velneto.LorsaTix.OS {
                         break;
                 };
 
-                // Without a file name the handle stays zero, and CreateFileMapping then backs the
-                // mapping with the page file.
+                // Without a file name the handle is the invalid-handle value, and CreateFileMapping
+                // then backs the mapping with the page file.
                 if (string.IsNullOrEmpty(a_strFile)) {
-                    m_hFile = (IntPtr)0;
+                    m_hFile = (IntPtr)(-1);
                 }
                 else {
                     m_hFile = CreateFile(
@@ -177,7 +177,10 @@ namespace Velneto.LorsaTix.OS {
                                 // Locks the first byte only; that single byte serves as the
                                 // cross-process lock token for the whole region, and SetFileLock
                                 // uses the same range.
-                                LockFile(m_hFile, 0, 0, 1, 0);
+                                if (!LockFile(m_hFile, 0, 0, 1, 0)) {
+                                    Close();
+                                    return IntPtr.Zero;
+                                }
                             }
                             catch {
                                 Close();
@@ -190,7 +193,10 @@ namespace Velneto.LorsaTix.OS {
                             // lock, so openers of an existing file can wait for it to be released.
                             if (blCreateFile) {
                                 try {
-                                    LockFile(m_hFile, 0, 0, 1, 0);
+                                    if (!LockFile(m_hFile, 0, 0, 1, 0)) {
+                                        Close();
+                                        return IntPtr.Zero;
+                                    }
                                 }
                                 catch {
                                     Close();
@@ -311,7 +317,7 @@ namespace Velneto.LorsaTix.OS {
                         szFopenMode = "r+";
                         break;
                     case OsSharedAlloc.OpenAlways:
-                        szFopenMode = "r+";
+                        szFopenMode = blFileExists ? "r+" : "w+";
                         break;
                 }
 
@@ -381,7 +387,7 @@ namespace Velneto.LorsaTix.OS {
                     u32View = u32FileSize - (a_u32Offset & (uint)~(getpagesize() - 1));
                 }
                 else {
-                    u32View = a_u32View;
+                    u32View = a_u32View + (a_u32Offset & (uint)(getpagesize() - 1));
                     if (u32View > u32FileSize) {
                         u32View = u32FileSize;
                     }
@@ -457,7 +463,7 @@ namespace Velneto.LorsaTix.OS {
         private static extern void GetSystemInfo(ref SYSTEM_INFO lpSystemInfo);
 
         /// <summary>
-        /// Field widths follow the 32-bit layout of the native structure; dwAllocationGranularity
+        /// Pointer-sized fields follow the native width of the process; dwAllocationGranularity
         /// is read by GetPageSize.
         /// </summary>
         [Serializable]
@@ -466,9 +472,9 @@ namespace Velneto.LorsaTix.OS {
         {
             public uint dwOemID;
             public uint dwPageSize;
-            public uint lpMinimumApplicationAddress;
-            public uint lpMaximumApplicationAddress;
-            public uint dwActiveProcessorMask;
+            public IntPtr lpMinimumApplicationAddress;
+            public IntPtr lpMaximumApplicationAddress;
+            public UIntPtr dwActiveProcessorMask;
             public uint dwNumberOrfProcessors;
             public uint dwProcessorType;
             public uint dwAllocationGranularity;
@@ -497,8 +503,8 @@ namespace Velneto.LorsaTix.OS {
             Cpy(a_abDestination, 0, a_ipSource, 0, a_i32Bytes);
         }
         public static void Cpy(byte[] a_abDestination, int a_i32DestinationOffset, IntPtr a_ipSource, int a_i32SourceOffset, int a_i32Bytes) {
-            // The pointer goes through int, so the address is truncated to 32 bits.
-            IntPtr src = (IntPtr)((int)a_ipSource + a_i32SourceOffset);
+            // The pointer goes through Int64, so the full address is kept.
+            IntPtr src = (IntPtr)((Int64)a_ipSource + a_i32SourceOffset);
             System.Runtime.InteropServices.Marshal.Copy(src, a_abDestination, a_i32DestinationOffset, a_i32Bytes);
         }
 
@@ -507,7 +513,7 @@ namespace Velneto.LorsaTix.OS {
         }
 
         public static void Cpy(IntPtr a_ipDestination, int a_i32DestinationOffset, byte[] a_abSource, int a_i32SourceOffset, int a_i32Bytes) {
-            IntPtr dst = (IntPtr)((int)a_ipDestination + a_i32DestinationOffset);
+            IntPtr dst = (IntPtr)((Int64)a_ipDestination + a_i32DestinationOffset);
             System.Runtime.InteropServices.Marshal.Copy(a_abSource, a_i32SourceOffset, dst, a_i32Bytes);
         }
 
@@ -536,9 +542,9 @@ namespace Velneto.LorsaTix.OS {
                 return;
             }
 
-            // Passing true to fDeleteOld frees references held in the unmanaged block before the
+            // Passing false to fDeleteOld leaves the freshly allocated block untouched before the
             // copy.
-            System.Runtime.InteropServices.Marshal.StructureToPtr(a_objectSource, ipHeap, true);
+            System.Runtime.InteropServices.Marshal.StructureToPtr(a_objectSource, ipHeap, false);
             Cpy(a_abDestination, ipHeap, a_i32Bytes);
             System.Runtime.InteropServices.Marshal.FreeHGlobal(ipHeap);
         }
@@ -546,7 +552,7 @@ namespace Velneto.LorsaTix.OS {
         // a_ipSource = IntPtr
         // a_i32Offset = 0
         public static object StructureRead(Type a_typeDestination, IntPtr a_ipSource, Int32 a_i32SourceOffset) {
-            IntPtr src = (IntPtr)((int)a_ipSource + a_i32SourceOffset);
+            IntPtr src = (IntPtr)((Int64)a_ipSource + a_i32SourceOffset);
             return System.Runtime.InteropServices.Marshal.PtrToStructure(src, a_typeDestination);
         }
 
@@ -571,7 +577,7 @@ namespace Velneto.LorsaTix.OS {
         // a_ipDestination = IntPtr
         // a_i32DestinationOffset = 0
         public static void StructureWrite(IntPtr a_ipDestination, Int32 a_i32DestinationOffset, Object a_objectSource) {
-            IntPtr dst = (IntPtr)((int)a_ipDestination + a_i32DestinationOffset);
+            IntPtr dst = (IntPtr)((Int64)a_ipDestination + a_i32DestinationOffset);
             System.Runtime.InteropServices.Marshal.StructureToPtr(a_objectSource, dst, true);
         }
 
@@ -595,16 +601,17 @@ namespace Velneto.LorsaTix.OS {
             SetFileLock(false);
 
             if (OsCfg.IsWindows()) {
+                UnmapViewOfFile(m_ipMemory);
                 if (m_ipFileMapping != (IntPtr)0) {
                     CloseHandle(m_ipFileMapping);
                     m_ipFileMapping = (IntPtr)0;
                 }
-                // Also reached with a zero handle when the mapping had no file.
+                // Also reached with the invalid-handle value when the mapping had no file.
                 CloseHandle(m_hFile);
                 m_hFile = (IntPtr)0;
             }
             else {
-                munmap(m_ipMemory, m_u32MappedLen);
+                munmap((IntPtr)((Int64)m_ipMemory & ~(Int64)(getpagesize() - 1)), m_u32MappedLen);
                 fclose(m_intptrFile);
                 m_u32MappedLen = 0;
             }
@@ -854,6 +861,10 @@ namespace Velneto.LorsaTix.OS {
                            uint dwFileOffsetHigh,
                            uint dwFileOffsetLow,
                            uint dwNumberOfBytesToMap );
+
+        [DllImport( "kernel32.dll", SetLastError = true )]
+        static extern bool UnmapViewOfFile(
+                           IntPtr lpBaseAddress );
 
         #region unix/linux extern
         [DllImport( "libc", SetLastError = true )]
