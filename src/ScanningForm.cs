@@ -164,9 +164,8 @@ namespace Velneto.LorsaTix
 				m_blDeviceOffline			= false;
 
 				// Stops any countdown that is still running before this update may start a new
-				// one. If m_iTimeout is already zero, the timer has stopped itself in
-				// m_timer_Tick.
-				if (m_iTimeout > 0)
+				// one. A timer whose count has just reached zero is stopped here too.
+				if (m_timer != null)
 				{
 					m_timer.Stop();
 				}
@@ -471,8 +470,8 @@ namespace Velneto.LorsaTix
 		private void StartTiming()
 		{
 			// Every call makes a new timer and wires its Tick to this form. The old timer is not
-			// stopped or released here, so callers stop it first, as DialogUpdate does when
-			// m_iTimeout is above zero.
+			// stopped or released here, so callers stop it first, as DialogUpdate does whenever
+			// a timer exists.
 			m_timer		= new System.Windows.Forms.Timer();
 
 			m_timer.Interval	= 1000;
