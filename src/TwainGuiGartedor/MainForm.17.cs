@@ -452,13 +452,13 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 				this.SetCurrentCamera();
 			}
 
-			// For a bitonal result this stores GrayScale, not Bitonal, as the front selection
+			// For a bitonal result this stores Bitonal as the front selection
 			// index.
 			switch (strCameraDesired)
 			{
 			case "bitonalfront":
 			case "bitonalrear":
-				m_iSelectedImageIndexFront = (int)ImageFormat.GrayScale;
+				m_iSelectedImageIndexFront = (int)ImageFormat.Bitonal;
 				break;
 
 			case "colorfront":
@@ -625,7 +625,7 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 			switch (strCameraDesired)
 			{
 			case "bitonalrear":
-				m_iSelectedImageIndexBack = (int)ImageFormat.GrayScale;
+				m_iSelectedImageIndexBack = (int)ImageFormat.Bitonal;
 				break;
 
 			case "colorrear":
