@@ -70,7 +70,7 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 
                 if (!blStyleBoldAvailable)
                 {
-                    arrayListPossibleStyles.Remove(m_valueitemPrinterFontStyleNormal);
+                    arrayListPossibleStyles.Remove(m_valueitemPrinterFontStyleBold);
                 }
 
                 if (!blOrientation0Available)
@@ -842,13 +842,15 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
                 return;
             }
 
-            // Picking 2 or 3 only checks that box. Picking anything else clears both.
+            // Picking 2 or 3 checks that box and clears the other. Picking anything else clears both.
             if (m_comboboxPatchTransfer.SelectedValue.ToString() == m_drivercheckboxPatchTransfer2.LabelName)
             {
+                m_drivercheckboxPatchTransfer3.Checked = false;
                 m_drivercheckboxPatchTransfer2.Checked = true;
             }
             else if (m_comboboxPatchTransfer.SelectedValue.ToString() == m_drivercheckboxPatchTransfer3.LabelName)
             {
+                m_drivercheckboxPatchTransfer2.Checked = false;
                 m_drivercheckboxPatchTransfer3.Checked = true;
             }
             else

@@ -46,6 +46,7 @@ namespace Velneto.LorsaTix.Tests
 				new[] { "Patch", "m_drivercheckboxPatchType3", "", "patchtype3=true" },
 				new[] { "Patch", "m_drivercheckboxPatchType4", "", "patchtype4=true" },
 				new[] { "Patch", "m_drivercheckboxPatchType6", "", "patchtype6=true" },
+				new[] { "Patch", "m_comboboxPatchTransfer", "patchtransfer2", "patchtransfer2=true" },
 				new[] { "Patch", "m_comboboxPatchTransfer", "patchtransfer3", "patchtransfer3=true" },
 				new[] { "Patch", "m_drivercheckboxPatchHead1", "", "patchhead1=true" },
 				new[] { "Patch", "m_drivercheckboxPatchHead4", "", "patchhead4=true" },
@@ -63,6 +64,8 @@ namespace Velneto.LorsaTix.Tests
 					User(standinharness, astrRow[1], astrRow[2]);
 					WaitSent(standinharness, astrRow[3]);
 				}
+				// Transfer as level 3 picked after level 2 switches level 2 off.
+				WaitSent(standinharness, "patchtransfer2=false");
 				// The feeder timeout is off: its box greys once the driver reports the Disable value.
 				standinharness.WaitFor(() => !standinharness.Field<Control>("m_drivernumericupdownAdfTimeout").Enabled, 10000, "timeout box greyed");
 			}
@@ -141,8 +144,10 @@ namespace Velneto.LorsaTix.Tests
 		[Fact]
 		public void PrinterOffersOnlyWhatKeepsThePrintStringWithinFortyCharacters()
 		{
-			using (StandInHarness standinharness = OpenDevice("Printer"))
+			// A printer with the normal fonts alone offers the normal style alone.
+			using (StandInHarness standinharness = OpenDevice("Printer", "setup --table \"enum printerfont smallcine\" --table \"option smallcine smallcine\" --table \"option smallcine180 smallcine180\""))
 			{
+				Assert.Equal(new[] { "enum_printerfontstyle_normal" }, standinharness.Invoke(() => standinharness.Field<ComboBox>("m_comboboxPrinterFontStyle").Items.Cast<ValueItem>().Select(valueitem => valueitem.Value).ToArray()));
 				AddItems(standinharness, "index", "date");
 				WaitExample(standinharness, "000001MM/DD/YYYY");
 				User(standinharness, "m_comboboxPrinterDateFormat", "ddd");
@@ -259,9 +264,9 @@ namespace Velneto.LorsaTix.Tests
 		}
 
 		/// <summary>Starts the program, goes Settings > Device > and selects the tab m_drivertabpageDevice&lt;a_strTab&gt;</summary>
-		private static StandInHarness OpenDevice(string a_strTab)
+		private static StandInHarness OpenDevice(string a_strTab, string a_strUiMode = "setup")
 		{
-			StandInHarness standinharness = new StandInHarness();
+			StandInHarness standinharness = new StandInHarness(a_strUiMode);
 			standinharness.Click("m_driverbuttonSettings");
 			standinharness.Click("m_driverbuttonDevice");
 			SelectTab(standinharness, a_strTab);
