@@ -32,8 +32,8 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 			// Add forced compression
 			if (m_blForceCompressionDefined && m_driverdroplistForceCompression.Items.Count > 1)
 			{
-				// This adds to the driver drop list's own DataSource ArrayList, not to a copy.
-				// Each call appends m_valueitemForceCompression again.
+				// This adds to a copy, so the driver drop list's own DataSource ArrayList is left as is.
+				compressionItems = new ArrayList(compressionItems);
 				compressionItems.Add(m_valueitemForceCompression);
 			}
 
@@ -438,7 +438,7 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 			if (!m_driverdroplistAddBorder.Enabled)
 			{
 				// Disable when the value for this is not defined to add border
-				if (m_driverdroplistAddBorder.SelectedValue.ToString() == "false"
+				if (strAddBorderDriver == "false"
 					&& map.OurDocument != "enum_croppingdocument_automaticstraighten")
 					blDriverAddBorder = false;
 			}

@@ -222,6 +222,11 @@ namespace Velneto.LorsaTix.Tests
 				harness.WaitFor(() => ((IList)harness.Field<ComboBox>("m_comboboxCroppingDocument").DataSource).Count == 1, 10000, "one document choice");
 				Assert.False(harness.Invoke(() => harness.Field<ComboBox>("m_comboboxCroppingDocument").Enabled || comboboxImage.Enabled));
 				Assert.Equal(CroppingMap.AutoDetect, harness.Invoke(() => harness.Field<ComboBox>("m_comboboxCroppingDocument").SelectedValue));
+				// A device without add border (disabled, no value) still gets its cropping choices: deskew on shows Straighten.
+				Execute(harness, Report("reportenum", "id", "addborder"), Report("reportaccesses", "id", "addborder", "access", "disabled"),
+					Report("reportenum", "id", "imagedeskew", "value", "false", "text", "Off", "value", "true", "text", "On"),
+					Report("reportvalues", "id", "imagedeskew", "value", "true", "text", "On"));
+				harness.WaitFor(() => (string)harness.Field<ComboBox>("m_comboboxCroppingDocument").SelectedValue == CroppingMap.AutoDetectStraighten, 10000, "Straighten shown");
 			}
 		}
 
