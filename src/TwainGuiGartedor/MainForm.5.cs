@@ -180,7 +180,7 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
                 {
                     // The field value is turned into 1/1200 inch so it can be clamped against the
                     // preview's width limits, which are compared in that unit.
-                    int th = (int)Units.Convert(m_unitCurrent, Units.Unit.TwelveHundredthsOfAnInch, (double)m_drivernumericupdownFrameWidth.Value, g.DpiX);
+                    int th = (int)Units.Convert(m_unitCurrent, Units.Unit.TwelveHundredthsOfAnInch, (double)m_drivernumericupdownFrameWidth.Value, (m_unitCurrent == Units.Unit.Pixels) ? m_dResolution : g.DpiX);
 
                     if (th < min) th = min;
                     if (th > max) th = max;
@@ -192,7 +192,7 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
                     // The clamped value is written back so an out-of-range entry snaps to the
                     // limit; this reenters the handler, and the clamped value passes through again
                     // unchanged.
-                    m_drivernumericupdownFrameWidth.Value = (decimal)Units.Convert(Units.Unit.TwelveHundredthsOfAnInch, m_unitCurrent, th, g.DpiX);
+                    m_drivernumericupdownFrameWidth.Value = (decimal)Units.Convert(Units.Unit.TwelveHundredthsOfAnInch, m_unitCurrent, th, (m_unitCurrent == Units.Unit.Pixels) ? m_dResolution : g.DpiX);
                 }
                 m_driverpreviewcontrol.UpdatingFromDriver = m_blUpdatingFromDriver = false;
             }
@@ -210,14 +210,14 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
                 int max = m_driverpreviewcontrol.GetMaxXOffset();
                 using (Graphics g = this.m_driverpreviewcontrol.CreateGraphics())
                 {
-                    int th = (int)Units.Convert(m_unitCurrent, Units.Unit.TwelveHundredthsOfAnInch, (double)m_drivernumericupdownFrameOffsetX.Value, g.DpiX);
+                    int th = (int)Units.Convert(m_unitCurrent, Units.Unit.TwelveHundredthsOfAnInch, (double)m_drivernumericupdownFrameOffsetX.Value, (m_unitCurrent == Units.Unit.Pixels) ? m_dResolution : g.DpiX);
 
                     if (th < min) th = min;
                     if (th > max) th = max;
 
                     m_driverpreviewcontrol.CurrentSelectionFrame.X = (int)Units.Convert(Units.Unit.TwelveHundredthsOfAnInch, Units.Unit.Pixels, th, g.DpiX);
 
-                    m_drivernumericupdownFrameOffsetX.Value = (decimal)Units.Convert(Units.Unit.TwelveHundredthsOfAnInch, m_unitCurrent, th, g.DpiX);
+                    m_drivernumericupdownFrameOffsetX.Value = (decimal)Units.Convert(Units.Unit.TwelveHundredthsOfAnInch, m_unitCurrent, th, (m_unitCurrent == Units.Unit.Pixels) ? m_dResolution : g.DpiX);
                 }
                 m_driverpreviewcontrol.UpdatingFromDriver = m_blUpdatingFromDriver = false;
             }
@@ -236,14 +236,14 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
                 using (Graphics g = this.m_driverpreviewcontrol.CreateGraphics())
                 {
                     // Vertical values use DpiY, horizontal ones use DpiX.
-                    int th = (int)Units.Convert(m_unitCurrent, Units.Unit.TwelveHundredthsOfAnInch, (double)m_drivernumericupdownFrameOffsetY.Value, g.DpiY);
+                    int th = (int)Units.Convert(m_unitCurrent, Units.Unit.TwelveHundredthsOfAnInch, (double)m_drivernumericupdownFrameOffsetY.Value, (m_unitCurrent == Units.Unit.Pixels) ? m_dResolution : g.DpiY);
 
                     if (th < min) th = min;
                     if (th > max) th = max;
 
                     m_driverpreviewcontrol.CurrentSelectionFrame.Y = (int)Units.Convert(Units.Unit.TwelveHundredthsOfAnInch, Units.Unit.Pixels, th, g.DpiY);
 
-                    m_drivernumericupdownFrameOffsetY.Value = (decimal)Units.Convert(Units.Unit.TwelveHundredthsOfAnInch, m_unitCurrent, th, g.DpiY);
+                    m_drivernumericupdownFrameOffsetY.Value = (decimal)Units.Convert(Units.Unit.TwelveHundredthsOfAnInch, m_unitCurrent, th, (m_unitCurrent == Units.Unit.Pixels) ? m_dResolution : g.DpiY);
                 }
                 m_driverpreviewcontrol.UpdatingFromDriver = m_blUpdatingFromDriver = false;
             }
@@ -261,14 +261,14 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
                 int max = m_driverpreviewcontrol.GetMaxHeight();
                 using (Graphics g = this.m_driverpreviewcontrol.CreateGraphics())
                 {
-                    int th = (int)Units.Convert(m_unitCurrent, Units.Unit.TwelveHundredthsOfAnInch, (double)m_drivernumericupdownFrameHeight.Value, g.DpiY);
+                    int th = (int)Units.Convert(m_unitCurrent, Units.Unit.TwelveHundredthsOfAnInch, (double)m_drivernumericupdownFrameHeight.Value, (m_unitCurrent == Units.Unit.Pixels) ? m_dResolution : g.DpiY);
 
                     if (th < min) th = min;
                     if (th > max) th = max;
 
                     m_driverpreviewcontrol.CurrentSelectionFrame.Height = (int)Units.Convert(Units.Unit.TwelveHundredthsOfAnInch, Units.Unit.Pixels, th, g.DpiY);
 
-                    m_drivernumericupdownFrameHeight.Value = (decimal)Units.Convert(Units.Unit.TwelveHundredthsOfAnInch, m_unitCurrent, th, g.DpiY);
+                    m_drivernumericupdownFrameHeight.Value = (decimal)Units.Convert(Units.Unit.TwelveHundredthsOfAnInch, m_unitCurrent, th, (m_unitCurrent == Units.Unit.Pixels) ? m_dResolution : g.DpiY);
                 }
                 m_driverpreviewcontrol.UpdatingFromDriver = m_blUpdatingFromDriver = false;
             }

@@ -177,6 +177,15 @@ namespace Velneto.LorsaTix.Tests
 				WaitSent(harness, "imageoffsety", "12900");
 				Type(harness, "m_drivernumericupdownFrameHeight", 20m);
 				Assert.Equal(4m, Value(harness, "m_drivernumericupdownFrameHeight"));
+				// In pixels the boxes count the scan's pixels (200 dpi): 500 x 700 pixels are 2.5 x 3.5 inches.
+				harness.Invoke(() => harness.Field<DriverToolStripDropDownButton>("m_drivertoolstripdropdownbuttonPreviewUnits").DropDownItems.Cast<ToolStripItem>().First(item => ((ValueItem)item.Tag).Value == "pixels").PerformClick());
+				WaitSent(harness, "units", "pixels");
+				WaitAnswered(harness);
+				Type(harness, "m_drivernumericupdownFrameWidth", 500m);
+				Type(harness, "m_drivernumericupdownFrameHeight", 700m);
+				WaitSent(harness, "imagewidth", "3000");
+				WaitSent(harness, "imageheight", "4200");
+				Assert.Equal(500m, Value(harness, "m_drivernumericupdownFrameWidth"));
 			}
 		}
 
