@@ -194,6 +194,8 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 		private void m_imagedroplist_SelectedIndexChanged(object a_objectSender, System.EventArgs a_eventargs)
 		{
 			// Relies on the drop list's order matching m_arraylistImageFiles.
+			if(m_imagedroplist.SelectedIndex < 0)
+				return;
 			m_strSelectedImageFile = (String) m_arraylistImageFiles[m_imagedroplist.SelectedIndex];
 		}
 
@@ -222,7 +224,7 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 					{
 						foreach(String file in files)
 						{
-							Image new_image = Image.FromFile(file);
+							Image new_image = LoadImageOrNull(file);
 							if(new_image == null)
 							{
 								Log.WriteMessage("Could not load image file: " + file);
@@ -247,7 +249,7 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 					{
 						foreach(String file in files)
 						{
-							Image new_image = Image.FromFile(file);
+							Image new_image = LoadImageOrNull(file);
 							if(new_image == null)
 							{
 								Log.WriteMessage("Could not load image file: " + file);
@@ -277,6 +279,18 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 					// A preset file not found in either folder gives IndexOf -1.
 					m_imagedroplist.SelectedIndex = m_arraylistImageFiles.IndexOf(m_strSelectedImageFile);
 				}
+			}
+		}
+
+		private static Image LoadImageOrNull(string a_strFile)
+		{
+			try
+			{
+				return Image.FromFile(a_strFile);
+			}
+			catch(Exception)
+			{
+				return null;
 			}
 		}
 

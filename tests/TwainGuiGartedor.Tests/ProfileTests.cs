@@ -135,6 +135,7 @@ namespace Velneto.LorsaTix.Tests
 		{
 			using (StandInHarness standinharness = new StandInHarness())
 			{
+				File.WriteAllText(ProfileFile(standinharness, "broken.png"), "not a picture");
 				string strPicture = Rename(standinharness, "Everyday", "shortcutdarkorange.png");
 				standinharness.WaitFor(() => Selected(standinharness).Text == "Everyday", 10000, "the renamed shortcut");
 				Assert.Equal("text=Everyday", Text(standinharness.Sent("profilerename").Single()));
