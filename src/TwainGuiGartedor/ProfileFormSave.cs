@@ -198,7 +198,8 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 		private void m_imagedroplist_SelectedIndexChanged(object a_objectSender, EventArgs a_eventargs) {
 			// The drop list index is used directly into m_arraylistImageFiles, so it and
 			// m_arraylistImages must always be added to in the same order.
-			m_strSelectedImageFile = m_arraylistImageFiles[m_imagedroplist.SelectedIndex].ToString();
+			if (m_imagedroplist.SelectedIndex >= 0)
+				m_strSelectedImageFile = m_arraylistImageFiles[m_imagedroplist.SelectedIndex].ToString();
 		}
 
 		private void m_driverbuttonBrowseImages_Click(object a_objectSender, EventArgs a_eventargs) {
@@ -285,7 +286,12 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
                     string[] file = System.IO.Directory.GetFiles(templatesDirectory, ext);
                     if (file != null) {
                         foreach (string strFileName in file) {
-                            image = Image.FromFile(strFileName);
+                            try {
+                                image = Image.FromFile(strFileName);
+                            }
+                            catch (OutOfMemoryException) {
+                                image = null;
+                            }
 
                             if (image == null)
                                 Log.WriteMessage("Could not load image file: " + strFileName);
@@ -305,7 +311,12 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
                     string[] file = System.IO.Directory.GetFiles(extraImagesDirectory, ext);
                     if (file != null) {
                         foreach (string strFileName in file) {
-                            image = Image.FromFile(strFileName);
+                            try {
+                                image = Image.FromFile(strFileName);
+                            }
+                            catch (OutOfMemoryException) {
+                                image = null;
+                            }
 
                             if (image == null)
                                 Log.WriteMessage("Could not load image file: " + strFileName);

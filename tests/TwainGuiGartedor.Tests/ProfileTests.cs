@@ -97,6 +97,8 @@ namespace Velneto.LorsaTix.Tests
 		{
 			using (StandInHarness standinharness = new StandInHarness())
 			{
+				// A file that is no picture among the pictures is left out of the list.
+				File.WriteAllText(ProfileFile(standinharness, "broken.png"), "not a picture");
 				string strPicture = SaveAs(standinharness, "My scans", "shortcutseagreen.png");
 				Assert.Equal(new[] { "Default", "Black and white text", "My scans" }, Tree(standinharness));
 				Assert.Contains("<image>" + strPicture + "</image>", File.ReadAllText(ProfileFile(standinharness, "myscans.xml")));
