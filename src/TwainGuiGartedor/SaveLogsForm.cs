@@ -442,7 +442,21 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
             }
 
             // create the directory
-            Directory.CreateDirectory(m_textboxLogsDirectory.Text);
+            try
+            {
+                Directory.CreateDirectory(m_textboxLogsDirectory.Text);
+            }
+            catch (Exception e)
+            {
+                Log.WriteMessage(e.Message);
+                foreach (Control control in Controls)
+                {
+                    control.Enabled = true;
+                }
+                Cursor = Cursors.Default;
+                m_blSaving = false;
+                return;
+            }
 
             // setup the log q
             for (int i = 0; i < LOG_Q_SIZE; ++i)
@@ -703,37 +717,44 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
             m_blNoMoreLogs = true;
             m_threadSaveLogs.Join();
 
-            // make version string
-            Version VersionOfAssembly = Assembly.GetExecutingAssembly().GetName().Version;
-            // format version string
-            string strVersion = String.Format("{0:d2}{1:d2}{2:d2}{3:d2}",
-                VersionOfAssembly.Major,
-                VersionOfAssembly.Minor,
-                VersionOfAssembly.Build,
-                VersionOfAssembly.Revision);
-
-            // add the directory with the RM state to the logs directory
-            string strRMSourcePath = OsFile.PathAppend(Directory.GetParent(m_strLogsDirectory).FullName, "common");
-            strRMSourcePath = OsFile.PathAppend(strRMSourcePath, "hippo");
-            string strRMDestPath = OsFile.PathAppend(m_strLogsDirectory, "common");
-            strRMDestPath = OsFile.PathAppend(strRMDestPath, "hippo");
-            CopyDirectory(strRMSourcePath, strRMDestPath, true);
-
-            // Archive is named after the last part of the logs directory with the .eklog
-            // extension, placed in the chosen folder.
-            string strPackagePath = OsFile.PathAppend(m_textboxLogsDirectory.Text, OsFile.PathSplit(m_strLogsDirectory) + ".eklog");
-
-            bool blPackOk = PackageFile.PackageDirectory(strPackagePath, m_strLogsDirectory, m_drivercheckboxIncludeImages.Checked, strVersion);
-
-            // A failed pack is only logged; the temporary copy is still removed and the dialog
-            // still closes.
-            if (!blPackOk)
+            try
             {
-                Log.WriteMessage("Failed to pack the directory: " + m_strLogsDirectory);
-            }
+                // make version string
+                Version VersionOfAssembly = Assembly.GetExecutingAssembly().GetName().Version;
+                // format version string
+                string strVersion = String.Format("{0:d2}{1:d2}{2:d2}{3:d2}",
+                    VersionOfAssembly.Major,
+                    VersionOfAssembly.Minor,
+                    VersionOfAssembly.Build,
+                    VersionOfAssembly.Revision);
 
-            // remove the RM directory from the logs directory
-            Directory.Delete(strRMDestPath, true);
+                // add the directory with the RM state to the logs directory
+                string strRMSourcePath = OsFile.PathAppend(Directory.GetParent(m_strLogsDirectory).FullName, "common");
+                strRMSourcePath = OsFile.PathAppend(strRMSourcePath, "hippo");
+                string strRMDestPath = OsFile.PathAppend(m_strLogsDirectory, "common");
+                strRMDestPath = OsFile.PathAppend(strRMDestPath, "hippo");
+                CopyDirectory(strRMSourcePath, strRMDestPath, true);
+
+                // Archive is named after the last part of the logs directory with the .eklog
+                // extension, placed in the chosen folder.
+                string strPackagePath = OsFile.PathAppend(m_textboxLogsDirectory.Text, OsFile.PathSplit(m_strLogsDirectory) + ".eklog");
+
+                bool blPackOk = PackageFile.PackageDirectory(strPackagePath, m_strLogsDirectory, m_drivercheckboxIncludeImages.Checked, strVersion);
+
+                // A failed pack is only logged; the temporary copy is still removed and the dialog
+                // still closes.
+                if (!blPackOk)
+                {
+                    Log.WriteMessage("Failed to pack the directory: " + m_strLogsDirectory);
+                }
+
+                // remove the RM directory from the logs directory
+                Directory.Delete(strRMDestPath, true);
+            }
+            catch (Exception e)
+            {
+                Log.WriteMessage(e.Message);
+            }
 
             DonePackingLogs();
         }

@@ -159,9 +159,9 @@ namespace Velneto.LorsaTix.Tests
 		}
 
 		/// <summary>
-		/// Save As: the folder starts at the desktop and Save is disabled while it is empty; Save
-		/// asks the driver for each log, refuses to close while saving, and packs the log directory
-		/// with the logs it wrote into folder/logs.eklog
+		/// Save As: the folder starts at the desktop and Save is disabled while it is empty; a folder
+		/// that cannot be made leaves the dialog usable; Save asks the driver for each log, refuses to
+		/// close while saving, and packs the log directory with the logs it wrote into folder/logs.eklog
 		/// </summary>
 		[Fact]
 		public void SaveLogsPacksTheLogDirectory()
@@ -177,6 +177,10 @@ namespace Velneto.LorsaTix.Tests
 				Button buttonSave = Field<Button>(form, "m_driverbuttonSave");
 				Assert.Equal(OsCfg.GetDesktopDirectory(), standinharness.Invoke(() => textbox.Text));
 				Assert.False(standinharness.Invoke(() => { textbox.Text = ""; return buttonSave.Enabled; }));
+				// A folder that cannot be made (a file stands in its place): nothing is asked for, and the dialog stays usable.
+				File.WriteAllText(strFolder, "");
+				Assert.True(standinharness.Invoke(() => { textbox.Text = Path.Combine(strFolder, "logs"); buttonSave.PerformClick(); return buttonSave.Enabled; }));
+				File.Delete(strFolder);
 				Assert.True(standinharness.Invoke(() =>
 				{
 					textbox.Text = strFolder;
