@@ -177,6 +177,15 @@ namespace Velneto.LorsaTix.Tests
 				WaitSent(harness, "imageoffsety", "12900");
 				Type(harness, "m_drivernumericupdownFrameHeight", 20m);
 				Assert.Equal(4m, Value(harness, "m_drivernumericupdownFrameHeight"));
+				// In pixels the boxes count the scan's pixels (200 dpi): 500 x 700 pixels are 2.5 x 3.5 inches.
+				harness.Invoke(() => harness.Field<DriverToolStripDropDownButton>("m_drivertoolstripdropdownbuttonPreviewUnits").DropDownItems.Cast<ToolStripItem>().First(item => ((ValueItem)item.Tag).Value == "pixels").PerformClick());
+				WaitSent(harness, "units", "pixels");
+				WaitAnswered(harness);
+				Type(harness, "m_drivernumericupdownFrameWidth", 500m);
+				Type(harness, "m_drivernumericupdownFrameHeight", 700m);
+				WaitSent(harness, "imagewidth", "3000");
+				WaitSent(harness, "imageheight", "4200");
+				Assert.Equal(500m, Value(harness, "m_drivernumericupdownFrameWidth"));
 			}
 		}
 
@@ -222,6 +231,11 @@ namespace Velneto.LorsaTix.Tests
 				harness.WaitFor(() => ((IList)harness.Field<ComboBox>("m_comboboxCroppingDocument").DataSource).Count == 1, 10000, "one document choice");
 				Assert.False(harness.Invoke(() => harness.Field<ComboBox>("m_comboboxCroppingDocument").Enabled || comboboxImage.Enabled));
 				Assert.Equal(CroppingMap.AutoDetect, harness.Invoke(() => harness.Field<ComboBox>("m_comboboxCroppingDocument").SelectedValue));
+				// A device without add border (disabled, no value) still gets its cropping choices: deskew on shows Straighten.
+				Execute(harness, Report("reportenum", "id", "addborder"), Report("reportaccesses", "id", "addborder", "access", "disabled"),
+					Report("reportenum", "id", "imagedeskew", "value", "false", "text", "Off", "value", "true", "text", "On"),
+					Report("reportvalues", "id", "imagedeskew", "value", "true", "text", "On"));
+				harness.WaitFor(() => (string)harness.Field<ComboBox>("m_comboboxCroppingDocument").SelectedValue == CroppingMap.AutoDetectStraighten, 10000, "Straighten shown");
 			}
 		}
 

@@ -97,6 +97,8 @@ namespace Velneto.LorsaTix.Tests
 		{
 			using (StandInHarness standinharness = new StandInHarness())
 			{
+				// A file that is no picture among the pictures is left out of the list.
+				File.WriteAllText(ProfileFile(standinharness, "broken.png"), "not a picture");
 				string strPicture = SaveAs(standinharness, "My scans", "shortcutseagreen.png");
 				Assert.Equal(new[] { "Default", "Black and white text", "My scans" }, Tree(standinharness));
 				Assert.Contains("<image>" + strPicture + "</image>", File.ReadAllText(ProfileFile(standinharness, "myscans.xml")));
@@ -135,6 +137,7 @@ namespace Velneto.LorsaTix.Tests
 		{
 			using (StandInHarness standinharness = new StandInHarness())
 			{
+				File.WriteAllText(ProfileFile(standinharness, "broken.png"), "not a picture");
 				string strPicture = Rename(standinharness, "Everyday", "shortcutdarkorange.png");
 				standinharness.WaitFor(() => Selected(standinharness).Text == "Everyday", 10000, "the renamed shortcut");
 				Assert.Equal("text=Everyday", Text(standinharness.Sent("profilerename").Single()));
