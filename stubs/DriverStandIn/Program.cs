@@ -1,6 +1,6 @@
 // DriverStandIn: a plain stand-in for the scanner driver and the scanner, the hosts the UI
 // (TwainGuiGartedor) talks to and that this project does not have. It plays the driver's part of
-// the task protocol (shared/PROTOCOL.md) only as far as the UI needs to run: it listens on
+// the task protocol only as far as the UI needs to run: it listens on
 // 127.0.0.1, starts the UI, accepts the UI's three sockets, opens the UI with uicreate and answers
 // each request from a small settings table (settings.txt beside it), from profile files and from
 // log files. It is not a scanner: previews are drawings, scans are a progress dialog over a few

@@ -7,7 +7,7 @@ namespace DriverStandIn
 {
 	/// <summary>
 	/// Builds every command the stand-in sends to the UI. All command and argument names of the
-	/// driver-to-UI direction are in this file (shared/PROTOCOL.md §4.3), so they can be changed
+	/// driver-to-UI direction are in this file, so they can be changed
 	/// in one place.
 	/// </summary>
 	internal static class Reports

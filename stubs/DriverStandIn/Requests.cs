@@ -15,7 +15,7 @@ namespace DriverStandIn
 	/// Answers the UI's requests. Each request task gets one reply task whose reply id is the
 	/// request's id, ending with reportstatus; the answers are computed from the settings table,
 	/// the profile files and the log files. Request command names are the UI's request method
-	/// names in lower case (shared/PROTOCOL.md §5.1); the names of what is sent back are in Reports.
+	/// names in lower case; the names of what is sent back are in Reports.
 	/// </summary>
 	internal class Requests
 	{

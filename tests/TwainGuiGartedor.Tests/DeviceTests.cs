@@ -11,7 +11,7 @@ using Xunit;
 namespace Velneto.LorsaTix.Tests
 {
 	/// <summary>
-	/// The Device panel (J28-J34) through MainForm against the stand-in: what the user changes on
+	/// The Device panel through MainForm against the stand-in: what the user changes on
 	/// each tab reaches the driver as setvalue, and what comes back is what the user sees.
 	/// </summary>
 	public class DeviceTests
@@ -23,7 +23,7 @@ namespace Velneto.LorsaTix.Tests
 			// expected. Check boxes are clicked, numeric boxes stepped up once.
 			string[][] aastrRows =
 			{
-				// J28 General: feeder, timeout (the On box sends the range's Disable value), power saver, counter
+				// General: feeder, timeout (the On box sends the range's Disable value), power saver, counter
 				new[] { "General", "m_driverdroplistPaperSource", "automatic", "papersource=automatic" },
 				new[] { "General", "m_driverdroplistAdfTimeoutResponse", "pausescanning", "adftimeoutresponse=pausescanning" },
 				new[] { "General", "m_drivercheckboxAdfAutoStart", "", "adfautostart=true" },
@@ -33,14 +33,14 @@ namespace Velneto.LorsaTix.Tests
 				new[] { "General", "m_drivernumericupdownLowPowerModeTimeout", "", "lowpowermodetimeout=16" },
 				new[] { "General", "m_drivercheckboxLowPowerModeTimeout", "", "lowpowermodetimeout=0" },
 				new[] { "General", "m_drivertextboxPrinterIndex2", "500", "printerindex=500" },
-				// J30 Multifeed: length On (sends the slider's value), ultrasonic sensitivity and sensors, action
+				// Multifeed: length On (sends the slider's value), ultrasonic sensitivity and sensors, action
 				new[] { "Multifeed", "m_drivercheckboxMultifeedLength", "", "multifeedlength=600" },
 				new[] { "Multifeed", "m_driverdroplistMultifeedUddsSensitivity", "high", "multifeeduddssensitivity=high" },
 				new[] { "Multifeed", "m_drivercheckboxMultifeedUddsSensorLeft", "", "multifeeduddssensorleft=false" },
 				new[] { "Multifeed", "m_drivercheckboxMultifeedUddsSensorCenter", "", "multifeeduddssensorcenter=false" },
 				new[] { "Multifeed", "m_drivercheckboxMultifeedUddsSensorRight", "", "multifeeduddssensorright=false" },
 				new[] { "Multifeed", "m_driverdroplistMultifeedResponse", "continuescanning", "multifeedresponse=continuescanning" },
-				// J33 Patch: types, transfer (the combo sets a hidden check box), heads, tone
+				// Patch: types, transfer (the combo sets a hidden check box), heads, tone
 				new[] { "Patch", "m_drivercheckboxPatchType1", "", "patchtype1=true" },
 				new[] { "Patch", "m_drivercheckboxPatchType2", "", "patchtype2=true" },
 				new[] { "Patch", "m_drivercheckboxPatchType3", "", "patchtype3=true" },
@@ -51,7 +51,7 @@ namespace Velneto.LorsaTix.Tests
 				new[] { "Patch", "m_drivercheckboxPatchHead1", "", "patchhead1=true" },
 				new[] { "Patch", "m_drivercheckboxPatchHead4", "", "patchhead4=true" },
 				new[] { "Patch", "m_drivercheckboxPatchAlarm", "", "patchalarm=true" },
-				// J34 OCP: function keys
+				// OCP: function keys
 				new[] { "Ocp", "m_driverdroplistFunctionKey1", "scan", "functionkey1=scan" },
 				new[] { "Ocp", "m_driverdroplistFunctionKey3", "scan", "functionkey3=scan" },
 			};
@@ -211,7 +211,7 @@ namespace Velneto.LorsaTix.Tests
 			}
 		}
 
-		/// <summary>J31: Reset of a changed template sends the template's own setting back; the widths are the template's again</summary>
+		/// <summary>Reset of a changed template sends the template's own setting back; the widths are the template's again</summary>
 		[Fact]
 		public void ResetOfAChangedTemplateSendsTheTemplate()
 		{

@@ -33,7 +33,7 @@ namespace Velneto.LorsaTix.Tests
 
 		public DiagnosticsTests() { m_aobjectLabels = m_afieldinfoLabels.Select(fieldinfo => fieldinfo.GetValue(null)).ToArray(); }
 
-		#region service diagnostics (J44-J53, J56)
+		#region service diagnostics
 
 		[Fact]
 		public void DiagnosticsOpensFromDeviceAndTheFlatbedShipsTheScanner()
@@ -217,7 +217,7 @@ namespace Velneto.LorsaTix.Tests
 		}
 		#endregion
 
-		#region end-of-line station (J60-J63)
+		#region end-of-line station
 
 		[Fact]
 		public void EolChecklistRunsEachStepAndAPassedTestMovesOn()

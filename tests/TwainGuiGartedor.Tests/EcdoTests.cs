@@ -13,7 +13,7 @@ using static Velneto.LorsaTix.Tests.StandInHarness;
 namespace Velneto.LorsaTix.Tests
 {
 	/// <summary>
-	/// The custom colour dropout editor (jobs J35-J41) run from the main window against the
+	/// The custom colour dropout editor run from the main window against the
 	/// stand-in driver, which keeps the custom colours.
 	/// </summary>
 	public class EcdoTests
@@ -323,7 +323,7 @@ namespace Velneto.LorsaTix.Tests
 			}
 		}
 
-		/// <summary>J37: outline values of one key, typed over the box's text and left with Tab, are taken one after the other</summary>
+		/// <summary>Outline values of one key, typed over the box's text and left with Tab, are taken one after the other</summary>
 		[Fact]
 		public void OneKeyOutlineValuesTypedAndLeftWithTabAreTaken()
 		{
@@ -341,7 +341,7 @@ namespace Velneto.LorsaTix.Tests
 			}
 		}
 
-		/// <summary>J35: Configure... opens the editor again after it was left with an unsaved colour listed before a saved one</summary>
+		/// <summary>Configure... opens the editor again after it was left with an unsaved colour listed before a saved one</summary>
 		[Fact]
 		public void ConfigureOpensTheEditorAgainAfterItWasLeftWithAnUnsavedColour()
 		{
@@ -360,7 +360,7 @@ namespace Velneto.LorsaTix.Tests
 		}
 
 		/// <summary>
-		/// J40: the long confirmation for a colour that a multiple colour uses shows its text and
+		/// The long confirmation for a colour that a multiple colour uses shows its text and
 		/// buttons inside the box; No, clicked, learns nothing. A short one-line box with two
 		/// buttons and an icon shows whole too.
 		/// </summary>

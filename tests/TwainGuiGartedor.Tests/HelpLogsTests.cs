@@ -14,8 +14,8 @@ using static Velneto.LorsaTix.Tests.StandInHarness;
 namespace Velneto.LorsaTix.Tests
 {
 	/// <summary>
-	/// Help and About, the debug settings and the logs of the Diagnostics panel (J42, J43, J54,
-	/// J55, J57, J58, J59), through MainForm against the stand-in driver.
+	/// Help and About, the debug settings and the logs of the Diagnostics panel, through MainForm
+	/// against the stand-in driver.
 	/// </summary>
 	public class HelpLogsTests
 	{

@@ -10,7 +10,7 @@ using Xunit;
 namespace Velneto.LorsaTix.Tests
 {
 	/// <summary>
-	/// The Image and Advanced panels (J17-J27) against the stand-in: what the user changes reaches
+	/// The Image and Advanced panels against the stand-in: what the user changes reaches
 	/// the driver, and what the driver reports back is what the user sees.
 	/// </summary>
 	public class ImageAdvancedTests
@@ -91,7 +91,7 @@ namespace Velneto.LorsaTix.Tests
 		private static bool Visible(StandInHarness a_h, string a_strField) { return a_h.Invoke(() => a_h.Field<Control>(a_strField).Visible); }
 		#endregion
 
-		/// <summary>J19-J24: each driver control of the Image panel sends its change and shows the driver's reply</summary>
+		/// <summary>Each driver control of the Image panel sends its change and shows the driver's reply</summary>
 		[Fact]
 		public void ImageControlsSendTheirChangeAndShowTheDriversReply()
 		{
@@ -165,7 +165,7 @@ namespace Velneto.LorsaTix.Tests
 			return a_h.Invoke(() => combobox.Items.Cast<object>().Select(Value).ToArray());
 		}
 
-		/// <summary>J18: the format goes out as one batch that moves the window to the other camera; the Adjustments tab follows</summary>
+		/// <summary>The format goes out as one batch that moves the window to the other camera; the Adjustments tab follows</summary>
 		[Fact]
 		public void ScanAsFormatSwitchesCameraInOneBatchAndAdjustmentsFollow()
 		{
@@ -186,7 +186,7 @@ namespace Velneto.LorsaTix.Tests
 			}
 		}
 
-		/// <summary>J19: compression through the hidden lists, the forced entry offered once and shown back as the current choice</summary>
+		/// <summary>Compression through the hidden lists, the forced entry offered once and shown back as the current choice</summary>
 		[Fact]
 		public void CompressionGoesThroughTheHiddenListsWithTheForcedEntry()
 		{
@@ -203,7 +203,7 @@ namespace Velneto.LorsaTix.Tests
 			}
 		}
 
-		/// <summary>J22: only the panel of the mode shows; "use preview content" needs a preview in content mode; size mode takes the minimum for the format</summary>
+		/// <summary>Only the panel of the mode shows; "use preview content" needs a preview in content mode; size mode takes the minimum for the format</summary>
 		[Fact]
 		public void BlankPageDetectionShowsTheModesPanelAndUsesThePreviewContent()
 		{
@@ -229,7 +229,7 @@ namespace Velneto.LorsaTix.Tests
 			}
 		}
 
-		/// <summary>J24: only inches, centimeters and pixels; a new unit relabels the fields and changes their display factor</summary>
+		/// <summary>Only inches, centimeters and pixels; a new unit relabels the fields and changes their display factor</summary>
 		[Fact]
 		public void UnitsRelabelTheFieldsAndTheirDisplayFactor()
 		{
@@ -273,7 +273,7 @@ namespace Velneto.LorsaTix.Tests
 			});
 		}
 
-		/// <summary>J25: images per side goes out as one batch; the trees show the streams; the toolbar's enable rules; back to one image sticks</summary>
+		/// <summary>Images per side goes out as one batch; the trees show the streams; the toolbar's enable rules; back to one image sticks</summary>
 		[Fact]
 		public void ImagesPerSideFillTheTreesAndTheToolbarFollowsItsRules()
 		{
@@ -306,7 +306,7 @@ namespace Velneto.LorsaTix.Tests
 			}
 		}
 
-		/// <summary>J17: with different sides the Side combo offers front and back; back selects the rear camera</summary>
+		/// <summary>With different sides the Side combo offers front and back; back selects the rear camera</summary>
 		[Fact]
 		public void SideToConfigureSelectsTheCamera()
 		{
@@ -324,7 +324,7 @@ namespace Velneto.LorsaTix.Tests
 			}
 		}
 
-		/// <summary>J17: with two images a side and different sides, each Side entry of an image type sends its side's camera of that type and stays picked</summary>
+		/// <summary>With two images a side and different sides, each Side entry of an image type sends its side's camera of that type and stays picked</summary>
 		[Fact]
 		public void SideEntriesOfTheImageTypesSelectTheirCameras()
 		{
@@ -351,7 +351,7 @@ namespace Velneto.LorsaTix.Tests
 		}
 
 		/// <summary>
-		/// J17: with two images a side and sides alike, the "Both" black and white entry sends the front bitonal
+		/// With two images a side and sides alike, the "Both" black and white entry sends the front bitonal
 		/// camera (and the input document is sent after it); with a rear-only document, the typed Back entries
 		/// send their own rear camera whichever node of the front tree is selected
 		/// </summary>
@@ -384,7 +384,7 @@ namespace Velneto.LorsaTix.Tests
 			}
 		}
 
-		/// <summary>J26: sides different on and off (off batched with the front camera), each side keeping its own values; the merge choice and its picture</summary>
+		/// <summary>Sides different on and off (off batched with the front camera), each side keeping its own values; the merge choice and its picture</summary>
 		[Fact]
 		public void SidesDifferentAndMergeReachTheDriver()
 		{
@@ -423,7 +423,7 @@ namespace Velneto.LorsaTix.Tests
 			}
 		}
 
-		/// <summary>J27: the auto-colour modes bring the Content Settings tab; sensitivity, amount, threshold and Learn reach the driver</summary>
+		/// <summary>The auto-colour modes bring the Content Settings tab; sensitivity, amount, threshold and Learn reach the driver</summary>
 		[Fact]
 		public void AutoColorContentSettingsReachTheDriver()
 		{
@@ -450,7 +450,7 @@ namespace Velneto.LorsaTix.Tests
 			}
 		}
 
-		/// <summary>J23: Configure... shows exactly when the driver offers "form data is color" (ecdotreatascolor)</summary>
+		/// <summary>Configure... shows exactly when the driver offers "form data is color" (ecdotreatascolor)</summary>
 		[Fact]
 		public void ColorDropoutConfigureFollowsTreatAsColor()
 		{
@@ -462,7 +462,7 @@ namespace Velneto.LorsaTix.Tests
 			}
 		}
 
-		/// <summary>J20: a number of one key typed over the box's text and left with Tab reaches the driver, and so does the next one</summary>
+		/// <summary>A number of one key typed over the box's text and left with Tab reaches the driver, and so does the next one</summary>
 		[Fact]
 		public void OneKeyNumbersTypedOverTheTextAndLeftWithTabReachTheDriver()
 		{

@@ -18,8 +18,8 @@ using Task = Velneto.LorsaTix.OS.XmlTaskInterface.Task;
 namespace Velneto.LorsaTix.Tests
 {
 	/// <summary>
-	/// Jobs J11-J16 and the driver's prompts, through MainForm against the stand-in driver: preview,
-	/// the crop frame, the cropping combos, scan with its progress dialog, OK and Cancel.
+	/// Preview and scan and the driver's prompts, through MainForm against the stand-in driver:
+	/// preview, the crop frame, the cropping combos, scan with its progress dialog, OK and Cancel.
 	/// </summary>
 	public class PreviewScanTests : IDisposable
 	{
@@ -121,7 +121,7 @@ namespace Velneto.LorsaTix.Tests
 			}
 		}
 
-		/// <summary>J12: a drag of the rotate grip of a typed frame turns it; after the driver's answers the frame, the Angle box and the last angle sent agree</summary>
+		/// <summary>A drag of the rotate grip of a typed frame turns it; after the driver's answers the frame, the Angle box and the last angle sent agree</summary>
 		[Fact]
 		public void RotateDragEndsAtTheAngleTheDriverHolds()
 		{

@@ -195,7 +195,7 @@ namespace Velneto.LorsaTix.Tests
 			}
 		}
 
-		/// <summary>J07: with no shortcut left, Save opens Save As and Reset sends no shortcut</summary>
+		/// <summary>With no shortcut left, Save opens Save As and Reset sends no shortcut</summary>
 		[Fact]
 		public void AfterTheLastShortcutIsDeletedSaveOpensSaveAsAndResetSendsNone()
 		{
