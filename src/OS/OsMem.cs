@@ -74,20 +74,20 @@ namespace Velneto.LorsaTix.OS {
             uint u32FileSize = a_u32Size;
 
             // Guards against leaking the current mapping by overwriting m_ipMemory.
-            if (m_ipMemory != (IntPtr)0) {
+            if (m_ipMemory != IntPtr.Zero) {
                 Log.WriteMessage("memory already created");
-                return (IntPtr)0;
+                return IntPtr.Zero;
             }
 
             // The parameters are unsigned, so "<= 0" only tests for zero; the messages' -1 means
             // zero here.
             if (a_ossharedalloc != OsSharedAlloc.Open && a_u32View <= 0) {
                 Log.WriteMessage("view can only be -1 for open");
-                return (IntPtr)0;
+                return IntPtr.Zero;
             }
             if (a_ossharedalloc != OsSharedAlloc.Open && a_u32Size <= 0) {
                 Log.WriteMessage("size can only be -1 for open");
-                return (IntPtr)0;
+                return IntPtr.Zero;
             }
 
             // Save the file's name in the local class for posterity.
@@ -146,10 +146,10 @@ namespace Velneto.LorsaTix.OS {
                         a_strFile
                         , FileAccess.GenericRead | FileAccess.GenericWrite
                         , FileShare.Read | FileShare.Write | FileShare.Delete
-                        , (IntPtr)0 //lpSecurityAttributes
+                        , IntPtr.Zero //lpSecurityAttributes
                         , dwCreationDisposition
                         , dwFlagsAndAttributes
-                        , (IntPtr)0 // TemplateFile
+                        , IntPtr.Zero // TemplateFile
                     );
 
                     // Catches INVALID_HANDLE_VALUE (-1); a null handle would not be caught by this
@@ -209,7 +209,7 @@ namespace Velneto.LorsaTix.OS {
                             break;
                     }
 
-                    u32FileSize = GetFileSize(m_hFile, (IntPtr)0);
+                    u32FileSize = GetFileSize(m_hFile, IntPtr.Zero);
                     Log.WriteDebugMessage("filesize is..." + u32FileSize);
 
                     // Open with size zero adopts the current file size so the mapping covers the
@@ -224,7 +224,7 @@ namespace Velneto.LorsaTix.OS {
                             SetFilePointer(
                                 m_hFile // handle to file
                                 , (int)a_u32Size + (int)GetPageSize() - 1 & ~((int)GetPageSize() - 1)  // bytes to move pointer
-                                , (IntPtr)0 // bytes to move pointer
+                                , IntPtr.Zero // bytes to move pointer
                                 , MoveMethod.Begin   // move method
                             );
                         }
@@ -248,13 +248,13 @@ namespace Velneto.LorsaTix.OS {
                 // covers exactly the requested bytes.
                 m_ipFileMapping = CreateFileMapping(
                      m_hFile
-                    , (IntPtr)0 // IntPtr lpFileMappingAttributes,
+                    , IntPtr.Zero // IntPtr lpFileMappingAttributes,
                     , PageProtection.ReadWrite // uint flProtect,
                     , 0 // uint dwMaximumSizeHigh,
                     , a_u32Size // uint dwMaximumSizeLow,
                     , null // string lpName
                 );
-                if (m_ipFileMapping == (IntPtr)0) {
+                if (m_ipFileMapping == IntPtr.Zero) {
                     Log.WriteMessage("unable to create file map");
                     Close();
                     return IntPtr.Zero;
@@ -268,9 +268,9 @@ namespace Velneto.LorsaTix.OS {
                     , FILE_MAP_WRITE | FILE_MAP_READ // uint dwDesiredAccess
                     , 0 // uint dwFileOffsetHigh
                     , a_u32Offset // uint dwFileOffsetLow
-                    , (uint)u32View // uint dwNumberOfBytesToMap
+                    , u32View // uint dwNumberOfBytesToMap
                 );
-                if (m_ipMemory == (IntPtr)0) {
+                if (m_ipMemory == IntPtr.Zero) {
                     Log.WriteMessage(
                         "unable to map view of file..."
                         + Marshal.GetLastWin32Error()
@@ -322,7 +322,7 @@ namespace Velneto.LorsaTix.OS {
                 }
 
                 IntPtr ifpFile = fopen(a_strFile, szFopenMode);
-                if (ifpFile == (IntPtr)0) {
+                if (ifpFile == IntPtr.Zero) {
                     Log.WriteMessage("fopen failed: " + a_strFile);
                     return IntPtr.Zero;
                 }
@@ -393,7 +393,7 @@ namespace Velneto.LorsaTix.OS {
                     }
                 }
                 IntPtr ipMemory = mmap(
-                    (IntPtr)0
+                    IntPtr.Zero
                     , (IntPtr)u32View
                     , MmapProt.PROT_READ | MmapProt.PROT_WRITE
                     , MmapFlags.MAP_SHARED
@@ -448,7 +448,7 @@ namespace Velneto.LorsaTix.OS {
         /// Releases the lock only if held, so repeated calls are harmless and still report Success.
         /// </summary>
         public OsStatus.OsSts SharedUnlock() {
-            if (m_ipMemory == (IntPtr)0) {
+            if (m_ipMemory == IntPtr.Zero) {
                 return OsStatus.OsSts.Fail;
             }
 
@@ -535,7 +535,7 @@ namespace Velneto.LorsaTix.OS {
             }
 
             IntPtr ipHeap = System.Runtime.InteropServices.Marshal.AllocHGlobal(i32SizeOfStruct);
-            if (ipHeap == (IntPtr)0) {
+            if (ipHeap == IntPtr.Zero) {
                 // On allocation failure the destination is filled with the 0xAA pattern so the
                 // missing data shows up.
                 Set(a_abDestination, 0, 0xAA, a_i32Bytes); //DEBUG
@@ -563,7 +563,7 @@ namespace Velneto.LorsaTix.OS {
             // hold that many bytes past the offset.
             Int32 i32SizeOfStruct = System.Runtime.InteropServices.Marshal.SizeOf(a_typeDestination);
             IntPtr dst = System.Runtime.InteropServices.Marshal.AllocHGlobal(i32SizeOfStruct);
-            if (dst == (IntPtr)0) {
+            if (dst == IntPtr.Zero) {
                 return null;
             }
 
@@ -592,7 +592,7 @@ namespace Velneto.LorsaTix.OS {
         /// calls and the finalizer are harmless.
         /// </summary>
         void Close() {
-            if (m_ipMemory == (IntPtr)0) {
+            if (m_ipMemory == IntPtr.Zero) {
                 return;
             }
 
@@ -602,20 +602,20 @@ namespace Velneto.LorsaTix.OS {
 
             if (OsCfg.IsWindows()) {
                 UnmapViewOfFile(m_ipMemory);
-                if (m_ipFileMapping != (IntPtr)0) {
+                if (m_ipFileMapping != IntPtr.Zero) {
                     CloseHandle(m_ipFileMapping);
-                    m_ipFileMapping = (IntPtr)0;
+                    m_ipFileMapping = IntPtr.Zero;
                 }
                 // Also reached with the invalid-handle value when the mapping had no file.
                 CloseHandle(m_hFile);
-                m_hFile = (IntPtr)0;
+                m_hFile = IntPtr.Zero;
             }
             else {
                 munmap((IntPtr)((Int64)m_ipMemory & ~(Int64)(getpagesize() - 1)), m_u32MappedLen);
                 fclose(m_intptrFile);
                 m_u32MappedLen = 0;
             }
-            m_ipMemory = (IntPtr)0;
+            m_ipMemory = IntPtr.Zero;
         }
 
         /// <summary>

@@ -302,7 +302,7 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
                     // outside Minimum..Maximum throws.
                     if (m_drivernumericupdownFrameAngle.Access != "undefined")
                     {
-                        value = (decimal)(float)m_driverpreviewcontrol.CurrentSelectionFrame.Angle;
+                        value = (decimal)m_driverpreviewcontrol.CurrentSelectionFrame.Angle;
                         value = Math.Max(value, this.m_drivernumericupdownFrameAngle.Minimum);
                         value = Math.Min(value, this.m_drivernumericupdownFrameAngle.Maximum);
                         m_drivernumericupdownFrameAngle.Value = value;

@@ -47,19 +47,19 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 			// m_drivergroupboxIATemplate
 			// 
 			this.m_drivergroupboxIATemplate.Access = null;
-			this.m_drivergroupboxIATemplate.Controls.Add((System.Windows.Forms.Control)(this.m_toolstripIATemplate));
-			this.m_drivergroupboxIATemplate.Controls.Add((System.Windows.Forms.Control)(this.m_comboboxIATemplate));
-			this.m_drivergroupboxIATemplate.Controls.Add((System.Windows.Forms.Control)(this.m_drivergroupboxIALevelToFollow));
-			this.m_drivergroupboxIATemplate.Controls.Add((System.Windows.Forms.Control)(this.m_numericupdownIAWidthD));
-			this.m_drivergroupboxIATemplate.Controls.Add((System.Windows.Forms.Control)(this.m_numericupdownIAWidthC));
-			this.m_drivergroupboxIATemplate.Controls.Add((System.Windows.Forms.Control)(this.m_numericupdownIAWidthB));
-			this.m_drivergroupboxIATemplate.Controls.Add((System.Windows.Forms.Control)(this.m_numericupdownIAWidthA));
-			this.m_drivergroupboxIATemplate.Controls.Add((System.Windows.Forms.Control)(this.m_labelIAFieldA));
-			this.m_drivergroupboxIATemplate.Controls.Add((System.Windows.Forms.Control)(this.m_labelIAFieldD));
-			this.m_drivergroupboxIATemplate.Controls.Add((System.Windows.Forms.Control)(this.m_labelIAFieldC));
-			this.m_drivergroupboxIATemplate.Controls.Add((System.Windows.Forms.Control)(this.m_labelIAFieldB));
-			this.m_drivergroupboxIATemplate.Controls.Add((System.Windows.Forms.Control)(this.m_driverlabelIAWidth));
-			this.m_drivergroupboxIATemplate.Controls.Add((System.Windows.Forms.Control)(this.m_driverlabelIAFormat));
+			this.m_drivergroupboxIATemplate.Controls.Add(this.m_toolstripIATemplate);
+			this.m_drivergroupboxIATemplate.Controls.Add(this.m_comboboxIATemplate);
+			this.m_drivergroupboxIATemplate.Controls.Add(this.m_drivergroupboxIALevelToFollow);
+			this.m_drivergroupboxIATemplate.Controls.Add(this.m_numericupdownIAWidthD);
+			this.m_drivergroupboxIATemplate.Controls.Add(this.m_numericupdownIAWidthC);
+			this.m_drivergroupboxIATemplate.Controls.Add(this.m_numericupdownIAWidthB);
+			this.m_drivergroupboxIATemplate.Controls.Add(this.m_numericupdownIAWidthA);
+			this.m_drivergroupboxIATemplate.Controls.Add(this.m_labelIAFieldA);
+			this.m_drivergroupboxIATemplate.Controls.Add(this.m_labelIAFieldD);
+			this.m_drivergroupboxIATemplate.Controls.Add(this.m_labelIAFieldC);
+			this.m_drivergroupboxIATemplate.Controls.Add(this.m_labelIAFieldB);
+			this.m_drivergroupboxIATemplate.Controls.Add(this.m_driverlabelIAWidth);
+			this.m_drivergroupboxIATemplate.Controls.Add(this.m_driverlabelIAFormat);
 			this.m_drivergroupboxIATemplate.LabelName = "iatemplate_group";
 			this.m_drivergroupboxIATemplate.Location = new System.Drawing.Point(8, 110);
 			this.m_drivergroupboxIATemplate.Name = "m_drivergroupboxIATemplate";
@@ -114,12 +114,12 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 			// m_drivergroupboxIALevelToFollow
 			// 
 			this.m_drivergroupboxIALevelToFollow.Access = null;
-			this.m_drivergroupboxIALevelToFollow.Controls.Add((System.Windows.Forms.Control)(this.m_comboboxIALevelToFollow1));
-			this.m_drivergroupboxIALevelToFollow.Controls.Add((System.Windows.Forms.Control)(this.m_comboboxIALevelToFollow2));
-			this.m_drivergroupboxIALevelToFollow.Controls.Add((System.Windows.Forms.Control)(this.m_comboboxIALevelToFollow3));
-			this.m_drivergroupboxIALevelToFollow.Controls.Add((System.Windows.Forms.Control)(this.m_driverlabelIALevelToFollow1));
-			this.m_drivergroupboxIALevelToFollow.Controls.Add((System.Windows.Forms.Control)(this.m_driverlabelIALevelToFollow2));
-			this.m_drivergroupboxIALevelToFollow.Controls.Add((System.Windows.Forms.Control)(this.m_driverlabelIALevelToFollow3));
+			this.m_drivergroupboxIALevelToFollow.Controls.Add(this.m_comboboxIALevelToFollow1);
+			this.m_drivergroupboxIALevelToFollow.Controls.Add(this.m_comboboxIALevelToFollow2);
+			this.m_drivergroupboxIALevelToFollow.Controls.Add(this.m_comboboxIALevelToFollow3);
+			this.m_drivergroupboxIALevelToFollow.Controls.Add(this.m_driverlabelIALevelToFollow1);
+			this.m_drivergroupboxIALevelToFollow.Controls.Add(this.m_driverlabelIALevelToFollow2);
+			this.m_drivergroupboxIALevelToFollow.Controls.Add(this.m_driverlabelIALevelToFollow3);
 			this.m_drivergroupboxIALevelToFollow.LabelName = "ialeveltofollow";
 			this.m_drivergroupboxIALevelToFollow.Location = new System.Drawing.Point(10, 102);
 			this.m_drivergroupboxIALevelToFollow.Name = "m_drivergroupboxIALevelToFollow";
@@ -285,17 +285,17 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 			// m_drivergroupboxIAStart
 			// 
 			this.m_drivergroupboxIAStart.Access = null;
-			this.m_drivergroupboxIAStart.Controls.Add((System.Windows.Forms.Control)(this.m_lableIAPeriodC));
-			this.m_drivergroupboxIAStart.Controls.Add((System.Windows.Forms.Control)(this.m_lableIAPeriodB));
-			this.m_drivergroupboxIAStart.Controls.Add((System.Windows.Forms.Control)(this.m_lableIAPeriodA));
-			this.m_drivergroupboxIAStart.Controls.Add((System.Windows.Forms.Control)(this.m_textboxIAStartingD));
-			this.m_drivergroupboxIAStart.Controls.Add((System.Windows.Forms.Control)(this.m_labelIAValueD));
-			this.m_drivergroupboxIAStart.Controls.Add((System.Windows.Forms.Control)(this.m_textboxIAStartingC));
-			this.m_drivergroupboxIAStart.Controls.Add((System.Windows.Forms.Control)(this.m_labelIAValueC));
-			this.m_drivergroupboxIAStart.Controls.Add((System.Windows.Forms.Control)(this.m_textboxIAStartingB));
-			this.m_drivergroupboxIAStart.Controls.Add((System.Windows.Forms.Control)(this.m_labelIAValueB));
-			this.m_drivergroupboxIAStart.Controls.Add((System.Windows.Forms.Control)(this.m_textboxIAStartingA));
-			this.m_drivergroupboxIAStart.Controls.Add((System.Windows.Forms.Control)(this.m_labelIAValueA));
+			this.m_drivergroupboxIAStart.Controls.Add(this.m_lableIAPeriodC);
+			this.m_drivergroupboxIAStart.Controls.Add(this.m_lableIAPeriodB);
+			this.m_drivergroupboxIAStart.Controls.Add(this.m_lableIAPeriodA);
+			this.m_drivergroupboxIAStart.Controls.Add(this.m_textboxIAStartingD);
+			this.m_drivergroupboxIAStart.Controls.Add(this.m_labelIAValueD);
+			this.m_drivergroupboxIAStart.Controls.Add(this.m_textboxIAStartingC);
+			this.m_drivergroupboxIAStart.Controls.Add(this.m_labelIAValueC);
+			this.m_drivergroupboxIAStart.Controls.Add(this.m_textboxIAStartingB);
+			this.m_drivergroupboxIAStart.Controls.Add(this.m_labelIAValueB);
+			this.m_drivergroupboxIAStart.Controls.Add(this.m_textboxIAStartingA);
+			this.m_drivergroupboxIAStart.Controls.Add(this.m_labelIAValueA);
 			this.m_drivergroupboxIAStart.LabelName = "iastarting";
 			this.m_drivergroupboxIAStart.Location = new System.Drawing.Point(8, 40);
 			this.m_drivergroupboxIAStart.Name = "m_drivergroupboxIAStart";
@@ -423,12 +423,12 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 			// m_drivertabpageDeviceBatch
 			// 
 			this.m_drivertabpageDeviceBatch.Access = null;
-			this.m_drivertabpageDeviceBatch.Controls.Add((System.Windows.Forms.Control)(this.m_groupboxHiddenDeviceBatch));
-			this.m_drivertabpageDeviceBatch.Controls.Add((System.Windows.Forms.Control)(this.m_comboboxBatchLevel));
-			this.m_drivertabpageDeviceBatch.Controls.Add((System.Windows.Forms.Control)(this.m_drivergroupboxBatchFunction));
-			this.m_drivertabpageDeviceBatch.Controls.Add((System.Windows.Forms.Control)(this.m_drivergroupboxBatchCount));
-			this.m_drivertabpageDeviceBatch.Controls.Add((System.Windows.Forms.Control)(this.m_driverlabelBatchLevel));
-			this.m_drivertabpageDeviceBatch.Controls.Add((System.Windows.Forms.Control)(this.m_drivercheckboxBatch));
+			this.m_drivertabpageDeviceBatch.Controls.Add(this.m_groupboxHiddenDeviceBatch);
+			this.m_drivertabpageDeviceBatch.Controls.Add(this.m_comboboxBatchLevel);
+			this.m_drivertabpageDeviceBatch.Controls.Add(this.m_drivergroupboxBatchFunction);
+			this.m_drivertabpageDeviceBatch.Controls.Add(this.m_drivergroupboxBatchCount);
+			this.m_drivertabpageDeviceBatch.Controls.Add(this.m_driverlabelBatchLevel);
+			this.m_drivertabpageDeviceBatch.Controls.Add(this.m_drivercheckboxBatch);
 			this.m_drivertabpageDeviceBatch.HelpContext = "Device_Batch.htm";
 			this.m_drivertabpageDeviceBatch.LabelName = "tab_devicebatch";
 			this.m_drivertabpageDeviceBatch.Location = new System.Drawing.Point(4, 22);
@@ -441,8 +441,8 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 			// 
 			// m_groupboxHiddenDeviceBatch
 			// 
-			this.m_groupboxHiddenDeviceBatch.Controls.Add((System.Windows.Forms.Control)(this.m_driverdroplistBatchLevel));
-			this.m_groupboxHiddenDeviceBatch.Controls.Add((System.Windows.Forms.Control)(this.m_driverdroplistBatchFunctionStart));
+			this.m_groupboxHiddenDeviceBatch.Controls.Add(this.m_driverdroplistBatchLevel);
+			this.m_groupboxHiddenDeviceBatch.Controls.Add(this.m_driverdroplistBatchFunctionStart);
 			this.m_groupboxHiddenDeviceBatch.Location = new System.Drawing.Point(8, 297);
 			this.m_groupboxHiddenDeviceBatch.Name = "m_groupboxHiddenDeviceBatch";
 			this.m_groupboxHiddenDeviceBatch.Size = new System.Drawing.Size(378, 76);
@@ -488,10 +488,10 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 			// m_drivergroupboxBatchFunction
 			// 
 			this.m_drivergroupboxBatchFunction.Access = null;
-			this.m_drivergroupboxBatchFunction.Controls.Add((System.Windows.Forms.Control)(this.m_comboboxBatchFunctionStart));
-			this.m_drivergroupboxBatchFunction.Controls.Add((System.Windows.Forms.Control)(this.m_driverdroplistBatchFunctionStop));
-			this.m_drivergroupboxBatchFunction.Controls.Add((System.Windows.Forms.Control)(this.m_driverlabelBatchFunctionStop));
-			this.m_drivergroupboxBatchFunction.Controls.Add((System.Windows.Forms.Control)(this.m_driverlabelBatchFunctionStart));
+			this.m_drivergroupboxBatchFunction.Controls.Add(this.m_comboboxBatchFunctionStart);
+			this.m_drivergroupboxBatchFunction.Controls.Add(this.m_driverdroplistBatchFunctionStop);
+			this.m_drivergroupboxBatchFunction.Controls.Add(this.m_driverlabelBatchFunctionStop);
+			this.m_drivergroupboxBatchFunction.Controls.Add(this.m_driverlabelBatchFunctionStart);
 			this.m_drivergroupboxBatchFunction.LabelName = "batchfunction";
 			this.m_drivergroupboxBatchFunction.Location = new System.Drawing.Point(8, 172);
 			this.m_drivergroupboxBatchFunction.Name = "m_drivergroupboxBatchFunction";
@@ -550,11 +550,11 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 			// m_drivergroupboxBatchCount
 			// 
 			this.m_drivergroupboxBatchCount.Access = null;
-			this.m_drivergroupboxBatchCount.Controls.Add((System.Windows.Forms.Control)(this.m_labelBatch));
-			this.m_drivergroupboxBatchCount.Controls.Add((System.Windows.Forms.Control)(this.m_drivernumericupdownBatchCount));
-			this.m_drivergroupboxBatchCount.Controls.Add((System.Windows.Forms.Control)(this.m_drivertrackbarBatchCount));
-			this.m_drivergroupboxBatchCount.Controls.Add((System.Windows.Forms.Control)(this.m_labelBatchCountMax));
-			this.m_drivergroupboxBatchCount.Controls.Add((System.Windows.Forms.Control)(this.m_labelBatchCountMin));
+			this.m_drivergroupboxBatchCount.Controls.Add(this.m_labelBatch);
+			this.m_drivergroupboxBatchCount.Controls.Add(this.m_drivernumericupdownBatchCount);
+			this.m_drivergroupboxBatchCount.Controls.Add(this.m_drivertrackbarBatchCount);
+			this.m_drivergroupboxBatchCount.Controls.Add(this.m_labelBatchCountMax);
+			this.m_drivergroupboxBatchCount.Controls.Add(this.m_labelBatchCountMin);
 			this.m_drivergroupboxBatchCount.LabelName = "batchcount";
 			this.m_drivergroupboxBatchCount.Location = new System.Drawing.Point(8, 84);
 			this.m_drivergroupboxBatchCount.Name = "m_drivergroupboxBatchCount";
@@ -658,10 +658,10 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 			// m_drivertabpageDevicePatch
 			// 
 			this.m_drivertabpageDevicePatch.Access = null;
-			this.m_drivertabpageDevicePatch.Controls.Add((System.Windows.Forms.Control)(this.m_drivergroupboxPatchRecognize));
-			this.m_drivertabpageDevicePatch.Controls.Add((System.Windows.Forms.Control)(this.m_groupboxHiddenDevicePatch));
-			this.m_drivertabpageDevicePatch.Controls.Add((System.Windows.Forms.Control)(this.m_drivercheckboxPatchAlarm));
-			this.m_drivertabpageDevicePatch.Controls.Add((System.Windows.Forms.Control)(this.m_drivergroupboxPatchHeads));
+			this.m_drivertabpageDevicePatch.Controls.Add(this.m_drivergroupboxPatchRecognize);
+			this.m_drivertabpageDevicePatch.Controls.Add(this.m_groupboxHiddenDevicePatch);
+			this.m_drivertabpageDevicePatch.Controls.Add(this.m_drivercheckboxPatchAlarm);
+			this.m_drivertabpageDevicePatch.Controls.Add(this.m_drivergroupboxPatchHeads);
 			this.m_drivertabpageDevicePatch.HelpContext = "Device_Patch.htm";
 			this.m_drivertabpageDevicePatch.LabelName = "tab_devicepatch";
 			this.m_drivertabpageDevicePatch.Location = new System.Drawing.Point(4, 22);
@@ -675,11 +675,11 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 			// m_drivergroupboxPatchRecognize
 			// 
 			this.m_drivergroupboxPatchRecognize.Access = null;
-			this.m_drivergroupboxPatchRecognize.Controls.Add((System.Windows.Forms.Control)(this.m_drivergroupboxPatchFeature));
-			this.m_drivergroupboxPatchRecognize.Controls.Add((System.Windows.Forms.Control)(this.m_comboboxPatchTransfer));
-			this.m_drivergroupboxPatchRecognize.Controls.Add((System.Windows.Forms.Control)(this.m_driverlabelPatchTransfer));
-			this.m_drivergroupboxPatchRecognize.Controls.Add((System.Windows.Forms.Control)(this.m_drivercheckboxPatchType3));
-			this.m_drivergroupboxPatchRecognize.Controls.Add((System.Windows.Forms.Control)(this.m_drivercheckboxPatchType2));
+			this.m_drivergroupboxPatchRecognize.Controls.Add(this.m_drivergroupboxPatchFeature);
+			this.m_drivergroupboxPatchRecognize.Controls.Add(this.m_comboboxPatchTransfer);
+			this.m_drivergroupboxPatchRecognize.Controls.Add(this.m_driverlabelPatchTransfer);
+			this.m_drivergroupboxPatchRecognize.Controls.Add(this.m_drivercheckboxPatchType3);
+			this.m_drivergroupboxPatchRecognize.Controls.Add(this.m_drivercheckboxPatchType2);
 			this.m_drivergroupboxPatchRecognize.LabelName = "patchrecognize";
 			this.m_drivergroupboxPatchRecognize.Location = new System.Drawing.Point(8, 34);
 			this.m_drivergroupboxPatchRecognize.Name = "m_drivergroupboxPatchRecognize";
@@ -692,9 +692,9 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 			// m_drivergroupboxPatchFeature
 			// 
 			this.m_drivergroupboxPatchFeature.Access = null;
-			this.m_drivergroupboxPatchFeature.Controls.Add((System.Windows.Forms.Control)(this.m_drivercheckboxPatchType6));
-			this.m_drivergroupboxPatchFeature.Controls.Add((System.Windows.Forms.Control)(this.m_drivercheckboxPatchType1));
-			this.m_drivergroupboxPatchFeature.Controls.Add((System.Windows.Forms.Control)(this.m_drivercheckboxPatchType4));
+			this.m_drivergroupboxPatchFeature.Controls.Add(this.m_drivercheckboxPatchType6);
+			this.m_drivergroupboxPatchFeature.Controls.Add(this.m_drivercheckboxPatchType1);
+			this.m_drivergroupboxPatchFeature.Controls.Add(this.m_drivercheckboxPatchType4);
 			this.m_drivergroupboxPatchFeature.LabelName = "patchfeature";
 			this.m_drivergroupboxPatchFeature.Location = new System.Drawing.Point(8, 118);
 			this.m_drivergroupboxPatchFeature.Name = "m_drivergroupboxPatchFeature";
@@ -809,9 +809,9 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 			// m_groupboxHiddenDevicePatch
 			// 
 			this.m_groupboxHiddenDevicePatch.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-			this.m_groupboxHiddenDevicePatch.Controls.Add((System.Windows.Forms.Control)(this.m_driverlabelPatchTransferNone));
-			this.m_groupboxHiddenDevicePatch.Controls.Add((System.Windows.Forms.Control)(this.m_drivercheckboxPatchTransfer3));
-			this.m_groupboxHiddenDevicePatch.Controls.Add((System.Windows.Forms.Control)(this.m_drivercheckboxPatchTransfer2));
+			this.m_groupboxHiddenDevicePatch.Controls.Add(this.m_driverlabelPatchTransferNone);
+			this.m_groupboxHiddenDevicePatch.Controls.Add(this.m_drivercheckboxPatchTransfer3);
+			this.m_groupboxHiddenDevicePatch.Controls.Add(this.m_drivercheckboxPatchTransfer2);
 			this.m_groupboxHiddenDevicePatch.Location = new System.Drawing.Point(8, 324);
 			this.m_groupboxHiddenDevicePatch.Name = "m_groupboxHiddenDevicePatch";
 			this.m_groupboxHiddenDevicePatch.Size = new System.Drawing.Size(210, 74);
@@ -883,10 +883,10 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 			// m_drivergroupboxPatchHeads
 			// 
 			this.m_drivergroupboxPatchHeads.Access = null;
-			this.m_drivergroupboxPatchHeads.Controls.Add((System.Windows.Forms.Control)(this.m_drivercheckboxPatchHead4));
-			this.m_drivergroupboxPatchHeads.Controls.Add((System.Windows.Forms.Control)(this.m_drivercheckboxPatchHead3));
-			this.m_drivergroupboxPatchHeads.Controls.Add((System.Windows.Forms.Control)(this.m_drivercheckboxPatchHead2));
-			this.m_drivergroupboxPatchHeads.Controls.Add((System.Windows.Forms.Control)(this.m_drivercheckboxPatchHead1));
+			this.m_drivergroupboxPatchHeads.Controls.Add(this.m_drivercheckboxPatchHead4);
+			this.m_drivergroupboxPatchHeads.Controls.Add(this.m_drivercheckboxPatchHead3);
+			this.m_drivergroupboxPatchHeads.Controls.Add(this.m_drivercheckboxPatchHead2);
+			this.m_drivergroupboxPatchHeads.Controls.Add(this.m_drivercheckboxPatchHead1);
 			this.m_drivergroupboxPatchHeads.LabelName = "patchheads";
 			this.m_drivergroupboxPatchHeads.Location = new System.Drawing.Point(8, 256);
 			this.m_drivergroupboxPatchHeads.Name = "m_drivergroupboxPatchHeads";
@@ -963,9 +963,9 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 			// m_drivertabpageDeviceOcp
 			// 
 			this.m_drivertabpageDeviceOcp.Access = null;
-			this.m_drivertabpageDeviceOcp.Controls.Add((System.Windows.Forms.Control)(this.m_groupboxDeviceOCPHidden));
-			this.m_drivertabpageDeviceOcp.Controls.Add((System.Windows.Forms.Control)(this.m_drivergroupboxAlarmVolume));
-			this.m_drivertabpageDeviceOcp.Controls.Add((System.Windows.Forms.Control)(this.m_drivergroupboxOCPFunctionKeys));
+			this.m_drivertabpageDeviceOcp.Controls.Add(this.m_groupboxDeviceOCPHidden);
+			this.m_drivertabpageDeviceOcp.Controls.Add(this.m_drivergroupboxAlarmVolume);
+			this.m_drivertabpageDeviceOcp.Controls.Add(this.m_drivergroupboxOCPFunctionKeys);
 			this.m_drivertabpageDeviceOcp.HelpContext = "Device_OCP.htm";
 			this.m_drivertabpageDeviceOcp.LabelName = "tab_deviceocp";
 			this.m_drivertabpageDeviceOcp.Location = new System.Drawing.Point(4, 22);
@@ -978,7 +978,7 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 			// 
 			// m_groupboxDeviceOCPHidden
 			// 
-			this.m_groupboxDeviceOCPHidden.Controls.Add((System.Windows.Forms.Control)(this.m_drivernumericupdownAlarmVolume));
+			this.m_groupboxDeviceOCPHidden.Controls.Add(this.m_drivernumericupdownAlarmVolume);
 			this.m_groupboxDeviceOCPHidden.Location = new System.Drawing.Point(417, 10);
 			this.m_groupboxDeviceOCPHidden.Name = "m_groupboxDeviceOCPHidden";
 			this.m_groupboxDeviceOCPHidden.Size = new System.Drawing.Size(204, 45);
@@ -1005,8 +1005,8 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 			// m_drivergroupboxAlarmVolume
 			// 
 			this.m_drivergroupboxAlarmVolume.Access = null;
-			this.m_drivergroupboxAlarmVolume.Controls.Add((System.Windows.Forms.Control)(this.m_checkboxAlarmVolumeOn));
-			this.m_drivergroupboxAlarmVolume.Controls.Add((System.Windows.Forms.Control)(this.m_comboboxAlarmVolume));
+			this.m_drivergroupboxAlarmVolume.Controls.Add(this.m_checkboxAlarmVolumeOn);
+			this.m_drivergroupboxAlarmVolume.Controls.Add(this.m_comboboxAlarmVolume);
 			this.m_drivergroupboxAlarmVolume.LabelName = "alarmvolume";
 			this.m_drivergroupboxAlarmVolume.Location = new System.Drawing.Point(8, 130);
 			this.m_drivergroupboxAlarmVolume.Name = "m_drivergroupboxAlarmVolume";
@@ -1039,12 +1039,12 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 			// m_drivergroupboxOCPFunctionKeys
 			// 
 			this.m_drivergroupboxOCPFunctionKeys.Access = null;
-			this.m_drivergroupboxOCPFunctionKeys.Controls.Add((System.Windows.Forms.Control)(this.m_driverdroplistFunctionKey3));
-			this.m_drivergroupboxOCPFunctionKeys.Controls.Add((System.Windows.Forms.Control)(this.m_driverlabelFunctionKey3));
-			this.m_drivergroupboxOCPFunctionKeys.Controls.Add((System.Windows.Forms.Control)(this.m_driverdroplistFunctionKey2));
-			this.m_drivergroupboxOCPFunctionKeys.Controls.Add((System.Windows.Forms.Control)(this.m_driverlabelFunctionKey2));
-			this.m_drivergroupboxOCPFunctionKeys.Controls.Add((System.Windows.Forms.Control)(this.m_driverdroplistFunctionKey1));
-			this.m_drivergroupboxOCPFunctionKeys.Controls.Add((System.Windows.Forms.Control)(this.m_driverlabelFunctionKey1));
+			this.m_drivergroupboxOCPFunctionKeys.Controls.Add(this.m_driverdroplistFunctionKey3);
+			this.m_drivergroupboxOCPFunctionKeys.Controls.Add(this.m_driverlabelFunctionKey3);
+			this.m_drivergroupboxOCPFunctionKeys.Controls.Add(this.m_driverdroplistFunctionKey2);
+			this.m_drivergroupboxOCPFunctionKeys.Controls.Add(this.m_driverlabelFunctionKey2);
+			this.m_drivergroupboxOCPFunctionKeys.Controls.Add(this.m_driverdroplistFunctionKey1);
+			this.m_drivergroupboxOCPFunctionKeys.Controls.Add(this.m_driverlabelFunctionKey1);
 			this.m_drivergroupboxOCPFunctionKeys.LabelName = "functionkeys";
 			this.m_drivergroupboxOCPFunctionKeys.Location = new System.Drawing.Point(8, 10);
 			this.m_drivergroupboxOCPFunctionKeys.Name = "m_drivergroupboxOCPFunctionKeys";

@@ -63,7 +63,7 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
                     // handler is not re-entered. It is cleared before the update below, which then
                     // reads the corrected value.
                     m_blSkipUpdateEcdoCustomSingleOutlineOrigin = true;
-                    m_numericupdownEcdoCustomSingleOutlineWidth.Value = (decimal)(double)
+                    m_numericupdownEcdoCustomSingleOutlineWidth.Value = (decimal)
                         Units.Convert(Units.Unit.TwelveHundredthsOfAnInch, m_unitCurrent, iWidth, m_dResolution);
                     m_blSkipUpdateEcdoCustomSingleOutlineOrigin = false;
                 }
@@ -71,7 +71,7 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
                 {
                     // ensure mininmal size
                     m_blSkipUpdateEcdoCustomSingleOutlineOrigin = true;
-                    m_numericupdownEcdoCustomSingleOutlineWidth.Value = (decimal)(double)
+                    m_numericupdownEcdoCustomSingleOutlineWidth.Value = (decimal)
                         Units.Convert(Units.Unit.TwelveHundredthsOfAnInch,
                         m_unitCurrent, m_iEcdoCustomOutlineMinWidthHeight, m_dResolution);
                     m_blSkipUpdateEcdoCustomSingleOutlineOrigin = false;
@@ -120,7 +120,7 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
                     iHeight = iMaxHeight - iOffsetY;
                     // The skip flag stops the programmatic write from re-entering this handler.
                     m_blSkipUpdateEcdoCustomSingleOutlineOrigin = true;
-                    m_numericupdownEcdoCustomSingleOutlineHeight.Value = (decimal)(double)
+                    m_numericupdownEcdoCustomSingleOutlineHeight.Value = (decimal)
                         Units.Convert(Units.Unit.TwelveHundredthsOfAnInch, m_unitCurrent, iHeight, m_dResolution);
                     m_blSkipUpdateEcdoCustomSingleOutlineOrigin = false;
                 }
@@ -128,7 +128,7 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
                 {
                     // ensure mininmal height
                     m_blSkipUpdateEcdoCustomSingleOutlineOrigin = true;
-                    m_numericupdownEcdoCustomSingleOutlineHeight.Value = (decimal)(double)
+                    m_numericupdownEcdoCustomSingleOutlineHeight.Value = (decimal)
                         Units.Convert(Units.Unit.TwelveHundredthsOfAnInch,
                         m_unitCurrent, m_iEcdoCustomOutlineMinWidthHeight, m_dResolution);
                     m_blSkipUpdateEcdoCustomSingleOutlineOrigin = false;
@@ -182,7 +182,7 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
                             Units.Unit.TwelveHundredthsOfAnInch,
                             m_driverpreviewcontrolEcdo.CurrentSelectionFrame.X, graphicsPreview.DpiX);
                         // Convert from 1200th to current unit.
-                        m_numericupdownEcdoCustomSingleOutlineOffsetX.Value = (decimal)(double)
+                        m_numericupdownEcdoCustomSingleOutlineOffsetX.Value = (decimal)
                             Units.Convert(Units.Unit.TwelveHundredthsOfAnInch, Units.Unit.Pixels, dConvertedToCurrentUnit, m_dResolution);
 
                         // Outline frame is in pixels.  Convert to 1200th.
@@ -190,7 +190,7 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
                             Units.Unit.TwelveHundredthsOfAnInch,
                             m_driverpreviewcontrolEcdo.CurrentSelectionFrame.Y, graphicsPreview.DpiY);
                         // Convert from 1200th to current unit.
-                        m_numericupdownEcdoCustomSingleOutlineOffsetY.Value = (decimal)(double)
+                        m_numericupdownEcdoCustomSingleOutlineOffsetY.Value = (decimal)
                             Units.Convert(Units.Unit.TwelveHundredthsOfAnInch, Units.Unit.Pixels, dConvertedToCurrentUnit, m_dResolution);
 
                         // Outline frame is in pixels.  Convert to 1200th.
@@ -198,7 +198,7 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
                             Units.Unit.TwelveHundredthsOfAnInch,
                             m_driverpreviewcontrolEcdo.CurrentSelectionFrame.Width, graphicsPreview.DpiX);
                         // Convert from 1200th to current unit.
-                        m_numericupdownEcdoCustomSingleOutlineWidth.Value = (decimal)(double)
+                        m_numericupdownEcdoCustomSingleOutlineWidth.Value = (decimal)
                             Units.Convert(Units.Unit.TwelveHundredthsOfAnInch, Units.Unit.Pixels, dConvertedToCurrentUnit, m_dResolution);
 
                         // Outline frame is in pixels.  Convert to 1200th.
@@ -206,7 +206,7 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
                             Units.Unit.TwelveHundredthsOfAnInch,
                             m_driverpreviewcontrolEcdo.CurrentSelectionFrame.Height, graphicsPreview.DpiY);
                         // Convert from 1200th to current unit.
-                        m_numericupdownEcdoCustomSingleOutlineHeight.Value = (decimal)(double)
+                        m_numericupdownEcdoCustomSingleOutlineHeight.Value = (decimal)
                             Units.Convert(Units.Unit.TwelveHundredthsOfAnInch, Units.Unit.Pixels, dConvertedToCurrentUnit, m_dResolution);
                     }
                     else
@@ -218,22 +218,22 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
                             m_driverpreviewcontrolEcdo.CurrentSelectionFrame.X, graphicsPreview.DpiX);
                         // Inch and centimeter values are rounded to two decimals before they go
                         // into the control.
-                        m_numericupdownEcdoCustomSingleOutlineOffsetX.Value = (decimal)(double)Math.Round(dConvertedToCurrentUnit, 2);
+                        m_numericupdownEcdoCustomSingleOutlineOffsetX.Value = (decimal)Math.Round(dConvertedToCurrentUnit, 2);
 
                         // Outline frame is in pixels.  Convert to current unit.
                         dConvertedToCurrentUnit = Units.Convert(Units.Unit.Pixels, m_unitCurrent,
                             m_driverpreviewcontrolEcdo.CurrentSelectionFrame.Y, graphicsPreview.DpiY);
-                        m_numericupdownEcdoCustomSingleOutlineOffsetY.Value = (decimal)(double)Math.Round(dConvertedToCurrentUnit, 2);
+                        m_numericupdownEcdoCustomSingleOutlineOffsetY.Value = (decimal)Math.Round(dConvertedToCurrentUnit, 2);
 
                         // Outline frame is in pixels.  Convert to current unit.
                         dConvertedToCurrentUnit = Units.Convert(Units.Unit.Pixels, m_unitCurrent,
                             m_driverpreviewcontrolEcdo.CurrentSelectionFrame.Width, graphicsPreview.DpiX);
-                        m_numericupdownEcdoCustomSingleOutlineWidth.Value = (decimal)(double)Math.Round(dConvertedToCurrentUnit, 2);
+                        m_numericupdownEcdoCustomSingleOutlineWidth.Value = (decimal)Math.Round(dConvertedToCurrentUnit, 2);
 
                         // Outline frame is in pixels.  Convert to current unit.
                         dConvertedToCurrentUnit = Units.Convert(Units.Unit.Pixels, m_unitCurrent,
                             m_driverpreviewcontrolEcdo.CurrentSelectionFrame.Height, graphicsPreview.DpiY);
-                        m_numericupdownEcdoCustomSingleOutlineHeight.Value = (decimal)(double)Math.Round(dConvertedToCurrentUnit, 2);
+                        m_numericupdownEcdoCustomSingleOutlineHeight.Value = (decimal)Math.Round(dConvertedToCurrentUnit, 2);
                     }
                 }
 

@@ -223,7 +223,7 @@ namespace Velneto.LorsaTix.UI
 
                 // Each step is 0.1 degree away from the target. For example, a target of 30 after
                 // three steps clockwise gives 30.3.
-                m_fAngle = (float)a_fAngle + (float)iOffset / 10;
+                m_fAngle = a_fAngle + (float)iOffset / 10;
 
                 // The loop stops after a full 360 degrees of steps, or once the stepped angle
                 // passes the starting angle. In that case the old angle is restored and drawn
