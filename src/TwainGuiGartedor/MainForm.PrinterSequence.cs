@@ -30,7 +30,7 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 			// Collects which image address levels are named by the B, C and D templates. Only the
 			// first character of each template counts, so "1", "2" or "3" sets the matching flag
 			// and anything else is only logged.
-			bool l1 = false, l2 = false, l3 = false;
+			bool blLevel1 = false, blLevel2 = false, blLevel3 = false;
 			bool defaultSelected = false;
 			string curValue = null;
 
@@ -46,7 +46,7 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 				throw new ArgumentNullException();
 			}
 			
-			ArrayList AL = new ArrayList();   // contains the filtered set of IA levels
+			ArrayList arraylistLevels = new ArrayList();   // contains the filtered set of IA levels
 			ArrayList allValues = a_driverdroplist.DataSource as ArrayList;   // all possible IA levels
 
 			// The selection is read before the data source is cleared, so it can be restored after
@@ -75,15 +75,15 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 				switch (m_drivertextboxIATemplateB.Text[0])
 				{
 					case '1':
-						l1 = true;
+						blLevel1 = true;
 						break;
 					
 					case '2':
-						l2 = true;
+						blLevel2 = true;
 						break;
 
 					case '3':
-						l3 = true;
+						blLevel3 = true;
 						break;
 
                     default:
@@ -98,15 +98,15 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 				switch (m_drivertextboxIATemplateC.Text[0])
 				{
 					case '1':
-						l1 = true;
+						blLevel1 = true;
 						break;
 					
 					case '2':
-						l2 = true;
+						blLevel2 = true;
 						break;
 
 					case '3':
-						l3 = true;
+						blLevel3 = true;
 						break;
 
                     default:
@@ -121,15 +121,15 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 				switch (m_drivertextboxIATemplateD.Text[0])
 				{
 					case '1':
-						l1 = true;
+						blLevel1 = true;
 						break;
 					
 					case '2':
-						l2 = true;
+						blLevel2 = true;
 						break;
 
 					case '3':
-						l3 = true;
+						blLevel3 = true;
 						break;
 
                     default:
@@ -141,10 +141,10 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 
 
 			// Set this b4 terminating condition for logging, at least
-			l1 = true;
+			blLevel1 = true;
 
 			// If we made it here, we know we need to make some changes to the options.
-			if (l1 == false && l2 == false && l3 == false)
+			if (blLevel1 == false && blLevel2 == false && blLevel3 == false)
 			{
 				return;
 			}
@@ -156,19 +156,19 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 				switch (element.Value) 
 				{
                     case "none":
-						AL.Add(element);
+						arraylistLevels.Add(element);
 						break;
                     case "level1":
-						if (l1)
-							AL.Add(element);
+						if (blLevel1)
+							arraylistLevels.Add(element);
 						break;
                     case "level2":
-						if (l2)
-							AL.Add(element);
+						if (blLevel2)
+							arraylistLevels.Add(element);
 						break;
                     case "level3":
-						if (l3)
-							AL.Add(element);
+						if (blLevel3)
+							arraylistLevels.Add(element);
 						break;
 					default:
 						Log.WriteMessage("Unexpected level: " + element.Value);
@@ -178,7 +178,7 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
 
 			a_combobox.ValueMember = "Value";
 			a_combobox.DisplayMember = "Text";
-			a_combobox.DataSource = AL;
+			a_combobox.DataSource = arraylistLevels;
 
             // A null current value falls to the default branch without logging, so the selection
             // then falls back to level 1.
@@ -188,15 +188,15 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
                     defaultSelected = true;
                     break;
                 case "level1":
-                    if (l1)
+                    if (blLevel1)
                         defaultSelected = true;
                     break;
                 case "level2":
-                    if (l2)
+                    if (blLevel2)
                         defaultSelected = true;
                     break;
                 case "level3":
-                    if (l3)
+                    if (blLevel3)
                         defaultSelected = true;
                     break;
                 default:
