@@ -38,8 +38,9 @@ namespace Velneto.LorsaTix.OS
 		[Flags]
 		private enum SysCallOption : int
 		{
-			// Defined in File: /usr/include/bits/syscall.h by value: SYS_gettid
+			// Defined in File: /usr/include/bits/syscall.h by value: SYS_gettid (i386, and x86_64 below)
 			SYS_gettid	= 224,
+			SYS_gettid_x64	= 186,
 		}
 
 		/// <summary>
@@ -62,12 +63,11 @@ namespace Velneto.LorsaTix.OS
 		public static int GetThreadId()
 		{
 			// On non-Windows systems the thread id comes from the gettid system call by number,
-			// 224 as given in SysCallOption, so it only holds where that number matches the
-			// running kernel's table.
+			// as given in SysCallOption for the running process's architecture.
 			if (OsCfg.IsWindows())
 				return (int)GetCurrentThreadId();
 			else
-				return syscall((int)SysCallOption.SYS_gettid);
+				return syscall((int)(RuntimeInformation.ProcessArchitecture == Architecture.X64 ? SysCallOption.SYS_gettid_x64 : SysCallOption.SYS_gettid));
 		}
 	}
 }

@@ -700,10 +700,14 @@ namespace Velneto.LorsaTix.TwainGuiGartedor
             // retrieve the width for constructing new field/value
             int iFieldWidth = (int)((NumericUpDown)a_objectSender).Value;
 
-            // setting to zero is special - construct the field/value specially
+            // setting to zero is special - construct the field/value specially: the field goes,
+            // its template emptied, its starting value left out and its controls disabled
             if (iFieldWidth == 0)
             {
-                UpdateIAValues();
+                drivertextboxIATemplate.Text = "";
+                SetValue(drivertextboxIATemplate.SettingName, "");
+                SetValue(m_drivertextboxIAStarting.SettingName, ConstructStartingIA());
+                UpdateIALabels();
                 return;
             }
 

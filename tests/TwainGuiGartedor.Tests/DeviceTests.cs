@@ -208,6 +208,12 @@ namespace Velneto.LorsaTix.Tests
 				WaitSent(standinharness, "ialeveltofollow1=level1");
 				User(standinharness, "m_drivercheckboxCheckDigit", "");
 				WaitSent(standinharness, "checkdigit=true");
+				// A field typed to width 0 goes: its template is emptied and its part leaves the starting address.
+				standinharness.TypeInto("m_numericupdownIAWidthB", "0");
+				standinharness.Keys("Tab");
+				WaitSent(standinharness, "iatemplateb=");
+				WaitSent(standinharness, "iastarting=001");
+				standinharness.WaitFor(() => standinharness.Field<NumericUpDown>("m_numericupdownIAWidthB").Value == 0 && !standinharness.Field<Control>("m_numericupdownIAWidthB").Enabled, 10000, "field B gone");
 			}
 		}
 

@@ -70,6 +70,12 @@ namespace Velneto.LorsaTix.Tests
 		}
 
 		[Fact]
+		public void ThreadIdIsOneOfThisProcesssThreads()
+		{
+			Assert.True(Directory.Exists("/proc/self/task/" + OsThread.GetThreadId()));
+		}
+
+		[Fact]
 		public void ConnectToClosedPortFailsCleanly()
 		{
 			TcpListener tcplistener = new TcpListener(IPAddress.Loopback, 0);
